@@ -393,13 +393,15 @@ namespace Leasing
             CheckExtraDataTable();
             CheckSmsTable();
 
-            // Inside CheckDataRevision, Close() does not return from this handler. The steps after
-            // it still run in this call.
+            // Close() inside CheckDataRevision does not return from this handler, so an aborted
+            // start (Tag = Abort) returns here.
             CheckDataRevision();
+            if (Equals(Tag, DialogResult.Abort)) return;
 
             // Licenc ellenőrzés
             li.Loaded();
             CheckLicenceFile();
+            if (Equals(Tag, DialogResult.Abort)) return;
 
             // Confirm Exit Program
             DrawConfirmExit(); // ConfirmExitBtn rajzolása
@@ -803,7 +805,7 @@ namespace Leasing
         private void todoEventBtn_Click(object sender, EventArgs e)
         {
             if (Browser.CurrentRow == null) return;
-            EventDialog eventDialog = new EventDialog((int)Browser.CurrentRow.Cells[this.leasingProductIdColumn.Index].Value,0);
+            EventDialog eventDialog = new EventDialog((int)Browser.CurrentRow.Cells[this.avatarIdColumn.Index].Value,0);
             if (eventDialog.ShowDialog() == DialogResult.OK)
             {
                 TodoClosing();

@@ -209,8 +209,10 @@ namespace Leasing.Forms
                     this.leasingProductTypeTableAdapter.Fill(this.leasingProductBrowserDataSet.LeasingProductType);
                     this.productTypeLoockupTableAdapter.Fill(this.leasingProductBrowserDataSet.ProductTypeLoockup);
                     this.categoryLookupTableAdapter.Fill(this.leasingProductBrowserDataSet.CategoryLookup);
-                    // Clearing the filter combos before Refill makes the saved record visible, so
-                    // SetPrimaryKey can select it by frmDetail.Id.
+                    // Clearing the filter combos and switching to "Mind" before Refill makes the
+                    // saved record visible, so SetPrimaryKey can select it by frmDetail.Id. A
+                    // cleared status under "Státusz szerint" would only warn and not reload.
+                    AllRadioBtn.Checked = true;
                     statusCombo.SelectedIndex = -1;
                     categoryCombo.SelectedIndex = -1;
                     productTypeCombo.SelectedIndex = -1;

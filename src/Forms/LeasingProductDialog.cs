@@ -124,6 +124,7 @@ namespace Leasing.Forms
                 }
                 leasingCalendarTableAdapter.Fill(leasingProductDataSet.LeasingCalendar, lpRow.Id);
                 leasingAccessoriesTableAdapter.Fill(leasingProductDataSet.LeasingAccessories, lpRow.Id);
+                leasingOutOrderItemTableAdapter.Fill(leasingProductDataSet.LeasingOutOrderItem, lpRow.Id);
                 leasingTodoTableAdapter.Fill(leasingProductDataSet.LeasingTodo, lpRow.AvatarId);
                 leasingEventTableAdapter.Fill(leasingProductDataSet.LeasingEvent, lpRow.AvatarId);
 
@@ -245,6 +246,9 @@ namespace Leasing.Forms
                 leasingAccessoriesTableAdapter.Connection = cn;
                 leasingAccessoriesTableAdapter.Transaction = t;
 
+                leasingOutOrderItemTableAdapter.Connection = cn;
+                leasingOutOrderItemTableAdapter.Transaction = t;
+
                 leasingRelatedProductTableAdapter.Connection = cn;
                 leasingRelatedProductTableAdapter.Transaction = t;
 
@@ -257,21 +261,24 @@ namespace Leasing.Forms
                 // rules.
                 leasingCalendarTableAdapter.Update(leasingProductDataSet.LeasingCalendar.Select(null, null, DataViewRowState.Deleted));
                 leasingAccessoriesTableAdapter.Update(leasingProductDataSet.LeasingAccessories.Select(null, null, DataViewRowState.Deleted));
+                leasingOutOrderItemTableAdapter.Update(leasingProductDataSet.LeasingOutOrderItem.Select(null, null, DataViewRowState.Deleted));
                 leasingRelatedProductTableAdapter.Update(leasingProductDataSet.LeasingRelatedProduct.Select(null, null, DataViewRowState.Deleted));
 
                 // The product row must be written before added child rows, because a new product
-                // gets its database Id here. Added calendar, accessory and related rows need that
+                // gets its database Id here. Added calendar, accessory, out-of-order and related rows need that
                 // Id as their parent key.
                 leasingProductTableAdapter.Update(leasingProductDataSet.LeasingProduct);
 
                 leasingCalendarTableAdapter.Update(leasingProductDataSet.LeasingCalendar.Select(null, null, DataViewRowState.ModifiedCurrent));
                 leasingAccessoriesTableAdapter.Update(leasingProductDataSet.LeasingAccessories.Select(null, null, DataViewRowState.ModifiedCurrent));
+                leasingOutOrderItemTableAdapter.Update(leasingProductDataSet.LeasingOutOrderItem.Select(null, null, DataViewRowState.ModifiedCurrent));
                 leasingRelatedProductTableAdapter.Update(leasingProductDataSet.LeasingRelatedProduct.Select(null, null, DataViewRowState.ModifiedCurrent));
 
                 // Added child rows go last, after the product row has been stored and holds its
                 // final Id.
                 leasingCalendarTableAdapter.Update(leasingProductDataSet.LeasingCalendar.Select(null, null, DataViewRowState.Added));
                 leasingAccessoriesTableAdapter.Update(leasingProductDataSet.LeasingAccessories.Select(null, null, DataViewRowState.Added));
+                leasingOutOrderItemTableAdapter.Update(leasingProductDataSet.LeasingOutOrderItem.Select(null, null, DataViewRowState.Added));
                 leasingRelatedProductTableAdapter.Update(leasingProductDataSet.LeasingRelatedProduct.Select(null, null, DataViewRowState.Added));
 
                 ChangeLog.StoreRecordChangeLog(modifiedRows, lpRow.AvatarId, ContoUser.Id, cn, t);

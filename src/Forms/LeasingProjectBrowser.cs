@@ -321,11 +321,18 @@ namespace Leasing.Forms
                     if ((int)Browser.CurrentRow.Cells[leasingProjectIdColumn.Index].Value != 0)
                     {
                         command.Parameters.Clear();
-                        // The link rows are removed before the project row, inside the same
-                        // transaction, so a failure leaves both in place.
-                        command.CommandText = "DELETE FROM LeasingProjectLeasingCalendar WHERE (LeasingProjectId = @LeasingProjectId)";
+                        // The bookings and then the link rows are removed before the project row,
+                        // inside the same transaction, as the deal dialog does, so a failure
+                        // leaves all of them in place.
+                        command.CommandText = "ALTER TABLE LeasingProjectLeasingCalendar NOCHECK CONSTRAINT ALL";
+                        command.ExecuteNonQuery();
+                        command.CommandText = "DELETE FROM LeasingCalendar WHERE Id IN (SELECT LeasingCalendarId FROM LeasingProjectLeasingCalendar WHERE LeasingProjectId = @LeasingProjectId)";
                         command.Parameters.Add(new SqlParameter("@LeasingProjectId",
                             (int)(Browser.CurrentRow.Cells[leasingProjectIdColumn.Index].Value)));
+                        command.ExecuteNonQuery();
+                        command.CommandText = "DELETE FROM LeasingProjectLeasingCalendar WHERE (LeasingProjectId = @LeasingProjectId)";
+                        command.ExecuteNonQuery();
+                        command.CommandText = "ALTER TABLE LeasingProjectLeasingCalendar WITH CHECK CHECK CONSTRAINT ALL";
                         command.ExecuteNonQuery();
                     }
                     #endregion ($End Calendar deliting)

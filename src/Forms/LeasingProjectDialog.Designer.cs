@@ -578,7 +578,7 @@ namespace Leasing.Forms
             // projectDateEdit
             // 
             this.projectDateEdit.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
-            this.projectDateEdit.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.leasingProjectBindingSource, "Enddate", true));
+            this.projectDateEdit.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.leasingProjectBindingSource, "ProjectDate", true));
             this.projectDateEdit.Location = new System.Drawing.Point(106, 65);
             this.projectDateEdit.Name = "projectDateEdit";
             this.projectDateEdit.Size = new System.Drawing.Size(75, 21);

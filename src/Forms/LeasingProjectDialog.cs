@@ -138,8 +138,8 @@ namespace Leasing.Forms
 
             }
 
-            // Only statuses 0 to 3 have a label text. Any other value leaves the designer's "-" in
-            // place.
+            // The list order is 0, 1, 4, 2, 3 (Names lists InUse before Closed and Ignored), so
+            // each status takes the item of its own value. Any other value leaves the designer's "-".
             switch (lpRow.Status)
 	        {
                 case 0:
@@ -149,10 +149,13 @@ namespace Leasing.Forms
                     projectStatusLabel.Text = LeasingEnum.ProjectStatus.Names[1].ToString();
                     break;
                 case 2:
-                    projectStatusLabel.Text = LeasingEnum.ProjectStatus.Names[2].ToString();
+                    projectStatusLabel.Text = LeasingEnum.ProjectStatus.Names[3].ToString();
                     break;
                 case 3:
-                    projectStatusLabel.Text = LeasingEnum.ProjectStatus.Names[3].ToString();
+                    projectStatusLabel.Text = LeasingEnum.ProjectStatus.Names[4].ToString();
+                    break;
+                case 4:
+                    projectStatusLabel.Text = LeasingEnum.ProjectStatus.Names[2].ToString();
                     break;
                 default:
                     break;
@@ -208,12 +211,15 @@ namespace Leasing.Forms
                     throw new Exception(string.Format("{0} munkatárs esetén időpont átfedésvan",workerrow.Name));
                 }
 			}
-            // Only the first conflicting product is reported, by its name and serial number.
+            // Only the first conflicting product is reported, by its name and serial number. Extra
+            // items (Ordering 1) are not rentable products and are not checked; the margin is the
+            // products tab's own numericUpDown1.
             foreach (LeasingProjectDataSet.LeasingProductRow productrow in leasingProjectDataSet.LeasingProduct.Rows)
             {
+                if (productrow.Ordering != 0) continue;
                 checkProductTableAdapter.Fill(leasingProjectDataSet.CheckProduct, id, productrow.Id,
-                    lpRow.Enddate.AddDays((int)numericUpDown.Value),
-                    lpRow.StartDate.AddDays(-1 * (int)numericUpDown.Value));
+                    lpRow.Enddate.AddDays((int)numericUpDown1.Value),
+                    lpRow.StartDate.AddDays(-1 * (int)numericUpDown1.Value));
                 if (leasingProjectDataSet.CheckProduct.Rows.Count > 0)
                 {
                     LeasingProjectDataSet.CheckProductRow pRow =(LeasingProjectDataSet.CheckProductRow)leasingProjectDataSet.CheckProduct.Rows[0];
@@ -489,10 +495,10 @@ namespace Leasing.Forms
                         continue;
                     }
                     // A product that is already in the list is skipped, so adding it again does
-                    // not create a duplicate row.
+                    // not create a duplicate row. Extra items (Ordering 1) may share its Id.
                     foreach (LeasingProjectDataSet.LeasingProductRow row in leasingProjectDataSet.LeasingProduct.Rows)
                     {
-                        if (row.Id == monthList[i])
+                        if (row.Id == monthList[i] && row.Ordering == 0)
                         {
                             isExists = true;
                         }

@@ -25,10 +25,11 @@ namespace Leasing.Forms
 
         protected override void SafeLoad()
         {
-            this.leasingProductAuxTableAdapter.Fill(this.selectProductAuxDataSet.LeasingProductAux);
-            // New rows start unticked, so the bool casts in IdList and QuantityList do not meet a
-            // null value.
+            // The defaults are set before Fill, so the loaded rows start unticked with a quantity
+            // of 1, and the casts in IdList and QuantityList do not meet a null value.
             this.selectProductAuxDataSet.LeasingProductAux.CheckedColumn.DefaultValue = false;
+            this.selectProductAuxDataSet.LeasingProductAux.QuantityColumn.DefaultValue = 1m;
+            this.leasingProductAuxTableAdapter.Fill(this.selectProductAuxDataSet.LeasingProductAux);
             Browser.EditMode = DataGridViewEditMode.EditOnEnter;
         }
 

@@ -261,15 +261,13 @@ namespace Leasing.Forms {
             for (int i = 0; i < 31; i++) {
                 Font lFont = CreateDaySeparate(lWidth + (i * 30), "DayPanel_" + i.ToString(), lDatePanelHeight-1, true);
 
-                // Detects the last day of the month so the next label restarts at 1. Month lengths
-                // here always come from mStartDate.Month, not from the month actually being drawn.
+                // The column shows the real date StartDate + i + 1, so a new month restarts at 1.
                 // At the change, an extra separator in the month-change colour is drawn one column
                 // to the left.
-                if (lDay == 28 && mStartDate.Month == 2 || lDay == 30 && mStartDate.Month == 4 || lDay == 30 && mStartDate.Month == 6 || lDay == 30 && mStartDate.Month == 9 || lDay == 30 && mStartDate.Month == 11 || lDay == 31) {
-                    lDay = 1;
+                DateTime lDate = mStartDate.AddDays(i + 1);
+                lDay = lDate.Day;
+                if (lDay == 1)
                     lFont = CreateDaySeparate(lWidth - 30 + (i * 30), "DayPanel_" + i.ToString(), lDatePanelHeight - 1, false);
-                } else
-                    lDay += 1;
 
                 Label lLabel = new Label();
                 lLabel.AutoSize = false;
@@ -282,9 +280,8 @@ namespace Leasing.Forms {
                 lLabel.ForeColor = Color.FromArgb(128, 128, 128);
                 lLabel.Text = lDay.ToString();
                 lLabel.TextAlign = ContentAlignment.MiddleCenter;
-                // Today is highlighted only if it falls within 31 days after mStartDate. The match
-                // is by day number alone.
-                if ((DateTime.Today - mStartDate).Days > -1 && (DateTime.Today - mStartDate).Days < 31 && lDay == DateTime.Today.Day) {
+                // Today is highlighted in its own column only.
+                if (lDate.Date == DateTime.Today) {
                     lLabel.Font = new Font("Microsoft Sans Serif", 6.75f, FontStyle.Bold, GraphicsUnit.Point, ((byte)(238)));
                     lLabel.ForeColor = Color.White;
                     lLabel.BackColor = Color.FromArgb(0, 175, 0);
