@@ -24,6 +24,16 @@ namespace Leasing.Forms
 				Suspended = 1,
 				Subtracting = 2
 			}
+
+            /// <summary>
+            /// A terméklista lekérdezése által a referencia dátumra számolt foglaltsági státusz
+            /// (LeasingCalendar alapján; nincs foglalás = Free).
+            /// </summary>
+            public const int Engaged = 0;
+            public const int Ordered = 1;
+            public const int UnFree = 2;
+            public const int Signed = 3;
+            public const int Free = 9;
             
             /// <summary>
             /// Filled on first read of Names and then shared by every caller; the first fill is not
@@ -182,6 +192,15 @@ namespace Leasing.Forms
                 InUse = 4
             }
 
+            /// <summary>
+            /// Ügylet státusz értékek (a Value-val azonos számozás).
+            /// </summary>
+            public const int Engaged = 0;
+            public const int Ordered = 1;
+            public const int Closed = 2;
+            public const int Ignored = 3;
+            public const int InUsed = 4;
+
             private static ArrayList mItems = null;
             public static ArrayList Names
             {
@@ -214,6 +233,21 @@ namespace Leasing.Forms
 
             public static string ValueMember { get { return "Id"; } }
             public static string DisplayMember { get { return "Name"; } }
+        }
+        #endregion
+
+        #region EngagedStatus
+
+        /// <summary>
+        /// Szabad termékek keresése: az időszakra számolt foglaltság (nincs foglalás = FreeProduct).
+        /// </summary>
+        public class EngagedStatus
+        {
+            public const int OrderRent = 0;
+            public const int OrderIng = 1;
+            public const int Occupied = 2;
+            public const int AvatarRent = 3;
+            public const int FreeProduct = 9;
         }
         #endregion
 

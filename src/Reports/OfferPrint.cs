@@ -20,7 +20,7 @@ namespace Leasing.Reports
         private OfferPrintDataSet offerPrintDataSet = new OfferPrintDataSet();
         private LeasingOfferTableAdapter leasingOfferTableAdapter = new LeasingOfferTableAdapter();
         private LeasingOfferItemTableAdapter leasingOfferItemTableAdapter = new LeasingOfferItemTableAdapter();
-        private Leasing.Reports.SettingsValue settingsValue = new SettingsValue();
+        private Leasing.SettingsValue settingsValue = new SettingsValue();
         private SqlConnection woekConnection = null;
         private Cobra.Conto.Report.ReportLoader mReportLoader = null;
         CultureInfo ciCurr = CultureInfo.CurrentCulture;

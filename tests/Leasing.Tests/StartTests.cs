@@ -13,6 +13,7 @@ namespace Leasing.Tests
             Host.Start();
             Assert.True(Host.Ui(() => Host.Frame.Visible && !Host.Frame.IsDisposed));
             Assert.Equal("cobra", ContoUser.Name);
+            Assert.Contains(Host.StartMessages, m => m.Contains("demó módban"));
             // the module tables are created, and the to-do list is filled (empty)
             Assert.Equal(0, System.Convert.ToInt32(Host.Scalar("SELECT COUNT(*) FROM LeasingProduct")));
             Assert.Equal(0, Host.Ui(() => Host.Field<CBrowserGrid>(Host.Frame, "Browser").Rows.Count));

@@ -34,6 +34,11 @@ namespace Leasing.Tests
             lock (sync)
             {
                 if (Frame != null) return;
+                // The program reads its schema scripts next to the executable, which is the test host here.
+                string scripts = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "SqlScripts");
+                Directory.CreateDirectory(scripts);
+                foreach (string f in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SqlScripts")))
+                    File.Copy(f, Path.Combine(scripts, Path.GetFileName(f)), true);
                 DataFile = Path.Combine(Path.GetTempPath(), "leasing-test-" + Guid.NewGuid().ToString("N") + ".db");
                 server = new SqlServer.TdsServer(DataFile, 0);
                 server.Start();
@@ -55,13 +60,16 @@ namespace Leasing.Tests
                 uiThread.IsBackground = true;
                 uiThread.Start();
                 ready.WaitOne();
-                Frame = StartFrame();
+                Frame = StartFrame(StartMessages);
             }
         }
 
-        /// <summary>A new LeasingFrame shown as Program.Main shows it; returns once its start has run.</summary>
-        public static LeasingFrame StartFrame()
+        public static readonly List<string> StartMessages = new List<string>();
+
+        /// <summary>A new LeasingFrame shown as Program.Main shows it; the demo warning is answered with OK.</summary>
+        public static LeasingFrame StartFrame(List<string> messages = null)
         {
+            AnswerMessage(DialogResult.OK, messages);
             return Ui(() =>
             {
                 LeasingFrame frame = new LeasingFrame();

@@ -1,0 +1,41 @@
+// Stand-in for the Crystal Reports engine (CrystalDecisions.Shared and CrystalDecisions.ReportSource):
+// the few shared types the typed report and cache classes name.
+using System;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Shared;
+
+namespace CrystalDecisions.Shared
+{
+    public interface IParameterField
+    {
+    }
+
+    public class ExportOptions
+    {
+    }
+
+    public class RequestContext
+    {
+    }
+}
+
+namespace CrystalDecisions.ReportSource
+{
+    public interface ICachedReport
+    {
+        bool IsCacheable { get; set; }
+
+        bool ShareDBLogonInfo { get; set; }
+
+        TimeSpan CacheTimeOut { get; set; }
+
+        ReportDocument CreateReport();
+
+        string GetCustomizedCacheKey(RequestContext request);
+    }
+
+    public static class CachedReportConstants
+    {
+        public static readonly TimeSpan DEFAULT_TIMEOUT = TimeSpan.FromHours(6);
+    }
+}
