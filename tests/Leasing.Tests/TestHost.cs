@@ -142,7 +142,9 @@ namespace Leasing.Tests
             {
                 if (!f.Visible || !next.Key(f)) continue;
                 lock (answers) answers.RemoveAt(0);
-                next.Value(f);
+                // Run after the tick returns: a nested dialog opened by the action needs the timer again.
+                Form form = f;
+                marshal.BeginInvoke((MethodInvoker)(() => next.Value(form)));
                 return;
             }
         }

@@ -110,7 +110,12 @@ namespace Cobra.Base
         protected override void OnShown(EventArgs e)
         {
             base.OnShown(e);
-            if (IsDisposed || !Visible || loadFailed) return;
+            if (!IsDisposed && !loadFailed) BeginInvoke((MethodInvoker)FirstRefresh);
+        }
+
+        private void FirstRefresh()
+        {
+            if (IsDisposed || !Visible || (Modal && DialogResult != DialogResult.None)) return;
             CBrowserGrid grid = MainGrid;
             if (grid != null && grid.Rows.Count == 0)
             {
@@ -176,8 +181,6 @@ namespace Cobra.Base
             selectMode = true;
             OkBtn.Visible = true;
             CancelBtn.Text = "Mégse";
-            AcceptButton = null;
-            CancelButton = CancelBtn;
             try
             {
                 return ShowDialog();
@@ -187,6 +190,17 @@ namespace Cobra.Base
                 CMessageBox.Warning(null, ex);
                 return DialogResult.Abort;
             }
+        }
+
+        /// <summary>Escape works as the Cancel button in select mode.</summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (keyData == Keys.Escape && selectMode)
+            {
+                CancelBtn.PerformClick();
+                return true;
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
         /// <summary>Confirms the pick: closes with OK.</summary>

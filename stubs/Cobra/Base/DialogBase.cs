@@ -56,7 +56,6 @@ namespace Cobra.Base
             FunctionPanel.Controls.Add(FunctionSeparatorPanel);
             MainPanel.Controls.Add(DataPanel);
             MainPanel.Controls.Add(FunctionPanel);
-            CancelButton = CancelBtn;
             StartPosition = FormStartPosition.CenterParent;
             MainPanel.ResumeLayout(false);
             ResumeLayout(false);
@@ -157,6 +156,17 @@ namespace Cobra.Base
                 }
             }
             CloseWith(DialogResult.Cancel);
+        }
+
+        /// <summary>Escape works as the Cancel button.</summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (keyData == Keys.Escape && CancelBtn.Visible && CancelBtn.Enabled)
+            {
+                CancelBtn.PerformClick();
+                return true;
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
         private void CloseWith(DialogResult result)

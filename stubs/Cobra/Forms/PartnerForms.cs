@@ -112,12 +112,14 @@ namespace Cobra.Conto.Partner
     }
 
     /// <summary>
-    /// Contact persons (Contact) with their communication channels (ContactChannel: channel and
-    /// value, e.g. the e-mail address and the phone number) in the lower grid ("channelGrid").
-    /// "partnerCombo" filters the contacts to one partner; new contacts get that partner.
+    /// Contact persons (Contact) with the communication channels of the current contact
+    /// (ContactChannel: channel and value, e.g. the e-mail address and the phone number) in the
+    /// lower grid ("channelGrid", new row: "newChannelButton"). "partnerCombo" filters the contacts
+    /// to one partner; new contacts get that partner. A new contact gets an Avatar row (TableTypeId 12).
     /// </summary>
     public class ContactBrowserHandler : TableEditorForm
     {
+        // the relation only carries the new contacts' identities over to their channel rows
         private const string Relation = "FK_ContactChannel_Contact";
         private readonly SqlTable channels;
         private readonly DataGridView channelGrid;

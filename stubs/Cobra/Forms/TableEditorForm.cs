@@ -112,7 +112,8 @@ namespace Cobra.Conto.Frame
 
     /// <summary>
     /// Generic editor: a grid ("grid", DataSource = a BindingSource over the table) with
-    /// "saveButton", "deleteButton" and "closeButton". Derived forms set the table and the columns.
+    /// "newButton" (adds a row and makes it Current), "deleteButton", "saveButton" (one
+    /// transaction) and "closeButton". Derived forms set the table and the columns.
     /// </summary>
     public class TableEditorForm : Form
     {
