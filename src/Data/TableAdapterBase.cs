@@ -124,35 +124,28 @@ namespace Leasing.Data
             return p;
         }
 
-        private void PrepareUpdate()
+        /// <summary>A NULL kép (byte[]) paraméter varbinary típusú legyen, különben az SQL Server nvarchar-nak veszi.</summary>
+        private void PrepareUpdate(DataTable table)
         {
             foreach (SqlCommand cmd in Commands())
             {
                 cmd.Connection = Connection;
                 cmd.Transaction = transaction;
+                foreach (SqlParameter p in cmd.Parameters)
+                    if (table != null && table.Columns.Contains(p.SourceColumn) && table.Columns[p.SourceColumn].DataType == typeof(byte[]))
+                        p.SqlDbType = SqlDbType.VarBinary;
             }
         }
 
         public virtual int Update(DataTable dataTable)
         {
-            PrepareUpdate();
+            PrepareUpdate(dataTable);
             return adapter.Update(dataTable);
-        }
-
-        public virtual int Update(DataSet dataSet, string tableName)
-        {
-            PrepareUpdate();
-            return adapter.Update(dataSet, tableName);
-        }
-
-        public virtual int Update(DataRow dataRow)
-        {
-            return Update(new DataRow[] { dataRow });
         }
 
         public virtual int Update(DataRow[] dataRows)
         {
-            PrepareUpdate();
+            PrepareUpdate(dataRows.Length > 0 ? dataRows[0].Table : null);
             return adapter.Update(dataRows);
         }
     }
