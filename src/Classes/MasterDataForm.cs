@@ -86,7 +86,6 @@ namespace Leasing.Classes
             this.Browser.BackgroundColor = Color.White;
             this.Browser.BorderStyle = BorderStyle.None;
             this.Browser.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.Browser.DataSource = this.bindingSource;
             this.Browser.Dock = DockStyle.Fill;
             this.Browser.MultiSelect = false;
             this.Browser.Name = "Browser";
@@ -176,6 +175,7 @@ namespace Leasing.Classes
             {
                 tableAdapter.Fill(Table);
                 bindingSource.DataSource = Table;
+                Browser.DataSource = bindingSource;
             }
             catch (Exception ex)
             {
@@ -207,6 +207,14 @@ namespace Leasing.Classes
         {
             Browser.EndEdit();
             bindingSource.EndEdit();
+            // A lista üres új sora (semmi sincs kitöltve) nem kerül mentésre
+            foreach (DataRow row in Table.Select(null, null, DataViewRowState.Added))
+            {
+                bool empty = true;
+                foreach (MasterColumn c in mColumns)
+                    if (!row.IsNull(c.Name) && row[c.Name].ToString().Trim().Length > 0) empty = false;
+                if (empty) row.Delete();
+            }
             foreach (DataRow row in Table.Rows)
             {
                 if (row.RowState == DataRowState.Deleted) continue;

@@ -80,6 +80,13 @@ namespace Cobra.Base
             FormConnection.Assign(this, connection);
         }
 
+        /// <summary>Before the Load handlers: the relation-bound BindingSources are mended (see ChildBinding).</summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            ChildBinding.Repair(this);
+            base.OnLoad(e);
+        }
+
         protected override void OnTextChanged(EventArgs e)
         {
             base.OnTextChanged(e);
