@@ -41,6 +41,34 @@ namespace Leasing.Tests
             return I(Host.Scalar("SELECT Id FROM LeasingProduct WHERE Name = @N", "@N", name));
         }
 
+        static int NewContact(int partnerId, string name, string email, string phone)
+        {
+            Host.Query("INSERT INTO Contact (PartnerId, Name) VALUES (@P, @N)", "@P", partnerId, "@N", name);
+            int id = I(Host.Scalar("SELECT Id FROM Contact WHERE Name = @N", "@N", name));
+            Host.Query("INSERT INTO ContactChannel (ContactId, ChannelId, Value) VALUES (@C, (SELECT Id FROM Channel WHERE Name = 'E-mail'), @V)", "@C", id, "@V", email);
+            Host.Query("INSERT INTO ContactChannel (ContactId, ChannelId, Value) VALUES (@C, (SELECT Id FROM Channel WHERE Name = 'Telefon'), @V)", "@C", id, "@V", phone);
+            return id;
+        }
+
+        /// <summary>The e-mail and phone channels chosen in the settings (the stored settings keep their other values).</summary>
+        static void SetChannels()
+        {
+            const string key = "D5682390-3D8F-4BD9-AA48-AC5BBA19AD56";
+            object xml = Host.Scalar("SELECT Value FROM PluginParam WHERE Id = @Id", "@Id", new Guid(key));
+            DataSet ds = new DataSet();
+            if (xml is string) ds.ReadXml(new System.IO.StringReader((string)xml));
+            if (!ds.Tables.Contains("ParamTable")) ds.Tables.Add("ParamTable");
+            DataTable t = ds.Tables["ParamTable"];
+            foreach (string c in new[] { "EmailId", "PhoneId" }) if (!t.Columns.Contains(c)) t.Columns.Add(c, typeof(int));
+            if (t.Rows.Count == 0) t.Rows.Add(t.NewRow());
+            t.Rows[0]["EmailId"] = I(Host.Scalar("SELECT Id FROM Channel WHERE Name = 'E-mail'"));
+            t.Rows[0]["PhoneId"] = I(Host.Scalar("SELECT Id FROM Channel WHERE Name = 'Telefon'"));
+            System.IO.StringWriter w = new System.IO.StringWriter();
+            ds.WriteXml(w, XmlWriteMode.WriteSchema);
+            if (xml == null) Host.Query("INSERT INTO PluginParam (Id, Value) VALUES (@Id, @V)", "@Id", new Guid(key), "@V", w.ToString());
+            else Host.Query("UPDATE PluginParam SET Value = @V WHERE Id = @Id", "@Id", new Guid(key), "@V", w.ToString());
+        }
+
         static int NewAux(string name)
         {
             Host.Query("INSERT INTO LeasingProductAux (Name) VALUES (@N)", "@N", name);
@@ -82,6 +110,24 @@ namespace Leasing.Tests
         }
 
         // ---- driving the forms ----
+
+        /// <summary>Starts the program; answers and windows left over by a failed test are dropped first.</summary>
+        static void Begin()
+        {
+            Host.Start();
+            var list = (System.Collections.IList)typeof(Host).GetField("answers", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null);
+            lock (list) list.Clear();
+            Host.Ui(() =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList())
+                    if (f != Host.Frame && f.Visible && f.GetType() != typeof(Form) && !(f is LeasingFrame))
+                    {
+                        Log("left open: " + f.GetType().Name + " " + (f.GetType().Name == "MessageBoxForm" ? Host.MessageText(f) : f.Text));
+                        f.Close();
+                    }
+            });
+            answerErrors.Clear();
+        }
 
         static readonly List<string> answerErrors = new List<string>();
 
@@ -169,6 +215,9 @@ namespace Leasing.Tests
         /// <summary>A value typed into a bound edit and the box left (the binding writes it).</summary>
         static void Type(Control c, object value)
         {
+            // a box on another tab page: that page is chosen first, as a user does
+            for (Control p = c.Parent; p != null; p = p.Parent)
+                if (p is TabPage) ((TabControl)p.Parent).SelectedTab = (TabPage)p;
             if (c is ValueEdit) ((ValueEdit)c).Value = value;
             else if (c is LookupEdit) ((LookupEdit)c).Value = value;
             else c.Text = Convert.ToString(value);
@@ -209,17 +258,25 @@ namespace Leasing.Tests
                 CBrowserGrid g = Grid(s);
                 int nk = Host.Field<DataGridViewColumn>(s, "nameColumn").Index;
                 int ck = Host.Field<DataGridViewColumn>(s, "checkedColumn").Index;
+                g.EndEdit();
                 foreach (DataGridViewRow r in g.Rows)
                 {
                     string n = Convert.ToString(r.Cells[nk].Value);
                     listed.Add(n);
-                    if (names.Contains(n)) r.Cells[ck].Value = true;
+                    if (names.Contains(n)) Tick(r, "Checked", true);
                 }
-                g.EndEdit();
                 Ok(s);
             });
             Click(d, "selectProductBtn");
             return listed;
+        }
+
+        /// <summary>A value entered in a grid cell and committed (the bound row takes it).</summary>
+        static void Tick(DataGridViewRow r, string column, object value)
+        {
+            DataRowView v = (DataRowView)r.DataBoundItem;
+            v[column] = value;
+            v.EndEdit();
         }
 
         static List<string> ProductRows(Form d)
@@ -233,7 +290,7 @@ namespace Leasing.Tests
         [Fact]
         public void FileBrowserNewEditDeleteRefreshAndPick()
         {
-            Host.Start();
+            Begin();
             string name = U("File"), renamed = name + "-X";
             LeasingFileBrowser b = OpenFromMenu<LeasingFileBrowser>("LeasingFileBtn");
             // new: Új → LeasingFileDialog
@@ -245,7 +302,6 @@ namespace Leasing.Tests
                 Host.Find<NumericUpDown>(d, "currentCounterEdit").Value = 5;
                 Host.Find<Button>(d, "okBtn").PerformClick();
             });
-            Log("L215");
             Host.Ui(() => Grid(b).RecInsert());
             Assert.Contains(name, Column(b, "nameColumn"));
             DataRow row = Host.Query("SELECT * FROM LeasingFile WHERE Name = @N", "@N", name).Rows[0];
@@ -263,7 +319,6 @@ namespace Leasing.Tests
                 Host.Find<TextBox>(d, "nameTextBox").Text = renamed;
                 Host.Find<Button>(d, "okBtn").PerformClick();
             });
-            Log("L232");
             Host.Ui(() => Grid(b).RecOpen());
             Assert.Equal("TF", shownSign);
             Assert.Contains(renamed, Column(b, "nameColumn"));
@@ -277,21 +332,18 @@ namespace Leasing.Tests
                 Host.Find<Button>(d, "okBtn").PerformClick();
                 Host.Find<Button>(d, "cancelBtn").PerformClick();
             });
-            Log("L245");
             Host.Ui(() => Grid(b).RecOpen());
             Assert.Contains("A megnevezés kitöltése kötelező!", msgs);
 
             // refresh shows a file added elsewhere
             string other = U("FileOther");
             Host.Query("INSERT INTO LeasingFile (Name, VoucherSign, Digits, YearNum, CurrentCounter) VALUES (@N, 'O', 4, 26, 1)", "@N", other);
-            Log("L251");
             Host.Ui(() => Grid(b).RecRefresh());
             Assert.Contains(other, Column(b, "nameColumn"));
 
             // delete (confirmed)
             Select(b, "nameColumn", renamed);
             Host.AnswerMessage(DialogResult.Yes);
-            Log("L257");
             Host.Ui(() => Grid(b).RecDelete());
             Assert.DoesNotContain(renamed, Column(b, "nameColumn"));
             Assert.Equal(0, I(Host.Scalar("SELECT COUNT(*) FROM LeasingFile WHERE Name = @N", "@N", renamed)));
@@ -311,49 +363,286 @@ namespace Leasing.Tests
         // ================= new deal =================
 
         [Fact]
-        public void NewDealInFileTakesVoucherNumberFromCounter()
+        public void NewDealInFileTakesVoucherNumberFromCounterAndStoresTheHeader()
         {
-            Host.Start();
+            Begin();
             int file = NewFile("UG", 7, 4, 26);
             string partner = U("Partner"), prod = U("Prod"), deal = U("Deal");
             int pid = NewPartner(partner);
-            NewProduct(prod, 12.5m, 100, 100, 100);
-            DateTime from = DateTime.Today.AddDays(200), to = from.AddDays(5);
+            int contact = NewContact(pid, U("Kontakt"), "k@example.hu", "+36 1 234");
+            SetChannels();
+            NewProduct(prod, 12.5m, 100, 200, 50);
+            DateTime from = DateTime.Today.AddDays(200), to = from.AddDays(5), dealDate = DateTime.Today.AddDays(-3);
             LeasingProjectBrowser b = OpenDeals(file);
             List<string> listed = null;
-            List<string> dbg = new List<string>();
+            string phone = null, email = null, weight = null, volume = null;
             Answer("LeasingProjectDialog", d =>
             {
-                Log("dlg");
                 FillHeader(d, deal, pid, from, to);
-                Log("filled");
+                // the partner's first contact is proposed; its phone and e-mail fill in
+                phone = Host.Field<TextBox>(d, "phoneTextBox").Text;
+                email = Host.Field<TextBox>(d, "emailTextBox").Text;
+                Type(Host.Field<Control>(d, "projectDateEdit"), dealDate);
+                CheckBox cur = Host.Field<CheckBox>(d, "isCurrencyCheckBox");
+                cur.Checked = true;
+                cur.DataBindings[0].WriteValue();
+                Type(Host.Field<Control>(d, "addressTextBox1"), "1111 Budapest");
+                Type(Host.Field<Control>(d, "addressTextBox2"), "Fő utca 1.");
+                Type(Host.Field<Control>(d, "noteTextBox"), "megjegyzés");
                 listed = PickProducts(d, prod);
-                Log("picked " + string.Join(",", listed));
-                Host.AnswerMessage(DialogResult.OK, dbg);
+                weight = Host.Field<Control>(d, "sumWeightDecimalLabel").Text;
+                volume = Host.Field<Control>(d, "sumVolumeDecimalLabel").Text;
                 Ok(d);
-                Log("ok " + string.Join("|", dbg));
             });
-            Log("L292");
             Host.Ui(() => Grid(b).RecInsert());
             int id = DealId(deal);
             try
             {
                 Assert.Contains(prod, listed);
                 Assert.NotEqual(0, id);
+                Assert.Equal("+36 1 234", phone);
+                Assert.Equal("k@example.hu", email);
+                Assert.Equal(12.5m, decimal.Parse(weight.Replace(" ", "").Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture));
+                Assert.Equal(1m, decimal.Parse(volume.Replace(" ", "").Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture));
                 DataRow r = Host.Query("SELECT * FROM LeasingProject WHERE Id = @Id", "@Id", id).Rows[0];
                 Assert.Equal("UG-0007/26", r["VoucherNum"]);
                 Assert.Equal(8, I(Host.Scalar("SELECT CurrentCounter FROM LeasingFile WHERE Id = @Id", "@Id", file)));
                 Assert.Equal(pid, I(r["PartnerId"]));
+                Assert.Equal(contact, I(r["ContactId"]));
                 Assert.Equal(from, (DateTime)r["StartDate"]);
+                // "Ügylet kelte" is the deal date; the rental end stays as entered (mended fault 4)
                 Assert.Equal(to, (DateTime)r["Enddate"]);
-                Assert.Equal(DateTime.Today, (DateTime)r["ProjectDate"]);
+                Assert.Equal(dealDate, (DateTime)r["ProjectDate"]);
+                Assert.True((bool)r["IsCurrency"]);
+                Assert.Equal("1111 Budapest", r["DeliveryAddress1"]);
+                Assert.Equal("Fő utca 1.", r["DeliveryAddress2"]);
+                Assert.Equal("megjegyzés", r["Note"]);
                 // the product is booked for the period through the link table
                 DataTable cal = Host.Query("SELECT C.* FROM LeasingCalendar C JOIN LeasingProjectLeasingCalendar L ON L.LeasingCalendarId = C.Id WHERE L.LeasingProjectId = @Id", "@Id", id);
                 Assert.Equal(1, cal.Rows.Count);
                 Assert.Equal(from, (DateTime)cal.Rows[0]["StartDate"]);
+                Assert.Equal(to, (DateTime)cal.Rows[0]["EndDate"]);
                 Assert.Contains("UG-0007/26", Column(b, "voucherNumColumn"));
             }
             finally { Close(b); Drop(id); }
         }
+
+        [Fact]
+        public void SeveralNewDealsInARowEachTakeTheNextNumber()
+        {
+            Begin();
+            int file = NewFile("SR", 1, 3, 26);
+            int pid = NewPartner(U("Partner"));
+            string p1 = U("Prod"), p2 = U("Prod"), d1 = U("Deal"), d2 = U("Deal");
+            NewProduct(p1); NewProduct(p2);
+            DateTime from = DateTime.Today.AddDays(220), to = from.AddDays(2);
+            LeasingProjectBrowser b = OpenDeals(file);
+            // each dialog is answered once it is open (the next answer is queued after its OK);
+            // the third one is cancelled, which ends the run
+            Answer("LeasingProjectDialog", d =>
+            {
+                FillHeader(d, d1, pid, from, to); PickProducts(d, p1); Ok(d);
+                Answer("LeasingProjectDialog", d2d =>
+                {
+                    FillHeader(d2d, d2, pid, from, to); PickProducts(d2d, p2); Ok(d2d);
+                    Answer("LeasingProjectDialog", d3 => { Host.AnswerMessage(DialogResult.Yes); Host.Field<Button>(d3, "CancelBtn").PerformClick(); });
+                });
+            });
+            Host.Ui(() => Grid(b).RecInsertMulti());
+            try
+            {
+                Assert.Equal("SR-001/26", Host.Scalar("SELECT VoucherNum FROM LeasingProject WHERE Name = @N", "@N", d1));
+                Assert.Equal("SR-002/26", Host.Scalar("SELECT VoucherNum FROM LeasingProject WHERE Name = @N", "@N", d2));
+                Assert.Equal(3, I(Host.Scalar("SELECT CurrentCounter FROM LeasingFile WHERE Id = @Id", "@Id", file)));
+                Assert.Equal(new[] { d1, d2 }.OrderBy(x => x), Column(b, "nameColumn").OrderBy(x => x));
+            }
+            finally { Close(b); Drop(DealId(d1), DealId(d2)); }
+        }
+
+        [Fact]
+        public void DemoLimitRefusesTheEleventhDeal()
+        {
+            Begin();
+            int file = NewFile("DL");
+            int pid = NewPartner(U("Partner"));
+            List<int> fillers = new List<int>();
+            LeasingProjectBrowser b = null;
+            try
+            {
+                while (I(Host.Scalar("SELECT COUNT(*) FROM LeasingProject")) < 10)
+                    fillers.Add(NewDeal(file, U("Filler"), pid, DateTime.Today, DateTime.Today, 0));
+                b = OpenDeals(file);
+                List<string> msgs = new List<string>();
+                Host.AnswerMessage(DialogResult.OK, msgs);
+                Host.Ui(() => Grid(b).RecInsert());
+                Assert.Equal(new[] { "Demó módban több tétel nem rögzíthető" }, msgs);
+                Assert.Empty(Host.Ui(() => Application.OpenForms.OfType<LeasingProjectDialog>().ToList()));
+                Assert.Equal(10, I(Host.Scalar("SELECT COUNT(*) FROM LeasingProject")));
+            }
+            finally { if (b != null) Close(b); Drop(fillers.ToArray()); }
+        }
+
+        // ================= deal browser =================
+
+        [Fact]
+        public void DealBrowserFiltersByFileStatusAndPartner()
+        {
+            Begin();
+            int f1 = NewFile("F1"), f2 = NewFile("F2");
+            int pa = NewPartner(U("PartnerA")), pb = NewPartner(U("PartnerB"));
+            string a0 = U("Deal"), a1 = U("Deal"), b0 = U("Deal"), other = U("Deal");
+            int[] ids = { NewDeal(f1, a0, pa, DateTime.Today, DateTime.Today, 0), NewDeal(f1, a1, pa, DateTime.Today, DateTime.Today, 1),
+                NewDeal(f1, b0, pb, DateTime.Today, DateTime.Today, 0), NewDeal(f2, other, pa, DateTime.Today, DateTime.Today, 0) };
+            LeasingProjectBrowser b = OpenDeals(f1);
+            try
+            {
+                // file, all statuses
+                Assert.Equal(new[] { a0, a1, b0 }.OrderBy(x => x), Column(b, "nameColumn").OrderBy(x => x));
+                // by status: ordered only
+                Host.Ui(() =>
+                {
+                    Host.Field<RadioButton>(b, "selectedRadioBtn").Checked = true;
+                    Host.Field<CComboBox>(b, "statusCombo").SelectedValue = 1;
+                    Grid(b).RecRefresh();
+                });
+                Assert.Equal(new[] { a1 }, Column(b, "nameColumn"));
+                // partner filter, all statuses
+                Host.Ui(() =>
+                {
+                    Host.Field<RadioButton>(b, "AllRadioBtn").Checked = true;
+                    Host.Field<PartnerEdit>(b, "PartnerEdit").Value = pb;
+                    Grid(b).RecRefresh();
+                });
+                Assert.Equal(new[] { b0 }, Column(b, "nameColumn"));
+                // the other file; a deal added meanwhile shows after a refresh
+                string late = U("Deal");
+                ids = ids.Concat(new[] { NewDeal(f2, late, pa, DateTime.Today, DateTime.Today, 0) }).ToArray();
+                Host.Ui(() =>
+                {
+                    Host.Field<PartnerEdit>(b, "PartnerEdit").Value = null;
+                    Host.Field<CComboBox>(b, "leasingFileCombo").SelectedValue = f2;
+                    Grid(b).RecRefresh();
+                });
+                Assert.Equal(new[] { other, late }.OrderBy(x => x), Column(b, "nameColumn").OrderBy(x => x));
+            }
+            finally { Close(b); Drop(ids); }
+        }
+
+        [Fact]
+        public void OpenAndEditDealAndStatusLabelShowsItsOwnStatus()
+        {
+            Begin();
+            int file = NewFile("OE");
+            int pid = NewPartner(U("Partner"));
+            string prod = U("Prod");
+            int pr = NewProduct(prod);
+            DateTime from = DateTime.Today.AddDays(240), to = from.AddDays(3);
+            string name = U("Deal"), closed = U("Deal"), ignored = U("Deal"), inUse = U("Deal");
+            int id = NewDeal(file, name, pid, from, to, 0, pr);
+            int[] ids = { id, NewDeal(file, closed, pid, from, to, 2), NewDeal(file, ignored, pid, from, to, 3), NewDeal(file, inUse, pid, from, to, 4) };
+            LeasingProjectBrowser b = OpenDeals(file);
+            try
+            {
+                // open: the stored deal is shown, a new name and end date are saved, the booking follows
+                List<string> shown = new List<string>();
+                Select(b, "nameColumn", name);
+                Answer("LeasingProjectDialog", d =>
+                {
+                    shown.Add(Host.Field<Control>(d, "nameTextBox").Text);
+                    shown.AddRange(ProductRows(d));
+                    shown.Add(Host.Field<Label>(d, "projectStatusLabel").Text);
+                    Type(Host.Field<Control>(d, "nameTextBox"), name + "-M");
+                    Type(Host.Field<Control>(d, "rentToDateEdit"), to.AddDays(1));
+                    Ok(d);
+                });
+                Host.Ui(() => Grid(b).RecOpen());
+                Assert.Equal(new[] { name, prod + ":0:1", "Foglalva" }, shown);
+                Assert.Equal(name + "-M", Host.Scalar("SELECT Name FROM LeasingProject WHERE Id = @Id", "@Id", id));
+                Assert.Equal(to.AddDays(1), (DateTime)Host.Scalar("SELECT C.EndDate FROM LeasingCalendar C JOIN LeasingProjectLeasingCalendar L ON L.LeasingCalendarId = C.Id WHERE L.LeasingProjectId = @Id", "@Id", id));
+                Assert.Equal(1, I(Host.Scalar("SELECT COUNT(*) FROM LeasingCalendar WHERE LeasingProductId = @P", "@P", pr)));
+
+                // the header label names each deal's own status (mended fault 5); closed ones open read-only
+                foreach (var c in new[] { Tuple.Create(closed, "Lezárva"), Tuple.Create(ignored, "Lemondva"), Tuple.Create(inUse, "Kiszállítva") })
+                {
+                    string label = null; bool okVisible = true;
+                    Select(b, "nameColumn", c.Item1);
+                    Answer("LeasingProjectDialog", d =>
+                    {
+                        label = Host.Field<Label>(d, "projectStatusLabel").Text;
+                        okVisible = Host.Field<Button>(d, "OkBtn").Visible;
+                        Host.Field<Button>(d, "CancelBtn").PerformClick();
+                    });
+                    Host.Ui(() => Grid(b).RecOpen());
+                    Assert.Equal(c.Item2, label);
+                    Assert.False(okVisible);
+                }
+            }
+            finally { Close(b); Drop(ids); }
+        }
+
+        [Fact]
+        public void DeleteDealRemovesItsBookings()
+        {
+            Begin();
+            int file = NewFile("DD");
+            int pid = NewPartner(U("Partner"));
+            string prod = U("Prod"), name = U("Deal");
+            int pr = NewProduct(prod);
+            DateTime from = DateTime.Today.AddDays(260), to = from.AddDays(3);
+            int id = NewDeal(file, name, pid, from, to, 1, pr);
+            LeasingProjectBrowser b = OpenDeals(file);
+            try
+            {
+                Select(b, "nameColumn", name);
+                Host.AnswerMessage(DialogResult.Yes);
+                Host.Ui(() => Grid(b).RecDelete());
+                Assert.DoesNotContain(name, Column(b, "nameColumn"));
+                Assert.Equal(0, I(Host.Scalar("SELECT COUNT(*) FROM LeasingProject WHERE Id = @Id", "@Id", id)));
+                Assert.Equal(0, I(Host.Scalar("SELECT COUNT(*) FROM LeasingProjectLeasingCalendar WHERE LeasingProjectId = @Id", "@Id", id)));
+                // the product is free again (mended fault 9)
+                Assert.Equal(0, I(Host.Scalar("SELECT COUNT(*) FROM LeasingCalendar WHERE LeasingProductId = @P", "@P", pr)));
+            }
+            finally { Close(b); Drop(id); }
+        }
+
+        [Fact]
+        public void StatusChangesWriteDealBookingsAndTheEvent()
+        {
+            Begin();
+            int file = NewFile("ST");
+            int pid = NewPartner(U("Partner"));
+            int pr = NewProduct(U("Prod"));
+            string name = U("Deal");
+            int id = NewDeal(file, name, pid, DateTime.Today.AddDays(280), DateTime.Today.AddDays(282), 0, pr);
+            int avatar = I(Host.Scalar("SELECT AvatarId FROM LeasingProject WHERE Id = @Id", "@Id", id));
+            LeasingProjectBrowser b = OpenDeals(file);
+            try
+            {
+                foreach (var step in new[] { Tuple.Create("orderedProjectStatusBtn", 1), Tuple.Create("inUsedProjectStatusBtn", 4),
+                    Tuple.Create("closeProjectStatusBtn", 2), Tuple.Create("ignoredProjectStatusBtn", 3) })
+                {
+                    string text = "esemény " + step.Item2;
+                    Select(b, "nameColumn", name);
+                    List<string> msgs = new List<string>();
+                    Host.AnswerMessage(DialogResult.Yes, msgs);
+                    if (step.Item2 != 1)
+                        Answer("EventDialog", e =>
+                        {
+                            Host.Find<TextBox>(e, "descriptionTextBox").Text = text;
+                            Host.Find<Button>(e, "okBtn").PerformClick();
+                        });
+                    Host.AnswerMessage(DialogResult.OK, msgs);
+                    Host.Ui(() => Click(b, step.Item1));
+                    Assert.Equal(2, msgs.Count);
+                    Assert.Equal(step.Item2, I(Host.Scalar("SELECT Status FROM LeasingProject WHERE Id = @Id", "@Id", id)));
+                    Assert.Equal(step.Item2, I(Host.Scalar("SELECT LeasingStatus FROM LeasingCalendar WHERE LeasingProductId = @P", "@P", pr)));
+                    if (step.Item2 != 1)
+                        Assert.Equal(1, I(Host.Scalar("SELECT COUNT(*) FROM LeasingEvent WHERE SrcAvatarId = @A AND Description = @D", "@A", avatar, "@D", text)));
+                }
+                Assert.Empty(answerErrors);
+            }
+            finally { Close(b); Drop(id); }
+        }
+
     }
 }
