@@ -644,5 +644,417 @@ namespace Leasing.Tests
             finally { Close(b); Drop(id); }
         }
 
+        // ================= in the deal dialog =================
+
+        /// <summary>An other item (LeasingProductAux) and a product with the same Id.</summary>
+        static Tuple<int, string, string> SameIdProductAndAux()
+        {
+            string prod = U("Prod"), aux = U("Aux");
+            while (true)
+            {
+                int p = I(Host.Scalar("SELECT ISNULL(MAX(Id), 0) FROM LeasingProduct")) + 1;
+                int a = I(Host.Scalar("SELECT ISNULL(MAX(Id), 0) FROM LeasingProductAux")) + 1;
+                if (p == a) break;
+                if (a < p) NewAux(U("AuxFiller")); else NewProduct(U("ProdFiller"));
+            }
+            int id = NewProduct(prod);
+            Assert.Equal(id, NewAux(aux));
+            return Tuple.Create(id, prod, aux);
+        }
+
+        /// <summary>Egyéb tétel: the named items ticked with their quantities (null: not typed), OK.</summary>
+        static void PickItems(Form d, params Tuple<string, decimal?>[] items)
+        {
+            Answer("SelectProductAux", s =>
+            {
+                CBrowserGrid g = Grid(s);
+                g.EndEdit();
+                int nk = Host.Field<DataGridViewColumn>(s, "nameColumn").Index;
+                foreach (DataGridViewRow r in g.Rows)
+                    foreach (var it in items.Where(x => x.Item1 == Convert.ToString(r.Cells[nk].Value)))
+                    {
+                        Tick(r, "Checked", true);
+                        if (it.Item2.HasValue) Tick(r, "Quantity", it.Item2.Value);
+                    }
+                Ok(s);
+
+            });
+            Click(d, "addItemBtn");
+        }
+
+        [Fact]
+        public void OtherItemsWithQuantitiesBesideProductsOfTheSameId()
+        {
+            Begin();
+            int file = NewFile("OI");
+            int pid = NewPartner(U("Partner"));
+            var same = SameIdProductAndAux();
+            string aux2 = U("Aux"), prod2 = U("Prod"), d1 = U("Deal"), d2 = U("Deal");
+            NewAux(aux2);
+            NewProduct(prod2);
+            DateTime from = DateTime.Today.AddDays(300), to = from.AddDays(4);
+            LeasingProjectBrowser b = OpenDeals(file);
+            List<string> rows = null;
+            try
+            {
+                // untouched rows in the picker and a ticked row without a quantity (mended fault 11);
+                // then the product of the same Id is still added (mended fault 8)
+                Answer("LeasingProjectDialog", d =>
+                {
+                    FillHeader(d, d1, pid, from, to);
+                    PickItems(d, Tuple.Create(same.Item3, (decimal?)3m), Tuple.Create(aux2, (decimal?)null));
+                    PickProducts(d, same.Item2);
+                    rows = ProductRows(d);
+                    Ok(d);
+                });
+                Host.Ui(() => Grid(b).RecInsert());
+                Assert.Equal(new[] { same.Item3 + ":1:3", aux2 + ":1:1", same.Item2 + ":0:1" }.OrderBy(x => x), rows.OrderBy(x => x));
+                int id1 = DealId(d1);
+                Assert.Equal(new[] { aux2 + ":1", same.Item3 + ":3" }.OrderBy(x => x),
+                    Host.Query("SELECT Name, Quantity FROM LeasingProjecItem WHERE LeasingProjectId = @Id", "@Id", id1).Rows.Cast<DataRow>()
+                        .Select(r => r["Name"] + ":" + Convert.ToDecimal(r["Quantity"]).ToString("0")).OrderBy(x => x));
+                Assert.Equal(1, I(Host.Scalar("SELECT COUNT(*) FROM LeasingProjectLeasingCalendar WHERE LeasingProjectId = @Id", "@Id", id1)));
+
+                // a second deal in the same period with the item only: the item is not checked
+                // against the booked product of the same Id (mended fault 6)
+                List<string> msgs = new List<string>();
+                Answer("LeasingProjectDialog", d =>
+                {
+                    FillHeader(d, d2, pid, from, to);
+                    PickItems(d, Tuple.Create(same.Item3, (decimal?)1m));
+                    PickProducts(d, prod2);
+                    Host.AnswerMessage(DialogResult.OK, msgs);
+                    Ok(d);
+                    if (d.Visible) { Host.AnswerMessage(DialogResult.Yes); Host.Field<Button>(d, "CancelBtn").PerformClick(); }
+                });
+                Host.Ui(() => Grid(b).RecInsert());
+                Assert.Empty(answerErrors);
+                Assert.NotEqual(0, DealId(d2));
+                Assert.Empty(msgs.Where(m => m.Contains("átfedés")));
+            }
+            finally
+            {
+                Host.WaitAnswered(1000);
+                Close(b); Drop(DealId(d1), DealId(d2));
+            }
+        }
+
+        [Fact]
+        public void RemoveProductRowUpdatesTotals()
+        {
+            Begin();
+            int file = NewFile("RR");
+            int pid = NewPartner(U("Partner"));
+            string p1 = U("Prod"), p2 = U("Prod"), aux = U("Aux"), deal = U("Deal");
+            NewProduct(p1, 10m); NewProduct(p2, 5m); NewAux(aux);
+            DateTime from = DateTime.Today.AddDays(320), to = from.AddDays(1);
+            LeasingProjectBrowser b = OpenDeals(file);
+            List<string> seen = new List<string>();
+            Answer("LeasingProjectDialog", d =>
+            {
+                FillHeader(d, deal, pid, from, to);
+                PickProducts(d, p1, p2);
+                PickItems(d, Tuple.Create(aux, (decimal?)2m));
+                seen.Add(Host.Field<Control>(d, "sumWeightDecimalLabel").Text);
+                SelectRow(d, "nameColumn", p1);
+                Click(d, "deleteRowBtn");
+                SelectRow(d, "nameColumn", aux);
+                Click(d, "deleteRowBtn");
+                seen.Add(Host.Field<Control>(d, "sumWeightDecimalLabel").Text);
+                seen.AddRange(ProductRows(d));
+                Ok(d);
+            });
+            Host.Ui(() => Grid(b).RecInsert());
+            int id = DealId(deal);
+            try
+            {
+                Assert.Equal(15m, decimal.Parse(seen[0].Replace(" ", "").Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture));
+                Assert.Equal(5m, decimal.Parse(seen[1].Replace(" ", "").Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture));
+                Assert.Equal(new[] { p2 + ":0:1" }, seen.Skip(2));
+                Assert.Equal(p2, Host.Scalar("SELECT P.Name FROM LeasingCalendar C JOIN LeasingProjectLeasingCalendar L ON L.LeasingCalendarId = C.Id JOIN LeasingProduct P ON P.Id = C.LeasingProductId WHERE L.LeasingProjectId = @Id", "@Id", id));
+                Assert.Equal(0, I(Host.Scalar("SELECT COUNT(*) FROM LeasingProjecItem WHERE LeasingProjectId = @Id", "@Id", id)));
+            }
+            finally { Close(b); Drop(id); }
+        }
+
+        [Fact]
+        public void ValidationMessagesForMissingFieldNoProductAndBookedProductOrWorker()
+        {
+            Begin();
+            int file = NewFile("VA");
+            int pid = NewPartner(U("Partner"));
+            string booked = U("Prod"), deal = U("Deal"), worker = U("Worker");
+            int bp = NewProduct(booked);
+            Host.Query("INSERT INTO LeasingWorker (Name) VALUES (@N)", "@N", worker);
+            int wid = I(Host.Scalar("SELECT Id FROM LeasingWorker WHERE Name = @N", "@N", worker));
+            DateTime from = DateTime.Today.AddDays(340), to = from.AddDays(4);
+            // another deal books the product until two days before, and the worker for the same days
+            int other = NewDeal(file, U("Other"), pid, from.AddDays(-6), from.AddDays(-2), 1, bp);
+            Host.Query("INSERT INTO LeasingProjectWorker (LeasingProjectId, LeasingWorkerId, FromDate, ToDate) VALUES (@P, @W, @F, @T)",
+                "@P", other, "@W", wid, "@F", from.AddDays(-6), "@T", from.AddDays(-2));
+            LeasingProjectBrowser b = OpenDeals(file);
+            List<string> msgs = new List<string>();
+            Answer("LeasingProjectDialog", d =>
+            {
+                Host.AnswerMessage(DialogResult.OK, msgs);
+                Ok(d);
+                FillHeader(d, deal, pid, from, to);
+                Host.AnswerMessage(DialogResult.OK, msgs);
+                Ok(d);
+                PickProducts(d, booked);
+                NumericUpDown workerMargin = Host.Field<NumericUpDown>(d, "numericUpDown"), productMargin = Host.Field<NumericUpDown>(d, "numericUpDown1");
+                // the products' own margin reaches the other booking (mended fault 7)
+                workerMargin.Value = 0; productMargin.Value = 3;
+                Host.AnswerMessage(DialogResult.OK, msgs);
+                Ok(d);
+                // the technician's margin reaches the other deal's dates
+                productMargin.Value = 0;
+                AddChild(d, "workerGrid", "LeasingWorkerId", wid, "FromDate", from, "ToDate", to);
+                workerMargin.Value = 3;
+                Host.AnswerMessage(DialogResult.OK, msgs);
+                Ok(d);
+                Host.AnswerMessage(DialogResult.Yes);
+                Host.Field<Button>(d, "CancelBtn").PerformClick();
+            });
+            try
+            {
+                Host.Ui(() => Grid(b).RecInsert());
+                Assert.Equal(new[] { "Kötelező mező nincs kitöltve!", "Minimum egy termék megadása kötelező",
+                    booked + " (Gyári szám: SN-" + booked + ") termék esetén időpont átfedésvan", worker + " munkatárs esetén időpont átfedésvan" }, msgs);
+                Assert.Equal(0, DealId(deal));
+            }
+            finally { Close(b); Drop(other); }
+        }
+
+        [Fact]
+        public void WorkerOccupancyTodosEventsAndChangeLogOfADeal()
+        {
+            Begin();
+            int file = NewFile("TS");
+            int pid = NewPartner(U("Partner"));
+            string prod = U("Prod"), deal = U("Deal"), worker = U("Worker"), service = U("Service");
+            NewProduct(prod);
+            Host.Query("INSERT INTO LeasingWorker (Name) VALUES (@N)", "@N", worker);
+            int wid = I(Host.Scalar("SELECT Id FROM LeasingWorker WHERE Name = @N", "@N", worker));
+            Host.Query("INSERT INTO LeasingServices (Name, MeasureSign, UnitPrice) VALUES (@N, 'óra', 1000)", "@N", service);
+            int sid = I(Host.Scalar("SELECT Id FROM LeasingServices WHERE Name = @N", "@N", service));
+            DateTime from = DateTime.Today.AddDays(360), to = from.AddDays(2);
+            LeasingProjectBrowser b = OpenDeals(file);
+            DateTime? infoFrom = null;
+            Answer("LeasingProjectDialog", d =>
+            {
+                FillHeader(d, deal, pid, from, to);
+                PickProducts(d, prod);
+                // occupancy check of the technicians for the rental period
+                Answer("WorkerInfoDialog", wi => { infoFrom = Host.Field<DateTime?>(wi, "mFromDate"); wi.Close(); });
+                Click(d, "checkWorkerBtn");
+                Ok(d);
+            });
+            Host.Ui(() => Grid(b).RecInsert());
+            int id = DealId(deal);
+            try
+            {
+                Assert.Equal(from, infoFrom);
+                int avatar = I(Host.Scalar("SELECT AvatarId FROM LeasingProject WHERE Id = @Id", "@Id", id));
+
+                // open again: to-do and event of the deal, then its change log
+                List<string> todos = null, events = null; string log = null;
+                Select(b, "nameColumn", deal);
+                Answer("LeasingProjectDialog", d =>
+                {
+                    Answer("TodoDialog", t => { Host.Find<TextBox>(t, "nameTextBox").Text = "Felhívni"; Host.Find<Button>(t, "okBtn").PerformClick(); });
+                    Grid2(d, "todoBrowser").RecInsert();
+                    Answer("EventDialog", e => { Host.Find<TextBox>(e, "descriptionTextBox").Text = "Megbeszélés"; Host.Find<Button>(e, "okBtn").PerformClick(); });
+                    Grid2(d, "eventBrowser").RecInsert();
+                    todos = Rows(Grid2(d, "todoBrowser"), "Name");
+                    events = Rows(Grid2(d, "eventBrowser"), "Description");
+                    Answer("EventHistory", h => { log = string.Join("|", Rows(Host.Find<DataGridView>(h, "grid"), null)); h.Close(); });
+                    Host.Field<Cobra.Base.FormManager>(d, "formManager").PerformChangeLog();
+                    Host.AnswerMessage(DialogResult.Yes);
+                    Host.Field<Button>(d, "CancelBtn").PerformClick();
+                });
+                Host.Ui(() => Grid(b).RecOpen());
+                Host.WaitAnswered(2000);
+                Assert.Equal(new[] { "Felhívni" }, todos);
+                Assert.Equal(new[] { "Megbeszélés" }, events);
+                Assert.Equal(1, I(Host.Scalar("SELECT COUNT(*) FROM LeasingTodo WHERE SrcAvatarId = @A", "@A", avatar)));
+                Assert.Contains(deal, log);
+            }
+            finally { Close(b); Drop(id); }
+        }
+
+        /// <summary>A row entered in one of the deal's inline grids (technicians, services), as the grid commits it.</summary>
+        static void AddChild(Form d, string grid, params object[] values)
+        {
+            CDataGrid g = Host.Field<CDataGrid>(d, grid);
+            for (Control p = g.Parent; p != null; p = p.Parent)
+                if (p is TabPage) ((TabControl)p.Parent).SelectedTab = (TabPage)p;
+            g.AddRow();
+            DataRowView v = (DataRowView)((BindingSource)g.DataSource).Current;
+            for (int i = 0; i + 1 < values.Length; i += 2) v[(string)values[i]] = values[i + 1];
+            v.EndEdit();
+        }
+
+        static CBrowserGrid Grid2(Form f, string name) { return Host.Field<CBrowserGrid>(f, name); }
+
+        static List<string> Rows(DataGridView g, string property)
+        {
+            return g.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => property == null
+                ? string.Join(" ", r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)))
+                : Convert.ToString(((DataRowView)r.DataBoundItem)[property])).ToList();
+        }
+
+        // ================= delivery check =================
+
+        [Fact]
+        public void DeliveryCheckListsOpensAndMarksCompletedOrFailed()
+        {
+            Begin();
+            int file = NewFile("CD");
+            int pid = NewPartner(U("Partner"));
+            DateTime t = DateTime.Today;
+            string outSoon = U("Out"), outLate = U("OutLate"), back = U("Back"), overdue = U("Overdue");
+            int pr = NewProduct(U("Prod"));
+            int[] ids = { NewDeal(file, outSoon, pid, t.AddDays(3), t.AddDays(9), 1, pr), NewDeal(file, outLate, pid, t.AddDays(30), t.AddDays(35), 0),
+                NewDeal(file, back, pid, t.AddDays(-5), t.AddDays(2), 4), NewDeal(file, overdue, pid, t.AddDays(-9), t.AddDays(-1), 4) };
+            CheckDelivery c = OpenFromMenu<CheckDelivery>("checkProductDeliveryBtn");
+            Settle();
+            try
+            {
+                // to deliver within 7 days (the default), then to collect, then the not returned ones
+                Host.Ui(() => { Host.Field<RadioButton>(c, "outDeliveryRadioBtn").Checked = true; Grid(c).RecRefresh(); });
+                Assert.Contains(outSoon, Column(c, "nameColumn"));
+                Assert.DoesNotContain(outLate, Column(c, "nameColumn"));
+                Assert.DoesNotContain(back, Column(c, "nameColumn"));
+                Host.Ui(() => { Host.Field<RadioButton>(c, "backDeliveryRadioBtn").Checked = true; Grid(c).RecRefresh(); });
+                Assert.Contains(back, Column(c, "nameColumn"));
+                Assert.DoesNotContain(outSoon, Column(c, "nameColumn"));
+                Host.Ui(() => { Host.Field<NumericUpDown>(c, "numericUpDown").Value = 1; Grid(c).RecRefresh(); });
+                Assert.DoesNotContain(back, Column(c, "nameColumn"));
+                Host.Ui(() => Host.Field<CheckBox>(c, "undeliveredCheckBox").Checked = true);
+                Host.Ui(() => Grid(c).RecRefresh());
+                Assert.Contains(overdue, Column(c, "nameColumn"));
+                Assert.DoesNotContain(back, Column(c, "nameColumn"));
+
+                // open one read-only
+                bool readOnly = false; string shown = null;
+                Select(c, "nameColumn", overdue);
+                Answer("LeasingProjectDialog", d => { readOnly = !Host.Field<Button>(d, "OkBtn").Visible; shown = Host.Field<Control>(d, "nameTextBox").Text; Host.Field<Button>(d, "CancelBtn").PerformClick(); });
+                Host.Ui(() => Grid(c).RecOpen());
+                Assert.True(readOnly);
+                Assert.Equal(overdue, shown);
+
+                // completed: status 2 with its event; the list no longer shows it
+                Select(c, "nameColumn", overdue);
+                Host.AnswerMessage(DialogResult.Yes);
+                Answer("EventDialog", e => { Host.Find<TextBox>(e, "descriptionTextBox").Text = "visszahozva"; Host.Find<Button>(e, "okBtn").PerformClick(); });
+                Host.AnswerMessage(DialogResult.OK);
+                Host.Ui(() => Click(c, "closeProjectStatusBtn"));
+                Assert.Equal(2, I(Host.Scalar("SELECT Status FROM LeasingProject WHERE Id = @Id", "@Id", ids[3])));
+                Assert.DoesNotContain(overdue, Column(c, "nameColumn"));
+
+                // failed: status 3 for the deal and its bookings
+                Host.Ui(() => { Host.Field<CheckBox>(c, "undeliveredCheckBox").Checked = false; Host.Field<RadioButton>(c, "outDeliveryRadioBtn").Checked = true; Host.Field<NumericUpDown>(c, "numericUpDown").Value = 7; Grid(c).RecRefresh(); });
+                Select(c, "nameColumn", outSoon);
+                Host.AnswerMessage(DialogResult.Yes);
+                Answer("EventDialog", e => { Host.Find<TextBox>(e, "descriptionTextBox").Text = "elmaradt"; Host.Find<Button>(e, "okBtn").PerformClick(); });
+                Host.AnswerMessage(DialogResult.OK);
+                Host.Ui(() => Click(c, "ignoredProjectStatusBtn"));
+                Assert.Equal(3, I(Host.Scalar("SELECT Status FROM LeasingProject WHERE Id = @Id", "@Id", ids[0])));
+                Assert.Equal(3, I(Host.Scalar("SELECT LeasingStatus FROM LeasingCalendar WHERE LeasingProductId = @P", "@P", pr)));
+                Assert.Equal(1, I(Host.Scalar("SELECT COUNT(*) FROM LeasingEvent WHERE Description = 'elmaradt' AND SrcAvatarId = (SELECT AvatarId FROM LeasingProject WHERE Id = @Id)", "@Id", ids[0])));
+                Assert.Empty(answerErrors);
+            }
+            finally { Close(c); Drop(ids); }
+        }
+
+        // ================= delivery notes =================
+
+        [Fact]
+        public void DomesticDeliveryNoteWithAndWithoutPricesSetsDelivered()
+        {
+            Begin();
+            int file = NewFile("SZ");
+            int pid = NewPartner(U("Partner"));
+            string prod = U("Prod"), name = U("Deal");
+            int pr = NewProduct(prod);
+            Host.Query("UPDATE LeasingProduct SET OperatingFee = 4321 WHERE Id = @Id", "@Id", pr);
+            int id = NewDeal(file, name, pid, new DateTime(2027, 3, 1), new DateTime(2027, 3, 5), 1, pr);
+            LeasingProjectBrowser b = OpenDeals(file);
+            try
+            {
+                // preview with prices shows what was computed; cancel leaves the status
+                string withPrice = null, without = null;
+                Select(b, "nameColumn", name);
+                Host.Ui(() => Host.Field<ToolStripCheckBox>(b, "withPriceCheckBox").Checked = true);
+                Answer("DeliveryNotePrint", p => { Host.Find<Button>(p, "PreviewBtn").PerformClick(); withPrice = Host.Field<RichTextBox>(p, "reportViewer").Text; Host.Find<Button>(p, "CancelBtn").PerformClick(); });
+                Host.Ui(() => Click(b, "deliveryNoteBtn"));
+                Assert.Contains(prod, withPrice);
+                Assert.Contains("param_price = 1", withPrice);
+                Assert.Contains("param_range = " + new DateTime(2027, 3, 1).ToShortDateString() + " - " + new DateTime(2027, 3, 5).ToShortDateString(), withPrice);
+                Assert.Equal(1, I(Host.Scalar("SELECT Status FROM LeasingProject WHERE Id = @Id", "@Id", id)));
+
+                // without prices, printed: the printer's file; OK sets the deal to delivered (with its event)
+                string printer = null;
+                Host.Ui(() => Host.Field<ToolStripCheckBox>(b, "withPriceCheckBox").Checked = false);
+                Answer("DeliveryNotePrint", p =>
+                {
+                    printer = Host.Field<ComboBox>(p, "printerCombo").Text;
+                    Answer("EventDialog", e => { Host.Find<TextBox>(e, "descriptionTextBox").Text = "kiszállítva"; Host.Find<Button>(e, "okBtn").PerformClick(); });
+                    Host.AnswerMessage(DialogResult.OK);
+                    Host.Find<Button>(p, "PrintBtn").PerformClick();
+                });
+                Host.Ui(() => Click(b, "deliveryNoteBtn"));
+                Host.WaitAnswered(3000);
+                without = System.IO.File.ReadAllText(System.IO.Path.Combine(Environment.GetEnvironmentVariable("LEASING_PRINT_DIR"), printer + ".txt"));
+                Assert.Contains(prod, without);
+                Assert.Contains("param_price = 0", without);
+                Assert.DoesNotContain("4321", without);
+                Assert.Equal(4, I(Host.Scalar("SELECT Status FROM LeasingProject WHERE Id = @Id", "@Id", id)));
+                Assert.Equal(4, I(Host.Scalar("SELECT LeasingStatus FROM LeasingCalendar WHERE LeasingProductId = @P", "@P", pr)));
+                Assert.Empty(answerErrors);
+            }
+            finally { Close(b); Drop(id); }
+        }
+
+        [Fact]
+        public void InternationalDeliveryNoteShowsItsParametersAndSetsDelivered()
+        {
+            Begin();
+            int file = NewFile("EK");
+            int pid = NewPartner(U("Partner"));
+            string prod = U("Prod"), name = U("Deal");
+            int pr = NewProduct(prod);
+            int id = NewDeal(file, name, pid, new DateTime(2027, 4, 1), new DateTime(2027, 4, 3), 0, pr);
+            LeasingProjectBrowser b = OpenDeals(file);
+            try
+            {
+                string text = null, printer = null;
+                Select(b, "nameColumn", name);
+                Answer("PrintIternationalDelivery", p =>
+                {
+                    Type(Host.Field<Control>(p, "issuedDateEdit"), new DateTime(2027, 3, 30));
+                    Host.Field<ComboBox>(p, "devizaCombo").Text = "EUR";
+                    Host.Field<TextBox>(p, "destCountryTextBox").Text = "Ausztria";
+                    Host.Field<TextBox>(p, "vanNrTextBox").Text = "ABC-123";
+                    Host.Field<TextBox>(p, "crmNrTextBox").Text = "CMR-77";
+                    Host.Find<Button>(p, "PreviewBtn").PerformClick();
+                    text = Host.Field<RichTextBox>(p, "reportViewer").Text;
+                    printer = Host.Field<ComboBox>(p, "printerCombo").Text;
+                    Answer("EventDialog", e => { Host.Find<TextBox>(e, "descriptionTextBox").Text = "EKÁER"; Host.Find<Button>(e, "okBtn").PerformClick(); });
+                    Host.AnswerMessage(DialogResult.OK);
+                    Host.Find<Button>(p, "PrintBtn").PerformClick();
+                });
+                Host.Ui(() => Click(b, "internationalDeliveryBtn"));
+                Host.WaitAnswered(3000);
+                foreach (string part in new[] { "param_dest_country = Ausztria", "param_van_license = ABC-123", "param_cmr = CMR-77",
+                    "param_issuedate = " + new DateTime(2027, 3, 30).ToShortDateString(), prod })
+                    Assert.Contains(part, text);
+                Assert.Contains("param_cmr = CMR-77", System.IO.File.ReadAllText(System.IO.Path.Combine(Environment.GetEnvironmentVariable("LEASING_PRINT_DIR"), printer + ".txt")));
+                Assert.Equal(4, I(Host.Scalar("SELECT Status FROM LeasingProject WHERE Id = @Id", "@Id", id)));
+                Assert.Empty(answerErrors);
+            }
+            finally { Close(b); Drop(id); }
+        }
     }
 }

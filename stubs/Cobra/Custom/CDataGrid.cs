@@ -18,8 +18,13 @@ namespace Cobra.Custom
             BindingSource bs = DataSource as BindingSource;
             if (bs != null)
             {
+                // Mono takes the list's new item at the placeholder's index for a row the user is
+                // adding and fails cancelling it: the placeholder is off while the item is added.
+                bool placeholder = AllowUserToAddRows;
+                AllowUserToAddRows = false;
                 bs.AddNew();
                 bs.EndEdit();
+                AllowUserToAddRows = placeholder;
             }
             else if (DataSource == null)
             {
