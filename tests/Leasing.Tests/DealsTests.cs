@@ -16,7 +16,7 @@ namespace Leasing.Tests
         static int seq;
         static string U(string s) { return s + "-" + DateTime.Now.Ticks % 100000000 + "-" + (++seq); }
         static int I(object o) { return Convert.ToInt32(o); }
-        static void Log(string s) { System.IO.File.AppendAllText("/tmp/deals.log", DateTime.Now.ToString("HH:mm:ss.fff ") + s + "\n"); }
+        static void Log(string s) { System.IO.File.AppendAllText(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "deals-tests.log"), DateTime.Now.ToString("HH:mm:ss.fff ") + s + "\n"); }
 
         // ---- data the tests need (plain inserts where the test is not about creating them) ----
 
