@@ -1,4 +1,6 @@
 // Stand-in for the maker's framework (Cobra): developer helpers for data binding.
+using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace Cobra.Util
@@ -17,10 +19,26 @@ namespace Cobra.Util
             {
                 foreach (Binding b in cm.Bindings)
                 {
-                    if (b.Control != null && b.Control.Focused) b.WriteValue();
+                    // As .NET's EndCurrentEdit pulls the modified bindings: the focused control, and
+                    // every control whose value was changed (also by code: Tag, a filled text).
+                    if (b.Control != null && (b.Control.Focused || Modified(b))) b.WriteValue();
                 }
             }
             bindingSource.EndEdit();
+        }
+
+        private static bool Modified(Binding b)
+        {
+            BindingManagerBase m = b.BindingManagerBase;
+            if (m == null || m.Count == 0 || m.Position < 0) return false;
+            PropertyDescriptor source = m.GetItemProperties().Find(b.BindingMemberInfo.BindingField, true);
+            PropertyDescriptor target = TypeDescriptor.GetProperties(b.Control).Find(b.PropertyName, true);
+            if (source == null || target == null) return false;
+            object s = source.GetValue(m.Current), t = target.GetValue(b.Control);
+            if (s is DBNull) s = null;
+            if (t is string && ((string)t).Length == 0) t = null;
+            if (Equals(s, t)) return false;
+            return s == null || t == null || Convert.ToString(s) != Convert.ToString(t);
         }
     }
 }
