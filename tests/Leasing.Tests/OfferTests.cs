@@ -281,6 +281,7 @@ namespace Leasing.Tests
                 {
                     AnswerProjectPick(d.ProjectId);
                     Host.Find<TextEdit>(f, "projectTextEdit").PerformLookup();
+                    Application.DoEvents();
                     DataGridView items = Host.Field<DataGridView>(f, "itemGrid");
                     lines = items.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r =>
                         string.Join("|", r.Cells["itemColumn"].Value, Convert.ToDecimal(r.Cells["quantityxColumn"].Value).ToString("0.##"),
