@@ -83,6 +83,8 @@ namespace Leasing.Classes
             // 
             this.Browser.AlternatingRowsDefaultCellStyle.BackColor = Color.FromArgb(237, 232, 216);
             this.Browser.AutoGenerateColumns = false;
+            // új sor csak az "Új" gombbal (Mono rácsának saját új sora az AddNew-val összeakad)
+            this.Browser.AllowUserToAddRows = false;
             this.Browser.BackgroundColor = Color.White;
             this.Browser.BorderStyle = BorderStyle.None;
             this.Browser.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;

@@ -179,6 +179,15 @@ namespace Leasing.Tests
             g.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
         }
 
+        /// <summary>Types into a grid cell as a user does (edit, type, leave the cell).</summary>
+        static void Edit(DataGridView g, DataGridViewRow row, string column, string text)
+        {
+            g.CurrentCell = row.Cells[column];
+            g.BeginEdit(true);
+            g.EditingControl.Text = text;
+            g.EndEdit();
+        }
+
         /// <summary>Types into a bound control and leaves it (the binding writes the value).</summary>
         static void Type(Control c, string text)
         {
@@ -186,7 +195,7 @@ namespace Leasing.Tests
             foreach (Binding b in c.DataBindings) b.WriteValue();
         }
 
-        static void Close(Form f) { Host.Ui(() => f.Close()); }
+        static void Close(Form f) { Host.Ui(() => { if (!f.IsDisposed) f.Close(); }); }
 
         static void Click(Form f, string button)
         {
@@ -314,6 +323,310 @@ namespace Leasing.Tests
                 Assert.Equal(12.5m, items2.Rows[0]["Discount"]);
                 // the browser shows the new offer
                 Assert.Contains(d.ProjectName, Host.Ui(() => Column(Grid(browser), "projectNameColumn")));
+            }
+            finally { Close(browser); }
+        }
+
+        [Fact]
+        public void DealThatHasAnOfferIsRefused()
+        {
+            Host.Start();
+            Deal d = new Deal();
+            d.AddOffer("Régi tétel", 1m, 10m, 0m);
+            WriteSettings(d.DiscountFieldId);
+            OfferBrowser browser = OpenBrowser(d.FileId);
+            try
+            {
+                List<string> messages = new List<string>();
+                int lines = -1;
+                Answer("OfferDialog", f =>
+                {
+                    AnswerProjectPick(d.ProjectId);
+                    Host.AnswerMessage(DialogResult.OK, messages);
+                    Host.Find<TextEdit>(f, "projectTextEdit").PerformLookup();
+                    Application.DoEvents();
+                    lines = Host.Field<DataGridView>(f, "itemGrid").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow);
+                    Host.AnswerMessage(DialogResult.Yes);
+                    Click(f, "CancelBtn");
+                });
+                Host.Ui(() => Grid(browser).RecInsert());
+                CheckAnswers();
+                Assert.Equal(new[] { "A kiválasztott bérlet ügylethez már készült ajánlat!" }, messages);
+                Assert.Equal(0, lines);
+                Assert.Equal(1, Convert.ToInt32(Host.Scalar("SELECT COUNT(*) FROM LeasingOffer WHERE LeasingProjectId = @P", "@P", d.ProjectId)));
+            }
+            finally { Close(browser); }
+        }
+
+        [Fact]
+        public void OpenEditAndDeleteOffer()
+        {
+            Host.Start();
+            Deal d = new Deal();
+            int offer = d.AddOffer("Színpad", 2m, 500m, 5m, "Hangosítás", 1m, 300m, 0m);
+            WriteSettings(d.DiscountFieldId);
+            OfferBrowser browser = OpenBrowser(d.FileId);
+            try
+            {
+                List<string> shown = null;
+                string project = null;
+                Answer("OfferDialog", f =>
+                {
+                    project = Host.Find<TextEdit>(f, "projectTextEdit").Text;
+                    DataGridView g = Host.Field<DataGridView>(f, "itemGrid");
+                    shown = g.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells["itemColumn"].Value)).ToList();
+                    Edit(g, g.Rows[1], "unitPriceColumn", "350");
+                    Type(Host.Field<TextBox>(f, "installationTextBox"), "Telepítés reggel");
+                    Click(f, "OkBtn");
+                });
+                Host.Ui(() =>
+                {
+                    SelectRow(Grid(browser), "idColumn", offer);
+                    Grid(browser).RecOpen();
+                });
+                CheckAnswers();
+                Assert.Equal(d.ProjectName, project);
+                Assert.Equal(new[] { "Színpad", "Hangosítás" }, shown);
+                Assert.Equal(350m, Host.Scalar("SELECT UnitPrice FROM LeasingOfferItem WHERE LeasingOfferId = @O AND Item = 'Hangosítás'", "@O", offer));
+                Assert.Equal("Telepítés reggel", Host.Scalar("SELECT Installation FROM LeasingOffer WHERE Id = @O", "@O", offer));
+
+                Host.AnswerMessage(DialogResult.Yes);
+                Host.Ui(() =>
+                {
+                    SelectRow(Grid(browser), "idColumn", offer);
+                    Grid(browser).RecDelete();
+                });
+                Assert.DoesNotContain(d.ProjectName, Host.Ui(() => Column(Grid(browser), "projectNameColumn")));
+                Assert.Equal(0, Convert.ToInt32(Host.Scalar("SELECT COUNT(*) FROM LeasingOffer WHERE Id = @O", "@O", offer)));
+                Assert.Equal(0, Convert.ToInt32(Host.Scalar("SELECT COUNT(*) FROM LeasingOfferItem WHERE LeasingOfferId = @O", "@O", offer)));
+            }
+            finally { Close(browser); }
+        }
+
+        [Fact]
+        public void PickOfferInSelectMode()
+        {
+            Host.Start();
+            Deal d = new Deal();
+            int offer = d.AddOffer();
+            int picked = 0;
+            Answer("OfferBrowser", f =>
+            {
+                Host.Field<ComboBox>(f, "leasingFileCombo").SelectedValue = d.FileId;
+                CBrowserGrid g = Grid(f);
+                g.RecRefresh();
+                SelectRow(g, "idColumn", offer);
+                picked = (int)g.CurrentRow.Cells["idColumn"].Value;
+                g.RecChoose();
+            });
+            DialogResult result = Host.Ui(() =>
+            {
+                using (OfferBrowser b = new OfferBrowser()) return b.SafeShowDialog();
+            });
+            CheckAnswers();
+            Assert.Equal(DialogResult.OK, result);
+            Assert.Equal(offer, picked);
+        }
+
+        [Fact]
+        public void OfferRemarksMasterDataAddEditDelete()
+        {
+            Host.Start();
+            string s = Suffix();
+            Answer("OfferNoteForm", f =>
+            {
+                DataGridView g = Host.Field<DataGridView>(f, "Browser");
+                for (int i = 1; i <= 2; i++)
+                {
+                    Click(f, "newBtn");
+                    DataGridViewRow added = g.Rows[g.Rows.Count - 1];
+                    Edit(g, added, "nameColumn", "Megjegyzés " + i + " " + s);
+                    Edit(g, added, "noteColumn", "Szöveg " + i + " " + s);
+                }
+                Click(f, "okBtn");
+            });
+            Host.Ui(() => Host.Field<ToolStripMenuItem>(Host.Frame, "OfferNoteBtn").PerformClick());
+            CheckAnswers();
+            Assert.Equal(2, Convert.ToInt32(Host.Scalar("SELECT COUNT(*) FROM LeasingOfferNote WHERE Name LIKE @N", "@N", "%" + s)));
+
+            Answer("OfferNoteForm", f =>
+            {
+                DataGridView g = Host.Field<DataGridView>(f, "Browser");
+                SelectRow(g, "nameColumn", "Megjegyzés 1 " + s);
+                Edit(g, g.CurrentRow, "noteColumn", "Átírt " + s);
+                SelectRow(g, "nameColumn", "Megjegyzés 2 " + s);
+                Click(f, "deleteBtn");
+                Click(f, "okBtn");
+            });
+            Host.Ui(() => Host.Field<ToolStripMenuItem>(Host.Frame, "OfferNoteBtn").PerformClick());
+            CheckAnswers();
+            DataTable t = Host.Query("SELECT Name, Note FROM LeasingOfferNote WHERE Name LIKE @N", "@N", "%" + s);
+            Assert.Equal(1, t.Rows.Count);
+            Assert.Equal("Megjegyzés 1 " + s, t.Rows[0]["Name"]);
+            Assert.Equal("Átírt " + s, t.Rows[0]["Note"]);
+        }
+
+        /// <summary>The rows of a table in the printed/previewed report text, by column name.</summary>
+        static List<Dictionary<string, string>> ReportRows(string text, string table)
+        {
+            List<string> lines = text.Replace("\r", "").Split('\n').ToList();
+            int at = lines.FindIndex(l => l.StartsWith(table + " ("));
+            string[] header = lines[at + 1].Trim().Split(new[] { " | " }, StringSplitOptions.None);
+            List<Dictionary<string, string>> rows = new List<Dictionary<string, string>>();
+            for (int i = at + 2; i < lines.Count && lines[i].StartsWith("  "); i++)
+            {
+                string[] cells = lines[i].Substring(2).Split(new[] { " | " }, StringSplitOptions.None);
+                Dictionary<string, string> row = new Dictionary<string, string>();
+                for (int k = 0; k < header.Length; k++) row[header[k]] = cells[k];
+                rows.Add(row);
+            }
+            return rows;
+        }
+
+        static decimal Dec(string text) { return decimal.Parse(text, System.Globalization.CultureInfo.CurrentCulture); }
+
+        [Fact]
+        public void PrintOfferToPrinterWithRemark()
+        {
+            Host.Start();
+            Deal d = new Deal();
+            d.AddOffer("Sátor nagy", 3m, 1000m, 10m, "Szállítás", 2m, 150.5m, 0m);
+            WriteSettings(d.DiscountFieldId);
+            int note = Insert("LeasingOfferNote", "Name", "Fizetés " + d.S, "Note", "Fizetés 8 napon belül " + d.S);
+            OfferBrowser browser = OpenBrowser(d.FileId);
+            try
+            {
+                string printer = Host.Ui(() => Host.Field<ReportPanel>(browser, "reportPanel").PrinterName);
+                string file = Path.Combine(Environment.GetEnvironmentVariable("LEASING_PRINT_DIR"), printer + ".txt");
+                File.Delete(file);
+                List<string> question = new List<string>();
+                Host.AnswerMessage(DialogResult.Yes, question);
+                Answer("OfferNoteForm", f =>
+                {
+                    SelectRow(Host.Field<DataGridView>(f, "Browser"), "idColumn", note);
+                    Click(f, "okBtn");
+                });
+                Host.Ui(() =>
+                {
+                    SelectRow(Grid(browser), "projectNameColumn", d.ProjectName);
+                    Host.Field<ToolStripItem>(browser, "offerPrintBtn").PerformClick();
+                });
+                CheckAnswers();
+                Assert.Equal(new[] { "Kiválasztott ajánlat nyomtatása indulhat?" }, question);
+                string text = File.ReadAllText(file);
+                Assert.Contains("param_note = Fizetés 8 napon belül " + d.S, text);
+                Assert.Contains("param_deviza = HUF", text);
+                Assert.Contains("param_range = " + new DateTime(2031, 5, 1).ToShortDateString() + "-" + new DateTime(2031, 5, 3).ToShortDateString() + " (3 nap)", text);
+                List<Dictionary<string, string>> items = ReportRows(text, "LeasingOfferItem");
+                Assert.Equal(new[] { "Sátor nagy", "Szállítás" }, items.Select(r => r["Item"]));
+                Assert.Equal(new[] { 3000m, 301m }, items.Select(r => Dec(r["SumNetto"])));
+                Assert.Equal(new[] { 2700m, 301m }, items.Select(r => Dec(r["SumDiscountNetto"])));
+                Assert.Equal(d.PartnerName, ReportRows(text, "LeasingOffer")[0]["PartnerName"]);
+            }
+            finally { Close(browser); }
+        }
+
+        [Fact]
+        public void PreviewCurrencyOfferWithoutRemark()
+        {
+            Host.Start();
+            Deal d = new Deal(currency: true);
+            d.AddOffer("Sátor deviza", 2m, 40m, 25m);
+            WriteSettings(d.DiscountFieldId);
+            OfferBrowser browser = OpenBrowser(d.FileId);
+            try
+            {
+                string text = null;
+                Answer("OfferNoteForm", f => Click(f, "cancelBtn"));
+                Answer("ReportPreview", f =>
+                {
+                    text = Host.Find<RichTextBox>(f, "previewText").Text;
+                    f.Close();
+                });
+                Host.Ui(() =>
+                {
+                    SelectRow(Grid(browser), "projectNameColumn", d.ProjectName);
+                    Host.Find<Button>(Host.Field<ReportPanel>(browser, "reportPanel"), "previewBtn").PerformClick();
+                });
+                CheckAnswers();
+                Assert.Contains("param_deviza = EUR", text);
+                Assert.Contains("param_note = " + Environment.NewLine, text.Replace("\r", "").Replace("\n", Environment.NewLine));
+                Dictionary<string, string> item = ReportRows(text, "LeasingOfferItem").Single();
+                Assert.Equal(80m, Dec(item["SumNetto"]));
+                Assert.Equal(60m, Dec(item["SumDiscountNetto"]));
+            }
+            finally { Close(browser); }
+        }
+
+        [Fact]
+        public void InvoiceNeedsInvoiceFileInSettings()
+        {
+            Host.Start();
+            Deal d = new Deal();
+            d.AddOffer("Sátor", 1m, 100m, 0m);
+            WriteSettings(d.DiscountFieldId, invoiceFileId: 0, taxId: TaxId("27%"));
+            int before = Convert.ToInt32(Host.Scalar("SELECT COUNT(*) FROM Invoice"));
+            OfferBrowser browser = OpenBrowser(d.FileId);
+            try
+            {
+                List<string> messages = new List<string>();
+                Host.AnswerMessage(DialogResult.OK, messages);
+                Host.Ui(() =>
+                {
+                    SelectRow(Grid(browser), "projectNameColumn", d.ProjectName);
+                    Host.Field<ToolStripItem>(browser, "invoiceGenerationBtn").PerformClick();
+                });
+                Assert.Equal(new[] { "Számlatömb nincs megadva" }, messages);
+                Assert.Equal(before, Convert.ToInt32(Host.Scalar("SELECT COUNT(*) FROM Invoice")));
+                Assert.True(Host.Ui(() => browser.Visible));
+            }
+            finally { Close(browser); }
+        }
+
+        [Fact]
+        public void InvoiceFromOfferWritesItemsWithVatAndRounding()
+        {
+            Host.Start();
+            Deal d = new Deal();
+            int offer = d.AddOffer("Sátor nagy", 3m, 1000m, 10m, "Szállítás", 2m, 150.5m, 0m);
+            int file = Insert("InvoiceFile", "Name", "Számlatömb " + d.S, "Prefix", "SZ" + d.S + "-", "CurrentCounter", 41,
+                "RoundItem", false, "RoundVat", false, "RoundTotal", true);
+            Insert("InvoiceFileNote", "InvoiceFileId", file, "LanguageId", 1, "HeadNote", "Fejléc " + d.S, "FootNote", "Lábléc " + d.S);
+            WriteSettings(d.DiscountFieldId, invoiceFileId: file, taxId: TaxId("27%"));
+            string voucher = (string)Host.Scalar("SELECT VoucherNum FROM LeasingOffer WHERE Id = @O", "@O", offer);
+            OfferBrowser browser = OpenBrowser(d.FileId);
+            try
+            {
+                List<string> question = new List<string>();
+                Host.AnswerMessage(DialogResult.Yes, question);
+                Host.Ui(() =>
+                {
+                    SelectRow(Grid(browser), "projectNameColumn", d.ProjectName);
+                    Host.Field<ToolStripItem>(browser, "invoiceGenerationBtn").PerformClick();
+                });
+                Assert.Equal(new[] { "Számlagenerálás indulhat?" }, question);
+                Assert.True(Host.Ui(() => browser.IsDisposed || !browser.Visible));
+
+                DataTable inv = Host.Query("SELECT Id, InvoiceNumber, CurrencyId, PartnerId, InvoiceName, InvoiceCity, PostalCity, DueDate, HeadNote, FootNote, Amount, Tax, Total FROM Invoice WHERE InvoiceFileId = @F", "@F", file);
+                Assert.Equal(1, inv.Rows.Count);
+                DataRow h = inv.Rows[0];
+                Assert.Equal("SZ" + d.S + "-42", h["InvoiceNumber"]);
+                Assert.Equal("HUF", h["CurrencyId"]);
+                Assert.Equal(d.PartnerId, h["PartnerId"]);
+                Assert.Equal(d.PartnerName, h["InvoiceName"]);
+                Assert.Equal("Budapest", h["InvoiceCity"]);
+                Assert.Equal("Vác", h["PostalCity"]);
+                Assert.Equal(DateTime.Today.AddDays(8), h["DueDate"]);
+                Assert.Equal("Ajánlat száma: " + voucher + Environment.NewLine + "Fejléc " + d.S, h["HeadNote"]);
+                Assert.Equal("Lábléc " + d.S, h["FootNote"]);
+                // 3 x 1000 less 10% = 2700 + 27% = 729 -> 3429; 2 x 150.50 = 301 + 81.27 = 382.27 -> 382 (whole total)
+                Assert.Equal(3001m, h["Amount"]);
+                Assert.Equal(810.27m, h["Tax"]);
+                Assert.Equal(3811m, h["Total"]);
+                DataTable items = Host.Query("SELECT Description, Quantity, UnitPrice, Amount, Tax, Total FROM InvoiceItem WHERE InvoiceId = @I ORDER BY ItemNr", "@I", h["Id"]);
+                Assert.Equal(new object[] { "Sátor nagy", 3m, 900m, 2700m, 729m, 3429m }, items.Rows[0].ItemArray);
+                Assert.Equal(new object[] { "Szállítás", 2m, 150.5m, 301m, 81.27m, 382m }, items.Rows[1].ItemArray);
+                Assert.Equal(42, Convert.ToInt32(Host.Scalar("SELECT CurrentCounter FROM InvoiceFile WHERE Id = @F", "@F", file)));
             }
             finally { Close(browser); }
         }
