@@ -154,9 +154,9 @@ namespace Leasing.Forms
 
         protected override void OnValidate()
         {
-            // A Tag of 0 means no deal has been picked yet. Both a new offer and the lookup start
-            // with this value.
-            if ((int)projectTextEdit.Tag == 0)
+            // A Tag of 0 means no deal has been picked yet. A new offer starts with an empty Tag
+            // (the binding shows the row's empty LeasingProjectId), so that counts as 0 too.
+            if (!(projectTextEdit.Tag is int) || (int)projectTextEdit.Tag == 0)
             {
                 throw new Exception(CMessageBox.MsgErrNotNull);
             }

@@ -132,16 +132,6 @@ namespace Leasing.Tests
             });
         }
 
-        /// <summary>Debug aid: prints the open forms after a while.</summary>
-        static void Watch(int ms = 15000)
-        {
-            new System.Threading.Thread(() =>
-            {
-                System.Threading.Thread.Sleep(ms);
-                Console.WriteLine("DBG pending " + Host.PendingAnswers + " forms " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(x => x.GetType().Name + ":" + x.Visible + ":" + Host.MessageText(x))));
-            }) { IsBackground = true }.Start();
-        }
-
         static void CheckAnswers()
         {
             lock (answerErrors)
@@ -302,7 +292,6 @@ namespace Leasing.Tests
                     Host.Field<ContactEdit>(f, "contactEdit").Value = contact;
                     Click(f, "OkBtn");
                 });
-                Watch();
                 Host.Ui(() => Grid(browser).RecInsert());
                 CheckAnswers();
                 Assert.Equal(new[] { d.ProductName + "|2|db|2500|12.5", d.ServiceName + "|40|km|150|0" }, lines);
@@ -627,6 +616,86 @@ namespace Leasing.Tests
                 Assert.Equal(new object[] { "Sátor nagy", 3m, 900m, 2700m, 729m, 3429m }, items.Rows[0].ItemArray);
                 Assert.Equal(new object[] { "Szállítás", 2m, 150.5m, 301m, 81.27m, 382m }, items.Rows[1].ItemArray);
                 Assert.Equal(42, Convert.ToInt32(Host.Scalar("SELECT CurrentCounter FROM InvoiceFile WHERE Id = @F", "@F", file)));
+            }
+            finally { Close(browser); }
+        }
+
+        [Fact]
+        public void LongCurrencyDealUsesForeignFeeAndTenDayRate()
+        {
+            Host.Start();
+            Deal d = new Deal(days: 14, currency: true, discount: 0);
+            WriteSettings(d.DiscountFieldId);
+            OfferBrowser browser = OpenBrowser(d.FileId);
+            try
+            {
+                List<decimal> prices = null;
+                Answer("OfferDialog", f =>
+                {
+                    AnswerProjectPick(d.ProjectId);
+                    Host.Find<TextEdit>(f, "projectTextEdit").PerformLookup();
+                    Application.DoEvents();
+                    prices = Host.Field<DataGridView>(f, "itemGrid").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                        .Select(r => Convert.ToDecimal(r.Cells["unitPriceColumn"].Value)).ToList();
+                    Host.AnswerMessage(DialogResult.Yes);
+                    Click(f, "CancelBtn");
+                });
+                Host.Ui(() => Grid(browser).RecInsert());
+                CheckAnswers();
+                // product: DevOperatingFee 40 x 14 days x Day10/10; the service keeps its own price
+                Assert.Equal(new[] { 560m, 150m }, prices);
+            }
+            finally { Close(browser); }
+        }
+
+        [Fact]
+        public void NewOfferNeedsDeal()
+        {
+            Host.Start();
+            Deal d = new Deal();
+            OfferBrowser browser = OpenBrowser(d.FileId);
+            try
+            {
+                List<string> messages = new List<string>();
+                Answer("OfferDialog", f =>
+                {
+                    Host.AnswerMessage(DialogResult.OK, messages);
+                    Click(f, "OkBtn");
+                    Host.AnswerMessage(DialogResult.Yes);
+                    Click(f, "CancelBtn");
+                });
+                Host.Ui(() => Grid(browser).RecInsert());
+                CheckAnswers();
+                Assert.Equal(new[] { "Kötelező mező nincs kitöltve!" }, messages);
+                Assert.Equal(0, Convert.ToInt32(Host.Scalar("SELECT COUNT(*) FROM LeasingOffer WHERE LeasingProjectId = @P", "@P", d.ProjectId)));
+            }
+            finally { Close(browser); }
+        }
+
+        [Fact]
+        public void FailedInvoiceIsRolledBack()
+        {
+            Host.Start();
+            Deal d = new Deal();
+            d.AddOffer("Sátor", 1m, 100m, 0m);
+            int file = Insert("InvoiceFile", "Name", "Számlatömb " + d.S, "Prefix", "HB-", "CurrentCounter", 7);
+            WriteSettings(d.DiscountFieldId, invoiceFileId: file, taxId: 0);
+            OfferBrowser browser = OpenBrowser(d.FileId);
+            try
+            {
+                List<string> messages = new List<string>();
+                Host.AnswerMessage(DialogResult.Yes);
+                Host.AnswerMessage(DialogResult.OK, messages);
+                Host.Ui(() =>
+                {
+                    SelectRow(Grid(browser), "projectNameColumn", d.ProjectName);
+                    Host.Field<ToolStripItem>(browser, "invoiceGenerationBtn").PerformClick();
+                });
+                // without VAT in the settings the item tax is missing: the error is shown, nothing is kept
+                Assert.Single(messages);
+                Assert.Equal(0, Convert.ToInt32(Host.Scalar("SELECT COUNT(*) FROM Invoice WHERE InvoiceFileId = @F", "@F", file)));
+                Assert.Equal(7, Convert.ToInt32(Host.Scalar("SELECT CurrentCounter FROM InvoiceFile WHERE Id = @F", "@F", file)));
+                Assert.True(Host.Ui(() => browser.Visible));
             }
             finally { Close(browser); }
         }
