@@ -83,10 +83,11 @@ namespace Leasing.Classes
             // 
             this.Browser.AlternatingRowsDefaultCellStyle.BackColor = Color.FromArgb(237, 232, 216);
             this.Browser.AutoGenerateColumns = false;
+            // új sor csak az "Új" gombbal: a Mono rácsa hibázik a BindingSource.AddNew-n, amíg a saját új-sor helyét mutatja
+            this.Browser.AllowUserToAddRows = false;
             this.Browser.BackgroundColor = Color.White;
             this.Browser.BorderStyle = BorderStyle.None;
             this.Browser.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.Browser.DataSource = this.bindingSource;
             this.Browser.Dock = DockStyle.Fill;
             this.Browser.MultiSelect = false;
             this.Browser.Name = "Browser";
@@ -176,6 +177,9 @@ namespace Leasing.Classes
             {
                 tableAdapter.Fill(Table);
                 bindingSource.DataSource = Table;
+                // a rács a kitöltött táblához kötődik (a Mono rácsa csak a DataSource beállításakor
+                // párosítja az oszlopokat a tábla mezőivel; enélkül a beírt érték nem jut a sorba)
+                Browser.DataSource = bindingSource;
             }
             catch (Exception ex)
             {
@@ -185,11 +189,18 @@ namespace Leasing.Classes
 
         private void newBtn_Click(object sender, EventArgs e)
         {
-            bindingSource.AddNew();
-            if (Browser.CurrentRow != null && Browser.Columns.Count > 0)
+            // a sor közvetlenül a táblába kerül (a Mono rácsa a BindingSource.AddNew után rossz sorszámot mutat)
+            Browser.EndEdit();
+            bindingSource.EndEdit();
+            DataRow row = Table.NewRow();
+            Table.Rows.Add(row);
+            for (int i = 0; i < bindingSource.Count; i++)
             {
-                Browser.CurrentCell = Browser.CurrentRow.Cells[0];
-                Browser.BeginEdit(true);
+                if (((DataRowView)bindingSource[i]).Row == row)
+                {
+                    Browser.CurrentCell = Browser.Rows[i].Cells[0];
+                    Browser.BeginEdit(true);
+                }
             }
         }
 
