@@ -183,7 +183,11 @@ namespace Cobra.Conto.Frame
             for (int i = 0; i < binding.Count; i++)
             {
                 DataRowView v = binding[i] as DataRowView;
-                if (v != null && v.Row == r) binding.Position = i;
+                if (v == null || v.Row != r) continue;
+                binding.Position = i;
+                // Mono's grid keeps no current cell when the list was empty before
+                foreach (DataGridViewColumn c in grid.Columns)
+                    if (c.Visible && i < grid.Rows.Count) { grid.CurrentCell = grid.Rows[i].Cells[c.Index]; break; }
             }
             grid.Focus();
             return r;
