@@ -165,5 +165,241 @@ namespace Leasing.Tests
             adapter.Fill(ds.Contact, contactId, settings.EmailId, settings.PhoneId);
             Assert.Equal("anna@x.hu|+36 30 111 2222", ds.Contact.Rows[0]["Email"] + "|" + ds.Contact.Rows[0]["Phone"]);
         }
+
+        /// <summary>Opens a modal table editor from its menu item, works in it, saves and closes it.</summary>
+        static void Modal(string menuItem, string form, Action<Form> act)
+        {
+            MasterDataTests.Open(menuItem, form, f =>
+            {
+                act(f);
+                MasterDataTests.Click(f, "saveButton");
+            });
+        }
+
+        /// <summary>The column's texts in the form opened again from its menu item (modal or not).</summary>
+        static List<string> ShownAgain(string menuItem, string form, string column, bool modal, string grid = "grid")
+        {
+            List<string> r = null;
+            if (modal)
+            {
+                MasterDataTests.Open(menuItem, form, f => r = Column(Grid(f, grid), column));
+                return r;
+            }
+            Form shown = Host.Ui(() =>
+            {
+                Host.Field<ToolStripMenuItem>(Host.Frame, menuItem).PerformClick();
+                Application.DoEvents();
+                return Application.OpenForms.Cast<Form>().Last(f => f.GetType().Name == form);
+            });
+            return Host.Ui(() => { List<string> c = Column(Grid(shown, grid), column); shown.Close(); return c; });
+        }
+
+        /// <summary>The SettingDialog's combo items (the program's channel and extra data queries); closed unchanged.</summary>
+        static List<string> SettingComboItems(string combo)
+        {
+            List<string> items = new List<string>();
+            Host.Answer("SettingDialog", d =>
+            {
+                ComboBox c = Host.Find<ComboBox>(d, combo);
+                foreach (object o in c.Items) items.Add(c.GetItemText(o));
+                MasterDataTests.Click(d, "OkBtn");
+            });
+            Host.Ui(() => Host.Field<ToolStripMenuItem>(Host.Frame, "ProgramParamBtn").PerformClick());
+            return items;
+        }
+
+        [Fact]
+        public void PartnerCategoryIsSavedWithTableType97AndShownAgain()
+        {
+            Host.Start();
+            string name = "Viszonteladó " + Suffix;
+            Modal("categoryBtn", "CategoriesFormHandler", f => NewRow(f, "NameColumn", name));
+            Assert.Equal(97, Convert.ToInt32(Host.Scalar("SELECT TableTypeId FROM Category WHERE Name = @N", "@N", name)));
+            Assert.Contains(name, ShownAgain("categoryBtn", "CategoriesFormHandler", "NameColumn", true));
+        }
+
+        [Fact]
+        public void ChannelIsSavedShownAgainAndOfferedInTheSettingsChannelCombo()
+        {
+            Host.Start();
+            string name = "Skype " + Suffix;
+            Modal("channelBtn", "ChannelsFormHandler", f => NewRow(f, "NameColumn", name));
+            Assert.Contains(name, ShownAgain("channelBtn", "ChannelsFormHandler", "NameColumn", true));
+            Assert.Contains(name, SettingComboItems("EmailChannelCombo"));
+        }
+
+        [Fact]
+        public void PartnerIdentifierIsSavedForThePartnerAndShownAgain()
+        {
+            Host.Start();
+            string partner = "Azonosító partner " + Suffix, value = "V-" + Suffix;
+            int partnerId = NewPartner(partner);
+            Modal("IdentifierBtn", "ClientNoFormHandler", f => NewRow(f, "PartnerIdColumn", partner, "NameColumn", "Vevőkód", "ValueColumn", value));
+            Assert.Equal(partnerId, Convert.ToInt32(Host.Scalar("SELECT PartnerId FROM ClientNo WHERE Value = @V", "@V", value)));
+            Assert.Contains(value, ShownAgain("IdentifierBtn", "ClientNoFormHandler", "ValueColumn", true));
+        }
+
+        [Fact]
+        public void PartnerExtraDataFieldIsSavedAndOfferedAsThePartnerDiscountType()
+        {
+            Host.Start();
+            string name = "Kedvezmény % " + Suffix;
+            ExtraDataField("partnerExtraDataBtn", name);
+            Assert.Equal(11, Convert.ToInt32(Host.Scalar("SELECT TableTypeId FROM ExtraData WHERE Name = @N", "@N", name)));
+            Assert.Contains(name, ShownAgain("partnerExtraDataBtn", "ExtraDataBrowser", "NameColumn", false));
+            Assert.Contains(name, SettingComboItems("partnerDiscountCombo"));
+        }
+
+        [Fact]
+        public void ProductExtraDataFieldIsSavedForProductsAndShownAgain()
+        {
+            Host.Start();
+            string name = "Teljesítmény " + Suffix;
+            ExtraDataField("productExtraDataBtn", name);
+            Assert.Equal("15|1|False", string.Join("|", Host.Query("SELECT TableTypeId, DataType, IsCategory FROM ExtraData WHERE Name = @N", "@N", name).Rows[0].ItemArray));
+            Assert.Contains(name, ShownAgain("productExtraDataBtn", "ExtraDataBrowser", "NameColumn", false));
+            Assert.DoesNotContain(name, ShownAgain("partnerExtraDataBtn", "ExtraDataBrowser", "NameColumn", false));
+        }
+
+        static void ExtraDataField(string menuItem, string name)
+        {
+            Clicxoft.Util.ExtraDataBrowser f = Shown<Clicxoft.Util.ExtraDataBrowser>(menuItem);
+            Host.Ui(() =>
+            {
+                NewRow(f, "NameColumn", name, "DataTypeColumn", "Szám");
+                MasterDataTests.Click(f, "saveButton");
+                f.Close();
+            });
+        }
+
+        [Fact]
+        public void OwnUserChannelIsSavedForTheUserAndShownAgain()
+        {
+            Host.Start();
+            string value = "en" + Suffix + "@ceg.hu";
+            Modal("ContoUserChannelBtn", "ContoUserChannels", f => NewRow(f, "ChannelIdColumn", "E-mail", "ValueColumn", value));
+            Assert.Equal(Cobra.Conto.Login.ContoUser.Id + "|" + ChannelId("E-mail"),
+                string.Join("|", Host.Query("SELECT ContoUserId, ChannelId FROM ContoUserChannel WHERE Value = @V", "@V", value).Rows[0].ItemArray));
+            Assert.Contains(value, ShownAgain("ContoUserChannelBtn", "ContoUserChannels", "ValueColumn", true));
+        }
+
+        [Fact]
+        public void FirmDataIsSavedShownAgainAndReadByTheOfferPrint()
+        {
+            Host.Start();
+            string name = "Saját Bérlő Kft " + Suffix;
+            Cobra.Conto.Firm.FirmDialogHandler f = Shown<Cobra.Conto.Firm.FirmDialogHandler>("firmBtn");
+            Host.Ui(() =>
+            {
+                Host.Find<TextBox>(f, "nameTextBox").Text = name;
+                Host.Find<TextBox>(f, "cityTextBox").Text = "Pécs";
+                Host.Find<TextBox>(f, "taxNumberTextBox").Text = "87654321-2-02";
+                MasterDataTests.Click(f, "saveButton");
+            });
+            Cobra.Conto.Firm.FirmDialogHandler again = Shown<Cobra.Conto.Firm.FirmDialogHandler>("firmBtn");
+            string shown = Host.Ui(() =>
+            {
+                string r = Host.Find<TextBox>(again, "nameTextBox").Text + "|" + Host.Find<TextBox>(again, "cityTextBox").Text;
+                again.Close();
+                return r;
+            });
+            Assert.Equal(name + "|Pécs", shown);
+            // the print queries read the first Firm row
+            Assert.Equal(name, Host.Scalar("SELECT Name FROM Firm WHERE Id = (SELECT MIN(Id) FROM Firm)"));
+        }
+
+        [Fact]
+        public void ReportFormatIsListedByTheOfferBrowserAndDeletedAgain()
+        {
+            Host.Start();
+            string name = "Saját szállítólevél " + Suffix;
+            Form rb = Shown<Cobra.Conto.Report.ReportBrowser>("ReportBrowserBtn");
+            List<string> formats = Host.Ui(() =>
+            {
+                List<string> r = Column(Grid(rb), "NameColumn");
+                NewRow(rb, "ReportTypeColumn", "651", "NameColumn", name, "LayoutColumn", "Sajat.rpt");
+                MasterDataTests.Click(rb, "saveButton");
+                rb.Close();
+                return r;
+            });
+            Assert.Contains("Bérlési ajánlat", formats);
+            Forms.OfferBrowser browser = Shown<Forms.OfferBrowser>("LeasingOfferBtn");
+            List<string> listed = Host.Ui(() =>
+            {
+                List<string> r = Host.Field<Forms.OfferBrowserDataSet>(browser, "offerBrowserDataSet").Report.Rows.Cast<DataRow>().Select(x => (string)x["Name"]).ToList();
+                browser.Close();
+                return r;
+            });
+            Assert.Contains(name, listed);
+
+            rb = Shown<Cobra.Conto.Report.ReportBrowser>("ReportBrowserBtn");
+            Host.Ui(() =>
+            {
+                DataGridView g = Grid(rb);
+                g.CurrentCell = g.Rows[MasterDataTests.RowOf(g, "NameColumn", name)].Cells["NameColumn"];
+                MasterDataTests.Click(rb, "deleteButton");
+                MasterDataTests.Click(rb, "saveButton");
+                rb.Close();
+            });
+            Assert.Equal(0, Convert.ToInt32(Host.Scalar("SELECT COUNT(*) FROM Report WHERE Name = @N", "@N", name)));
+        }
+
+        [Fact]
+        public void HandlingProfileLanguageIsStoredInTheUsersProfileAndShownAgain()
+        {
+            Host.Start();
+            string before = Cobra.Profile.ClientProfile.LanguageId;
+            try
+            {
+                string chosen = null;
+                MasterDataTests.Open("GeneralSettingsBtn", "ClientProfileDialog", f =>
+                {
+                    ComboBox c = Host.Find<ComboBox>(f, "languageComboBox");
+                    c.SelectedIndex = (c.SelectedIndex + 1) % c.Items.Count;
+                    chosen = c.Text;
+                    MasterDataTests.Click(f, "okButton");
+                });
+                string profile = Convert.ToString(Host.Scalar("SELECT Profile FROM ContoUser WHERE Id = @Id", "@Id", Cobra.Conto.Login.ContoUser.Id));
+                Assert.Contains("<LanguageId>" + Cobra.Profile.ClientProfile.LanguageId + "</LanguageId>", profile);
+                string shown = null;
+                MasterDataTests.Open("GeneralSettingsBtn", "ClientProfileDialog", f => shown = Host.Find<ComboBox>(f, "languageComboBox").Text);
+                Assert.Equal(chosen, shown);
+            }
+            finally
+            {
+                Host.Ui(() => { Cobra.Profile.ClientProfile.LanguageId = before; Cobra.Conto.Login.ContoUser.SaveUserProfile(); });
+            }
+        }
+
+        [Fact]
+        public void DatabaseAliasSavedWithThePortIsTheConnectionTheProgramUses()
+        {
+            Host.Start();
+            int port = Cobra.Config.AppConfig.GetPort(Cobra.Config.AppConfig.CurrentAlias);
+            try
+            {
+                AliasBrowser f = Shown<AliasBrowser>("DatabaseSettingsBtn");
+                Host.AnswerMessage(DialogResult.OK);
+                Host.Ui(() =>
+                {
+                    DataGridView g = Grid(f, "aliasGrid");
+                    MasterDataTests.Type(g, 0, "Name", "Teszt " + Suffix);
+                    MasterDataTests.Type(g, 0, "Port", port.ToString());
+                    MasterDataTests.Click(f, "saveButton");
+                    f.Close();
+                });
+                Host.WaitAnswered();
+                Host.Ui(() => AppConfig.Reload());
+                Assert.Equal("Teszt " + Suffix, AppConfig.CurrentAlias["Name"]);
+                Assert.Contains("," + port + ";", AppConfig.GetConnectionString(AppConfig.CurrentAlias));
+                Assert.Equal(1, Convert.ToInt32(Host.Scalar("SELECT COUNT(*) FROM ContoUser WHERE Name = 'cobra'")));
+                Assert.Contains("Teszt " + Suffix, ShownAgain("DatabaseSettingsBtn", "AliasBrowser", "Name", false, "aliasGrid"));
+            }
+            finally
+            {
+                File.Delete(AppConfig.FileName);
+                Host.Ui(() => AppConfig.Reload());
+            }
+        }
     }
 }
