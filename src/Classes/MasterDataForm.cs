@@ -177,8 +177,6 @@ namespace Leasing.Classes
             {
                 tableAdapter.Fill(Table);
                 bindingSource.DataSource = Table;
-                // a rács a kitöltött táblához kötődik (a Mono rácsa csak a DataSource beállításakor
-                // párosítja az oszlopokat a tábla mezőivel; enélkül a beírt érték nem jut a sorba)
                 Browser.DataSource = bindingSource;
             }
             catch (Exception ex)
@@ -218,6 +216,14 @@ namespace Leasing.Classes
         {
             Browser.EndEdit();
             bindingSource.EndEdit();
+            // A lista üres új sora (semmi sincs kitöltve) nem kerül mentésre
+            foreach (DataRow row in Table.Select(null, null, DataViewRowState.Added))
+            {
+                bool empty = true;
+                foreach (MasterColumn c in mColumns)
+                    if (!row.IsNull(c.Name) && row[c.Name].ToString().Trim().Length > 0) empty = false;
+                if (empty) row.Delete();
+            }
             foreach (DataRow row in Table.Rows)
             {
                 if (row.RowState == DataRowState.Deleted) continue;

@@ -139,18 +139,19 @@ namespace Leasing.Tests
         }
 
         [Fact]
-        public void EmptyNameIsRefusedAndCancelDiscardsTheRows()
+        public void RowWithoutNameIsRefusedAndCancelDiscardsTheRows()
         {
             Host.Start();
             string name = "Mégsem " + Suffix;
             List<string> messages = new List<string>();
             bool stayedOpen = false;
-            DialogResult r = Open("ManufacturerBtn", "ManufacturerForm", f =>
+            DialogResult r = Open("WorkersBtn", "WorkerForm", f =>
             {
                 DataGridView grid = Host.Find<DataGridView>(f, "Browser");
                 Click(f, "newBtn");
                 Type(grid, grid.CurrentCell.RowIndex, "nameColumn", name);
                 Click(f, "newBtn");
+                Type(grid, grid.CurrentCell.RowIndex, "titleColumn", "névtelen " + Suffix);
                 Host.AnswerMessage(DialogResult.OK, messages);
                 Click(f, "okBtn");
                 stayedOpen = f.Visible && f.DialogResult != DialogResult.OK;
@@ -158,8 +159,8 @@ namespace Leasing.Tests
             });
             Assert.Equal(DialogResult.Cancel, r);
             Assert.True(stayedOpen);
-            Assert.Contains(messages, m => m.Contains("Megnevezés") && m.Contains("kötelező"));
-            Assert.Equal(0, Convert.ToInt32(Host.Scalar("SELECT COUNT(*) FROM LeasingManufacturer WHERE Name = @N", "@N", name)));
+            Assert.Contains(messages, m => m.Contains("\"Név\"") && m.Contains("kötelező"));
+            Assert.Equal(0, Convert.ToInt32(Host.Scalar("SELECT COUNT(*) FROM LeasingWorker WHERE Name = @N OR Title = @T", "@N", name, "@T", "névtelen " + Suffix)));
         }
     }
 }
