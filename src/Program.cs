@@ -14,6 +14,8 @@ namespace Leasing
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // A kezeletlen hibák a hibanaplóba (Súgó > Hibanapló) kerülnek.
+            Cobra.Context.CApplicationContext.CatchUnhandledErrors();
             LeasingFrame frame = new LeasingFrame();
             Application.Run(frame);
             return DialogResult.Abort.Equals(frame.Tag) ? 1 : 0;

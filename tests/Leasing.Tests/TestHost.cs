@@ -125,6 +125,12 @@ namespace Leasing.Tests
             });
         }
 
+        /// <summary>Drops the answers not used (a test that expects a dialog not to appear).</summary>
+        public static int DropAnswers()
+        {
+            lock (answers) { int n = answers.Count; answers.Clear(); return n; }
+        }
+
         public static int PendingAnswers
         {
             get { lock (answers) return answers.Count; }

@@ -13,6 +13,12 @@ namespace Cobra.Base
             assembly = Assembly.GetEntryAssembly() ?? Assembly.GetCallingAssembly();
         }
 
+        /// <summary>The texts of the given assembly (the about window: the program's own).</summary>
+        public AboutInfo(Assembly assembly)
+        {
+            this.assembly = assembly;
+        }
+
         private T Attr<T>() where T : Attribute
         {
             object[] a = assembly.GetCustomAttributes(typeof(T), false);

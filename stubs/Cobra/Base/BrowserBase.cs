@@ -99,6 +99,7 @@ namespace Cobra.Base
             catch (Exception ex)
             {
                 loadFailed = true;
+                Cobra.Context.CApplicationContext.WriteLog(ex);
                 CMessageBox.Warning(this, "Hiba az adatok betöltésekor.", ex.Message);
             }
             base.OnLoad(e);

@@ -42,8 +42,10 @@ namespace Cobra.Base
             Warning(owner, Join(text, detail));
         }
 
+        /// <summary>Shows the exception's message; the exception goes to the error log.</summary>
         public static void Warning(IWin32Window owner, Exception ex)
         {
+            if (ex != null) Cobra.Context.CApplicationContext.WriteLog(ex);
             Warning(owner, ex == null ? string.Empty : ex.Message);
         }
 
@@ -56,6 +58,7 @@ namespace Cobra.Base
 
         public static void Error(IWin32Window owner, Exception ex)
         {
+            if (ex != null) Cobra.Context.CApplicationContext.WriteLog(ex);
             Error(owner, ex == null ? string.Empty : ex.Message);
         }
 

@@ -130,6 +130,7 @@ namespace Cobra.Base
             }
             catch (Exception ex)
             {
+                Cobra.Context.CApplicationContext.WriteLog(ex);
                 CMessageBox.Error(this, "Hiba az adatok mentésekor:" + Environment.NewLine + ex.Message);
                 return;
             }
