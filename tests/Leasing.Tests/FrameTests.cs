@@ -301,4 +301,223 @@ namespace Leasing.Tests
             Assert.Contains("nincs", state);
         }
     }
+
+    /// <summary>The to-do list and the quick product search of LeasingFrame.</summary>
+    public class FrameListTests
+    {
+        static readonly string Sfx = Guid.NewGuid().ToString("N").Substring(0, 6);
+
+        internal static int NewProduct(string name, string ident, string serial)
+        {
+            Host.Query("INSERT INTO LeasingProduct (Name, Identifier, SerialNumber) VALUES (@N, @I, @S)", "@N", name, "@I", (object)ident ?? DBNull.Value, "@S", (object)serial ?? DBNull.Value);
+            return Convert.ToInt32(Host.Scalar("SELECT AvatarId FROM LeasingProduct WHERE Name = @N", "@N", name));
+        }
+
+        static int NewTodo(int avatarId, string name, DateTime date, int userId, string note = null)
+        {
+            Host.Query("INSERT INTO LeasingTodo (SrcAvatarId, UserId, TodoDate, Name, Deadline, IsClosed, Note) VALUES (@A, @U, @D, @N, @D, 0, @O)",
+                "@A", avatarId, "@U", userId, "@D", date, "@N", name, "@O", (object)note ?? DBNull.Value);
+            return Convert.ToInt32(Host.Scalar("SELECT Id FROM LeasingTodo WHERE Name = @N AND IsClosed = 0", "@N", name));
+        }
+
+        static List<string> Column(LeasingFrame frame, string grid, string column)
+        {
+            return Host.Ui(() => Host.Field<CBrowserGrid>(frame, grid).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToList());
+        }
+
+        static void RefreshTodos(LeasingFrame frame, int userId, DateTime refDate)
+        {
+            Host.Ui(() =>
+            {
+                Host.Field<CComboBox>(frame, "userCombo").SelectedValue = userId;
+                Host.Field<DateEdit>(frame, "refDateEdit").Value = refDate;
+                Host.Field<BrowserToolStrip>(frame, "browserToolStrip").Items["RecRefreshButton"].PerformClick();
+            });
+        }
+
+        /// <summary>Refreshes the list for cobra today and selects the to-do row.</summary>
+        static void SelectTodo(string name)
+        {
+            RefreshTodos(Host.Frame, ContoUser.Id, DateTime.Today);
+            Host.Ui(() =>
+            {
+                CBrowserGrid grid = Host.Field<CBrowserGrid>(Host.Frame, "Browser");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells["nameColumn"].Value, name)).Cells["nameColumn"];
+            });
+        }
+
+        static bool IsClosed(int todoId)
+        {
+            return (bool)Host.Scalar("SELECT IsClosed FROM LeasingTodo WHERE Id = @Id", "@Id", todoId);
+        }
+
+        [Fact]
+        public void TodoListByResponsibleUserAndReferenceDate_ShowsTheNote()
+        {
+            Host.Start();
+            int avatar = NewProduct("Teendő termék " + Sfx, null, null);
+            Host.Query("INSERT INTO ContoUser (Name, FullName, Password) VALUES (@N, @N, 'x')", "@N", "masik" + Sfx);
+            int other = Convert.ToInt32(Host.Scalar("SELECT Id FROM ContoUser WHERE Name = @N", "@N", "masik" + Sfx));
+            string today = "Ma " + Sfx, later = "Később " + Sfx, others = "Másé " + Sfx;
+            NewTodo(avatar, today, DateTime.Today, ContoUser.Id, "Megjegyzés " + Sfx);
+            NewTodo(avatar, later, DateTime.Today.AddDays(5), ContoUser.Id);
+            NewTodo(avatar, others, DateTime.Today, other);
+            // the user list is read at start: the new user appears in a new start
+            LeasingFrame frame = Host.StartFrame();
+            try
+            {
+                RefreshTodos(frame, ContoUser.Id, DateTime.Today);
+                List<string> names = Column(frame, "Browser", "nameColumn");
+                Assert.Contains(today, names);
+                Assert.DoesNotContain(later, names);
+                Assert.DoesNotContain(others, names);
+                Host.Ui(() =>
+                {
+                    CBrowserGrid grid = Host.Field<CBrowserGrid>(frame, "Browser");
+                    grid.CurrentCell = grid.Rows[names.IndexOf(today)].Cells["nameColumn"];
+                });
+                Assert.Equal("Megjegyzés " + Sfx, Host.Ui(() => Host.Field<TextBox>(frame, "noteTextBox").Text));
+
+                RefreshTodos(frame, ContoUser.Id, DateTime.Today.AddDays(5));
+                Assert.Contains(later, Column(frame, "Browser", "nameColumn"));
+
+                RefreshTodos(frame, other, DateTime.Today);
+                names = Column(frame, "Browser", "nameColumn");
+                Assert.Equal(new[] { others }, names.Where(n => n.EndsWith(Sfx)));
+                Assert.Equal("masik" + Sfx, Column(frame, "Browser", "fullNameColumn")[names.IndexOf(others)]);
+            }
+            finally { Host.Ui(() => frame.Dispose()); }
+        }
+
+        /// <summary>
+        /// A to-do of a deal (Avatar 501) opens the deal dialog. (A product's to-do, TableTypeId 500,
+        /// opens LeasingProductDialog, whose own load fails under the test host: see the report.)
+        /// </summary>
+        [Fact]
+        public void OpenTheDealOfATodo()
+        {
+            Host.Start();
+            Host.Query("INSERT INTO LeasingFile (Name, VoucherSign) VALUES (@N, 'T')", "@N", "Iktató " + Sfx);
+            int fileId = Convert.ToInt32(Host.Scalar("SELECT Id FROM LeasingFile WHERE Name = @N", "@N", "Iktató " + Sfx));
+            string deal = "Nyitott ügylet " + Sfx;
+            Host.Query("INSERT INTO LeasingProject (LeasingFileId, Name) VALUES (@F, @N)", "@F", fileId, "@N", deal);
+            int dealAvatar = Convert.ToInt32(Host.Scalar("SELECT AvatarId FROM LeasingProject WHERE Name = @N", "@N", deal));
+            Assert.Equal(501, Convert.ToInt32(Host.Scalar("SELECT TableTypeId FROM Avatar WHERE Id = @Id", "@Id", dealAvatar)));
+            NewTodo(dealAvatar, "Ügylet teendő " + Sfx, DateTime.Today, ContoUser.Id);
+
+            string seen = null;
+            List<string> texts = new List<string>();
+            Host.Answer("LeasingProjectDialog", f => { seen = Host.Find<TextBox>(f, "nameTextBox").Text; Host.Field<Button>(f, "CancelBtn").PerformClick(); });
+            Host.AnswerMessage(DialogResult.Yes, texts);
+            SelectTodo("Ügylet teendő " + Sfx);
+            Host.Ui(() => Host.Field<BrowserToolStrip>(Host.Frame, "browserToolStrip").Items["RecOpenButton"].PerformClick());
+            Host.DropAnswers();
+            Assert.Equal(deal, seen);
+        }
+
+        [Fact]
+        public void CloseTodoPlainly_AsksFirst()
+        {
+            Host.Start();
+            int avatar = NewProduct("Lezárás termék " + Sfx, null, null);
+            string name = "Lezárandó " + Sfx;
+            int id = NewTodo(avatar, name, DateTime.Today, ContoUser.Id);
+            SelectTodo(name);
+            Host.AnswerMessage(DialogResult.No);
+            FrameLoginTests.Click(Host.Frame, "closeBtn");
+            Assert.False(IsClosed(id));
+
+            Host.AnswerMessage(DialogResult.Yes);
+            FrameLoginTests.Click(Host.Frame, "closeBtn");
+            Assert.Equal(0, Host.PendingAnswers);
+            Assert.True(IsClosed(id));
+            Assert.DoesNotContain(name, Column(Host.Frame, "Browser", "nameColumn"));
+        }
+
+        [Fact]
+        public void CloseTodoWithNewDeadline_OpensTheNextOne()
+        {
+            Host.Start();
+            int avatar = NewProduct("Határidő termék " + Sfx, null, null);
+            string name = "Határidős " + Sfx;
+            int id = NewTodo(avatar, name, DateTime.Today, ContoUser.Id, "régi");
+            DateTime deadline = DateTime.Today.AddDays(14);
+            bool closedBoxEnabled = true;
+            Host.Answer("TodoDialog", f =>
+            {
+                closedBoxEnabled = Host.Find<CheckBox>(f, "isClosedCheckBox").Enabled;
+                Host.Find<DateTimePicker>(f, "deadlineEdit").Value = deadline;
+                Host.Find<Button>(f, "okBtn").PerformClick();
+            });
+            SelectTodo(name);
+            FrameLoginTests.Click(Host.Frame, "closeNewDealineBtn");
+            Assert.Equal(0, Host.PendingAnswers);
+            Assert.False(closedBoxEnabled);
+            Assert.True(IsClosed(id));
+            DataRow next = Host.Query("SELECT SrcAvatarId, UserId, Deadline, Note FROM LeasingTodo WHERE Name = @N AND IsClosed = 0", "@N", name).Rows[0];
+            Assert.Equal(avatar, Convert.ToInt32(next["SrcAvatarId"]));
+            Assert.Equal(ContoUser.Id, Convert.ToInt32(next["UserId"]));
+            Assert.Equal(deadline, (DateTime)next["Deadline"]);
+            Assert.Equal("régi", next["Note"]);
+            Assert.Single(Column(Host.Frame, "Browser", "nameColumn"), n => n == name);
+        }
+
+        /// <summary>The mended fault: the event belongs to the to-do's source (leasingProductIdColumn was never created).</summary>
+        [Fact]
+        public void CloseTodoWithEvent_RecordsTheEventOfTheTodosRecord()
+        {
+            Host.Start();
+            int avatar = NewProduct("Esemény termék " + Sfx, null, null);
+            string name = "Eseményes " + Sfx;
+            int id = NewTodo(avatar, name, DateTime.Today, ContoUser.Id);
+            Host.Answer("EventDialog", f =>
+            {
+                Host.Find<TextBox>(f, "descriptionTextBox").Text = "Elvégezve " + Sfx;
+                Host.Find<Button>(f, "okBtn").PerformClick();
+            });
+            SelectTodo(name);
+            FrameLoginTests.Click(Host.Frame, "todoEventBtn");
+            Assert.Equal(0, Host.PendingAnswers);
+            Assert.True(IsClosed(id));
+            Assert.Equal(avatar, Convert.ToInt32(Host.Scalar("SELECT SrcAvatarId FROM LeasingEvent WHERE Description = @D", "@D", "Elvégezve " + Sfx)));
+        }
+
+        static List<string> Search(string name, FComboBox.FilterTypes nameType, string serial, FComboBox.FilterTypes serialType, string ident, FComboBox.FilterTypes identType)
+        {
+            Host.Ui(() =>
+            {
+                LeasingFrame f = Host.Frame;
+                Host.Field<TabControl>(f, "tabControl").SelectedTab = Host.Field<TabPage>(f, "productPage");
+                Host.Field<TextBox>(f, "nameTextEdit").Text = name;
+                Host.Field<FComboBox>(f, "nameCombo").FilterType = nameType;
+                Host.Field<TextBox>(f, "seriaNrTextBox").Text = serial;
+                Host.Field<FComboBox>(f, "serisalNrCombo").FilterType = serialType;
+                Host.Field<TextBox>(f, "identTextBox").Text = ident;
+                Host.Field<FComboBox>(f, "identCombo").FilterType = identType;
+                Host.Field<BrowserToolStrip>(f, "browserToolStrip1").Items["RecRefreshButton"].PerformClick();
+            });
+            return Column(Host.Frame, "ProductBrowser", "nameProductColumn").Where(n => n.Contains(Sfx)).OrderBy(n => n).ToList();
+        }
+
+        [Fact]
+        public void QuickProductSearchByNameSerialAndIdentifier_EachMatchType()
+        {
+            Host.Start();
+            string a = "QS" + Sfx + " Alfa", b = "Béta QS" + Sfx, c = "Gamma QS" + Sfx + " x";
+            NewProduct(a, "AZ" + Sfx + "-1", "SN-" + Sfx + "-A");
+            NewProduct(b, "AZ" + Sfx + "-2", "SN-" + Sfx + "-B");
+            NewProduct(c, "BZ" + Sfx + "-1", "XX-" + Sfx);
+            FComboBox.FilterTypes eq = FComboBox.FilterTypes.Equal, st = FComboBox.FilterTypes.StartsWith,
+                en = FComboBox.FilterTypes.EndsWith, co = FComboBox.FilterTypes.Contains;
+            Assert.Equal(new[] { a }, Search(a, eq, "", co, "", co));
+            Assert.Equal(new[] { a }, Search("QS" + Sfx, st, "", co, "", co));
+            Assert.Equal(new[] { b }, Search("QS" + Sfx, en, "", co, "", co));
+            Assert.Equal(new[] { a, b, c }.OrderBy(n => n), Search("QS" + Sfx, co, "", co, "", co));
+            Assert.Equal(new[] { a, b }.OrderBy(n => n), Search("", co, "SN-" + Sfx, st, "", co));
+            Assert.Equal(new[] { b }, Search("", co, Sfx + "-B", en, "", co));
+            Assert.Equal(new[] { c }, Search("", co, "", co, "BZ" + Sfx + "-1", eq));
+            Assert.Equal(new[] { a, b }.OrderBy(n => n), Search("", co, "", co, "AZ" + Sfx, st));
+            Assert.Equal(new[] { a, c }.OrderBy(n => n), Search("QS", co, "", co, "-1", en));
+        }
+    }
 }
