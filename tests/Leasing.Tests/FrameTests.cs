@@ -520,4 +520,95 @@ namespace Leasing.Tests
             Assert.Equal(new[] { a, c }.OrderBy(n => n), Search("QS", co, "", co, "-1", en));
         }
     }
+
+    /// <summary>The settings dialog (Beállítások > Program paraméterek) and SettingsValue.</summary>
+    public class FrameSettingsTests
+    {
+        static void DoubleClick(Control c)
+        {
+            typeof(Control).GetMethod("OnMouseDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(c, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0) });
+        }
+
+        /// <summary>Answers the next colour or file dialog (Mono's common dialog form) through its owner.</summary>
+        static void AnswerCommonDialog(Action<CommonDialog> fill)
+        {
+            Host.Answer(f => f.GetType().Name == "DialogForm", f =>
+            {
+                CommonDialog d = Host.Field<CommonDialog>(f, "owner");
+                fill(d);
+                Button ok = d is ColorDialog ? Host.Field<Button>(d, "okButton") : Host.Field<Button>(d, "openSaveButton");
+                ok.PerformClick();
+            });
+        }
+
+        [Fact]
+        public void SettingsAreSavedAndReadBackAsOnTheNextStart()
+        {
+            Host.Start();
+            string sfx = Guid.NewGuid().ToString("N").Substring(0, 6);
+            Host.Query("INSERT INTO ExtraData (TableTypeId, Name) VALUES (11, @N)", "@N", "Kedvezmény " + sfx);
+            int discount = Convert.ToInt32(Host.Scalar("SELECT Id FROM ExtraData WHERE Name = @N", "@N", "Kedvezmény " + sfx));
+            Host.Query("INSERT INTO InvoiceFile (Name, Prefix) VALUES (@N, 'SZ')", "@N", "Számlák " + sfx);
+            int invoiceFile = Convert.ToInt32(Host.Scalar("SELECT Id FROM InvoiceFile WHERE Name = @N", "@N", "Számlák " + sfx));
+            int email = Convert.ToInt32(Host.Scalar("SELECT Id FROM Channel WHERE Name = 'E-mail'"));
+            int mobile = Convert.ToInt32(Host.Scalar("SELECT Id FROM Channel WHERE Name = 'Mobil'"));
+            int tax = Convert.ToInt32(Host.Scalar("SELECT Id FROM Tax WHERE ShortName = '27%'"));
+            string logo = Path.Combine(Path.GetTempPath(), "logo-" + sfx + ".png");
+            using (Bitmap bmp = new Bitmap(120, 30)) bmp.Save(logo, System.Drawing.Imaging.ImageFormat.Png);
+
+            // fill every field, pick a colour, load a logo, save
+            Host.Answer("SettingDialog", f =>
+            {
+                Host.Find<DecimalEdit>(f, "decimalEdit2").Value = 1.5m;
+                Host.Find<DecimalEdit>(f, "decimalEdit10").Value = 7.25m;
+                Host.Find<CComboBox>(f, "currencyCombo").SelectedValue = "USD";
+                Host.Find<CComboBox>(f, "EmailChannelCombo").SelectedValue = email;
+                Host.Find<CComboBox>(f, "SmsChannelCombo").SelectedValue = mobile;
+                Host.Find<CComboBox>(f, "partnerDiscountCombo").SelectedValue = discount;
+                Host.Find<CComboBox>(f, "invoiceFileCombo").SelectedValue = invoiceFile;
+                Host.Find<CComboBox>(f, "taxCombo").SelectedValue = tax;
+                Host.Find<CheckBox>(f, "IsStartTodoCheckBox").Checked = true;
+                AnswerCommonDialog(d => ((ColorDialog)d).Color = Color.FromArgb(255, 10, 20, 30));
+                DoubleClick(Host.Find<Panel>(f, "engagedColorPanel"));
+                AnswerCommonDialog(d => Host.Field<ComboBox>(d, "fileNameComboBox").Text = logo);
+                Host.Find<Button>(f, "ImageFillBtn").PerformClick();
+                Host.Field<Button>(f, "OkBtn").PerformClick();
+            });
+            FrameLoginTests.Click(Host.Frame, "ProgramParamBtn");
+            Assert.Equal(0, Host.PendingAnswers);
+
+            SettingsValue v = new SettingsValue();
+            v.Load();
+            Assert.Equal(1.5m, v.Day2);
+            Assert.Equal(7.25m, v.Day10);
+            Assert.Equal("USD", v.Deviza);
+            Assert.Equal(email, v.EmailId);
+            Assert.Equal(mobile, v.PhoneId);
+            Assert.Equal(discount, v.PartnerDiscountDataType);
+            Assert.Equal(invoiceFile, v.InvoiceFileId);
+            Assert.Equal(tax, v.TaxId);
+            Assert.True(v.IsLog);
+            Assert.Equal(Color.FromArgb(255, 10, 20, 30).ToArgb(), v.EngagedColor);
+            Assert.NotNull(v.OfferLogo);
+            using (Image img = (Image)new ImageConverter().ConvertFrom(v.OfferLogo)) Assert.Equal(new Size(240, 60), img.Size);
+
+            // the dialog shows them again; deleting the logo (after the question) is saved too
+            Color shown = Color.Empty;
+            Host.Answer("SettingDialog", f =>
+            {
+                shown = Host.Find<Panel>(f, "engagedColorPanel").BackColor;
+                Assert.Equal("USD", Host.Find<CComboBox>(f, "currencyCombo").SelectedValue);
+                Host.AnswerMessage(DialogResult.Yes);
+                Host.Find<Button>(f, "ImageDeleteBtn").PerformClick();
+                Host.Field<Button>(f, "OkBtn").PerformClick();
+            });
+            FrameLoginTests.Click(Host.Frame, "ProgramParamBtn");
+            Assert.Equal(0, Host.PendingAnswers);
+            Assert.Equal(Color.FromArgb(255, 10, 20, 30).ToArgb(), shown.ToArgb());
+            v.Load();
+            Assert.Null(v.OfferLogo);
+            Assert.Equal("USD", v.Deviza);
+        }
+    }
 }

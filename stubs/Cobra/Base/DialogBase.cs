@@ -113,6 +113,8 @@ namespace Cobra.Base
                 CloseWith(DialogResult.Cancel);
                 return;
             }
+            // The edits write their values to the bound rows (as when the focus leaves them).
+            ValidateChildren();
             try
             {
                 OnValidate();
