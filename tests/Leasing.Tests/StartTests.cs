@@ -14,9 +14,16 @@ namespace Leasing.Tests
             Assert.True(Host.Ui(() => Host.Frame.Visible && !Host.Frame.IsDisposed));
             Assert.Equal("cobra", ContoUser.Name);
             Assert.Contains(Host.StartMessages, m => m.Contains("demó módban"));
-            // the module tables are created, and the to-do list is filled (empty)
-            Assert.Equal(0, System.Convert.ToInt32(Host.Scalar("SELECT COUNT(*) FROM LeasingProduct")));
-            Assert.Equal(0, Host.Ui(() => Host.Field<CBrowserGrid>(Host.Frame, "Browser").Rows.Count));
+            // the module tables are created, and the to-do list is filled (the user's open to-dos due
+            // today: none on the new database; other test classes may have run first)
+            Assert.NotNull(Host.Scalar("SELECT COUNT(*) FROM LeasingProduct"));
+            int due = System.Convert.ToInt32(Host.Scalar("SELECT COUNT(*) FROM LeasingTodo WHERE IsClosed = 0 AND UserId = @U AND TodoDate < @D",
+                "@U", ContoUser.Id, "@D", System.DateTime.Today.AddDays(1)));
+            Assert.Equal(due, Host.Ui(() =>
+            {
+                Host.Field<BrowserToolStrip>(Host.Frame, "browserToolStrip").Items["RecRefreshButton"].PerformClick();
+                return Host.Field<CBrowserGrid>(Host.Frame, "Browser").Rows.Count;
+            }));
         }
 
         [Fact]
