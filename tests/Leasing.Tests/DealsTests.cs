@@ -103,6 +103,17 @@ namespace Leasing.Tests
             }
         }
 
+        /// <summary>
+        /// The demo allows 10 deals in all: deals left behind by tests that have finished are
+        /// removed, oldest first, until the given number of new ones fits.
+        /// </summary>
+        static void MakeRoom(int n)
+        {
+            int extra = I(Host.Scalar("SELECT COUNT(*) FROM LeasingProject")) + n - 10;
+            if (extra > 0)
+                Drop(Host.Query("SELECT TOP (@N) Id FROM LeasingProject ORDER BY Id", "@N", extra).Rows.Cast<DataRow>().Select(r => I(r[0])).ToArray());
+        }
+
         static int DealId(string name)
         {
             object o = Host.Scalar("SELECT Id FROM LeasingProject WHERE Name = @N", "@N", name);
@@ -127,6 +138,7 @@ namespace Leasing.Tests
                     }
             });
             answerErrors.Clear();
+            MakeRoom(6);
         }
 
         static readonly List<string> answerErrors = new List<string>();
