@@ -7,6 +7,19 @@ namespace Cobra.Custom
 {
     public class CComboBox : ComboBox
     {
+        /// <summary>
+        /// -1 clears the choice of a bound combo too. (Mono moves the list's position to -1, which
+        /// clamps to the first row and selects it again; a second -1 then stays.)
+        /// </summary>
+        public override int SelectedIndex
+        {
+            get { return base.SelectedIndex; }
+            set
+            {
+                base.SelectedIndex = value;
+                if (value == -1 && base.SelectedIndex != -1) base.SelectedIndex = -1;
+            }
+        }
     }
 
     public class FComboBox : ComboBox

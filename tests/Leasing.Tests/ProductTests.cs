@@ -1,0 +1,190 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Cobra.Custom;
+using Leasing.Forms;
+using Xunit;
+
+namespace Leasing.Tests
+{
+    /// <summary>Products: data made for the product tests, and the forms they open.</summary>
+    static class Products
+    {
+        public static string Unique(string name)
+        {
+            return name + "-" + Guid.NewGuid().ToString("N").Substring(0, 6);
+        }
+
+        public static int IdOf(string table, string name)
+        {
+            return Convert.ToInt32(Host.Scalar("SELECT Id FROM " + table + " WHERE Name = @N", "@N", name));
+        }
+
+        /// <summary>A row with only a name in a master table (type, category, manufacturer...).</summary>
+        public static int Master(string table, string name)
+        {
+            Host.Query("INSERT INTO " + table + " (Name) VALUES (@N)", "@N", name);
+            return IdOf(table, name);
+        }
+
+        public static int Product(string name, int typeId, int categoryId = 0, int status = 0)
+        {
+            Host.Query("INSERT INTO LeasingProduct (Name, Identifier, LeasingStatus, LeasingProductTypeId, LeasingCategoryId, FeePeriod) " +
+                "VALUES (@N, @I, @S, @T, @C, 0)", "@N", name, "@I", "ID-" + name, "@S", status, "@T", typeId,
+                "@C", categoryId == 0 ? (object)DBNull.Value : categoryId);
+            return IdOf("LeasingProduct", name);
+        }
+
+        /// <summary>A booking of the product (calendar row) with the calendar status given.</summary>
+        public static void Book(int productId, DateTime from, DateTime to, int status)
+        {
+            Host.Query("INSERT INTO LeasingCalendar (LeasingProductId, StartDate, EndDate, LeasingStatus) VALUES (@P, @F, @T, @S)",
+                "@P", productId, "@F", from, "@T", to, "@S", status);
+        }
+
+        public static void OutOfOrder(int productId, DateTime from, DateTime to)
+        {
+            Host.Query("INSERT INTO LeasingOutOrderItem (LeasingProductId, StartDate, Enddate) VALUES (@P, @F, @T)",
+                "@P", productId, "@F", from, "@T", to);
+        }
+
+        /// <summary>Clicks a menu item of the main window and returns the form it opened.</summary>
+        public static T Open<T>(string menuItem) where T : Form
+        {
+            return Host.Ui(() =>
+            {
+                Host.Field<ToolStripMenuItem>(Host.Frame, menuItem).PerformClick();
+                for (int i = 0; i < 5; i++) Application.DoEvents();
+                return Application.OpenForms.OfType<T>().Last();
+            });
+        }
+
+        public static void Close(Form f)
+        {
+            Host.Ui(() => { f.Close(); f.Dispose(); });
+        }
+
+        /// <summary>The grid's rows as (name column value, row).</summary>
+        public static List<DataGridViewRow> Rows(DataGridView grid, string column, string prefix)
+        {
+            return grid.Rows.Cast<DataGridViewRow>()
+                .Where(r => Convert.ToString(r.Cells[column].Value).StartsWith(prefix)).ToList();
+        }
+
+        public static DataGridViewRow Row(DataGridView grid, string column, string value)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[column].Value) == value);
+        }
+    }
+
+    public class ProductBrowserTests
+    {
+        [Fact]
+        public void BrowserFiltersAndShowsStatusColoursAtTheReferenceDate()
+        {
+            Host.Start();
+            string p = Products.Unique("Szűr");
+            int type = Products.Master("LeasingProductType", p + "-típus");
+            int other = Products.Master("LeasingProductType", p + "-más");
+            int cat = Products.Master("LeasingCategory", p + "-kat");
+            DateTime d = DateTime.Today;
+            Products.Product(p + "-a-szabad", type, cat);
+            Book(Products.Product(p + "-b-foglalt", type), d.AddDays(-2), d.AddDays(2), 0);
+            Book(Products.Product(p + "-c-megrendelt", type), d, d, 1);
+            Book(Products.Product(p + "-d-lezart", type), d.AddDays(-1), d.AddDays(1), 2);
+            Book(Products.Product(p + "-e-kiszallitva", other), d.AddDays(-1), d.AddDays(1), 4);
+            Book(Products.Product(p + "-f-lemondott", other), d.AddDays(-1), d.AddDays(1), 3);
+            Products.OutOfOrder(Products.Product(p + "-g-javitas", other), d.AddDays(-3), d.AddDays(3));
+            Products.Product(p + "-h-szunetel", other, 0, 1);
+
+            LeasingProductBrowser b = Products.Open<LeasingProductBrowser>("PruductDataBtn");
+            try
+            {
+                SettingsValue s = new SettingsValue();
+                s.Load();
+                Dictionary<string, Color> colours = Host.Ui(() =>
+                {
+                    Host.Field<TextBox>(b, "nameTextEdit").Text = p;
+                    Host.Field<FComboBox>(b, "nameCombo").FilterType = FComboBox.FilterTypes.StartsWith;
+                    Host.Field<CBrowserGrid>(b, "Browser").RecRefresh();
+                    return Colours(b);
+                });
+                Assert.Equal(8, colours.Count);
+                Assert.Equal(Color.LimeGreen.ToArgb(), colours[p + "-a-szabad"].ToArgb());
+                Assert.Equal(s.EngagedColor, colours[p + "-b-foglalt"].ToArgb());
+                Assert.Equal(s.OrderedColor, colours[p + "-c-megrendelt"].ToArgb());
+                Assert.Equal(Color.DodgerBlue.ToArgb(), colours[p + "-d-lezart"].ToArgb());
+                Assert.Equal(Color.DodgerBlue.ToArgb(), colours[p + "-e-kiszallitva"].ToArgb());
+                Assert.Equal(Color.LimeGreen.ToArgb(), colours[p + "-f-lemondott"].ToArgb());
+                Assert.Equal(Color.Red.ToArgb(), colours[p + "-g-javitas"].ToArgb());
+                Assert.Equal(Color.Red.ToArgb(), colours[p + "-h-szunetel"].ToArgb());
+
+                // another reference date: the bookings are over, only the stopped product stays red
+                colours = Host.Ui(() =>
+                {
+                    Host.Field<MonthCalendar>(b, "monthCalendar").SetDate(d.AddDays(10));
+                    return Colours(b);
+                });
+                Assert.Equal(7, colours.Values.Count(c => c.ToArgb() == Color.LimeGreen.ToArgb()));
+                Assert.Equal(Color.Red.ToArgb(), colours[p + "-h-szunetel"].ToArgb());
+
+                // by type, by category, by status, by an exact name
+                Assert.Equal(new[] { "-a-szabad", "-b-foglalt", "-c-megrendelt", "-d-lezart" },
+                    Filtered(b, p, f => f.Field<CComboBox>("productTypeCombo").SelectedValue = type));
+                Assert.Equal(new[] { "-a-szabad" }, Filtered(b, p, f => f.Field<CComboBox>("categoryCombo").SelectedValue = cat));
+                Assert.Equal(new[] { "-h-szunetel" }, Filtered(b, p, f =>
+                {
+                    f.Field<RadioButton>("selectedRadioBtn").Checked = true;
+                    f.Field<CComboBox>("statusCombo").SelectedValue = 1;
+                }));
+                Assert.Equal(new[] { "-c-megrendelt" }, Filtered(b, p + "-c-megrendelt", f =>
+                    f.Field<FComboBox>("nameCombo").FilterType = FComboBox.FilterTypes.Equal));
+            }
+            finally
+            {
+                Products.Close(b);
+            }
+        }
+
+        static void Book(int productId, DateTime from, DateTime to, int status)
+        {
+            Products.Book(productId, from, to, status);
+        }
+
+        /// <summary>The colour of each row's status cell, by product name.</summary>
+        static Dictionary<string, Color> Colours(LeasingProductBrowser b)
+        {
+            CBrowserGrid grid = Host.Field<CBrowserGrid>(b, "Browser");
+            int colour = Host.Field<DataGridViewColumn>(b, "colorStatusColumn").Index;
+            int name = Host.Field<DataGridViewColumn>(b, "nameColumn").Index;
+            return grid.Rows.Cast<DataGridViewRow>().ToDictionary(r => (string)r.Cells[name].Value, r => r.Cells[colour].Style.BackColor);
+        }
+
+        class Filter
+        {
+            public LeasingProductBrowser B;
+            public T Field<T>(string name) { return Host.Field<T>(B, name); }
+        }
+
+        /// <summary>Sets the filters (all cleared first, name by its start), refreshes; the suffixes of the listed names.</summary>
+        static string[] Filtered(LeasingProductBrowser b, string name, Action<Filter> set)
+        {
+            return Host.Ui(() =>
+            {
+                Filter f = new Filter { B = b };
+                f.Field<RadioButton>("AllRadioBtn").Checked = true;
+                f.Field<CComboBox>("productTypeCombo").SelectedIndex = -1;
+                f.Field<CComboBox>("categoryCombo").SelectedIndex = -1;
+                f.Field<TextBox>("nameTextEdit").Text = name;
+                f.Field<FComboBox>("nameCombo").FilterType = FComboBox.FilterTypes.StartsWith;
+                set(f);
+                Host.Field<CBrowserGrid>(b, "Browser").RecRefresh();
+                string prefix = name.Substring(0, 11);
+                return Colours(b).Keys.Select(k => k.Substring(prefix.Length)).ToArray();
+            });
+        }
+    }
+}
