@@ -67,7 +67,21 @@ namespace Leasing.Tests
             Host.Ui(() => { f.Close(); f.Dispose(); });
         }
 
-        /// <summary>The grid's rows as (name column value, row).</summary>
+        /// <summary>Types into a bound control as a user does (the binding takes the value on leaving).</summary>
+        public static void Type(Form f, string control, object value)
+        {
+            Control c = Host.Field<Control>(f, control);
+            if (c is ComboBox) ((ComboBox)c).SelectedValue = value;
+            else c.Text = Convert.ToString(value);
+            foreach (Binding b in c.DataBindings) b.WriteValue();
+        }
+
+        public static void Ok(Form f)
+        {
+            Host.Field<Button>(f, "OkBtn").PerformClick();
+        }
+
+        /// <summary>The grid's rows whose column starts with the prefix.</summary>
         public static List<DataGridViewRow> Rows(DataGridView grid, string column, string prefix)
         {
             return grid.Rows.Cast<DataGridViewRow>()
@@ -142,6 +156,88 @@ namespace Leasing.Tests
                 }));
                 Assert.Equal(new[] { "-c-megrendelt" }, Filtered(b, p + "-c-megrendelt", f =>
                     f.Field<FComboBox>("nameCombo").FilterType = FComboBox.FilterTypes.Equal));
+            }
+            finally
+            {
+                Products.Close(b);
+            }
+        }
+
+        [Fact]
+        public void NewProductWithEveryFieldIsStoredAndSelectedInTheList()
+        {
+            Host.Start();
+            string p = Products.Unique("Új");
+            int type = Products.Master("LeasingProductType", p + "-típus");
+            int cat = Products.Master("LeasingCategory", p + "-kat");
+            int man = Products.Master("LeasingManufacturer", p + "-gyártó");
+            LeasingProductBrowser b = Products.Open<LeasingProductBrowser>("PruductDataBtn");
+            try
+            {
+                Host.Answer("LeasingProductDialog", f =>
+                {
+                    string[,] fields = {
+                        { "nameTextBox", p }, { "identTextBox", p + "-az" }, { "serialNumberTextBox", "SN-1" },
+                        { "valueDecimalEdit", "150000" }, { "operationFeeDecimalEdit", "1200,5" }, { "nonOperationFeeDecimalEdit", "600" },
+                        { "devizaFeeDecimalEdit", "4" }, { "devizaNonOpDecimalEdit", "2" }, { "vtszTextBox", "8471" },
+                        { "sizeXIntegerEdit", "10" }, { "sizeYIntegerEdit", "20" }, { "sizeZIntegerEdit", "30" },
+                        { "weightDecimalEdit", "12,5" }, { "quantityIntegerEdit", "3" }, { "raktarTextBox", "Fő raktár" },
+                        { "pillarTextBox", "P2" }, { "selfTextBox", "S3" }, { "trayTextBox", "T4" }, { "noteTextBox", "megjegyzés" } };
+                    for (int i = 0; i < fields.GetLength(0); i++) Products.Type(f, fields[i, 0], fields[i, 1]);
+                    Products.Type(f, "feePeriodCombo", 2);
+                    Products.Type(f, "statusCombo", 1);
+                    Products.Type(f, "typeCombo", type);
+                    Products.Type(f, "categoryCombo", cat);
+                    Products.Type(f, "manufacturerCombo", man);
+                    Products.Ok(f);
+                });
+                CBrowserGrid grid = Host.Field<CBrowserGrid>(b, "Browser");
+                Host.Ui(() => grid.RecInsert());
+                DataRow r = Host.Query("SELECT * FROM LeasingProduct WHERE Name = @N", "@N", p).Rows[0];
+                Assert.Equal(new object[] { p + "-az", "SN-1", 150000m, 1200.5m, 600m, 4m, 2m, "8471", 10m, 20m, 30m, 12.5m, 3m,
+                    "Fő raktár", "P2", "S3", "T4", "megjegyzés", 2, 1, type, cat, man },
+                    new[] { "Identifier", "SerialNumber", "Value", "OperatingFee", "NonOperatingFee", "DevOperatingFee",
+                        "DevizaNonOperatingFee", "Vtsz", "SizeX", "SizeY", "SizeZ", "Weight", "Quantity", "StoreName", "Pillar",
+                        "Shelf", "Tray", "Note", "FeePeriod", "LeasingStatus", "LeasingProductTypeId", "LeasingCategoryId",
+                        "LeasingManufacturerId" }.Select(c => r[c]).ToArray());
+                Assert.Equal(500, Convert.ToInt32(Host.Scalar("SELECT TableTypeId FROM Avatar WHERE Id = @A", "@A", r["AvatarId"])));
+                Assert.Equal(p, Host.Ui(() => (string)grid.CurrentRow.Cells[Host.Field<DataGridViewColumn>(b, "nameColumn").Index].Value));
+                Assert.Contains("termék létrehozása", (string)Host.Scalar("SELECT Text FROM LeasingLog WHERE AvatarId = @A", "@A", r["AvatarId"]));
+            }
+            finally
+            {
+                Products.Close(b);
+            }
+        }
+
+        [Fact]
+        public void OkWhileFilteringByStatusReloadsTheListWithoutWarning()
+        {
+            // mended fault 10: the cleared status under "Státusz szerint" warned and did not reload
+            Host.Start();
+            string p = Products.Unique("Stát");
+            int type = Products.Master("LeasingProductType", p + "-típus");
+            LeasingProductBrowser b = Products.Open<LeasingProductBrowser>("PruductDataBtn");
+            try
+            {
+                CBrowserGrid grid = Host.Field<CBrowserGrid>(b, "Browser");
+                Host.Ui(() =>
+                {
+                    Host.Field<RadioButton>(b, "selectedRadioBtn").Checked = true;
+                    Host.Field<CComboBox>(b, "statusCombo").SelectedValue = 2;
+                    grid.RecRefresh();
+                });
+                Host.Answer("LeasingProductDialog", f =>
+                {
+                    Products.Type(f, "nameTextBox", p);
+                    Products.Type(f, "identTextBox", p);
+                    Products.Type(f, "typeCombo", type);
+                    Products.Ok(f);
+                });
+                Host.Ui(() => grid.RecInsert());
+                Assert.True(Host.Ui(() => Host.Field<RadioButton>(b, "AllRadioBtn").Checked));
+                Assert.Equal(p, Host.Ui(() => (string)grid.CurrentRow.Cells[Host.Field<DataGridViewColumn>(b, "nameColumn").Index].Value));
+                Assert.Equal("Az adatok mentése megtörtént.", Host.Ui(() => b.StatusText));
             }
             finally
             {
