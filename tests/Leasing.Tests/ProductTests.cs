@@ -245,6 +245,126 @@ namespace Leasing.Tests
             }
         }
 
+        [Fact]
+        public void SelectedProductTimelineShowsItsBookings()
+        {
+            Host.Start();
+            string p = Products.Unique("Idő");
+            int type = Products.Master("LeasingProductType", p);
+            int booked = Products.Product(p + "-a", type);
+            Products.Product(p + "-b", type);
+            Book(booked, DateTime.Today.AddDays(3), DateTime.Today.AddDays(9), 1);
+            int cal = Convert.ToInt32(Host.Scalar("SELECT Id FROM LeasingCalendar WHERE LeasingProductId = @P", "@P", booked));
+            LeasingProductBrowser b = Products.Open<LeasingProductBrowser>("PruductDataBtn");
+            try
+            {
+                Func<int, Panel> select = i => Host.Ui(() =>
+                {
+                    Host.Field<TextBox>(b, "nameTextEdit").Text = p;
+                    CBrowserGrid grid = Host.Field<CBrowserGrid>(b, "Browser");
+                    grid.RecRefresh();
+                    grid.CurrentCell = grid.Rows[i].Cells[Host.Field<DataGridViewColumn>(b, "nameColumn").Index];
+                    return Host.Field<TimeLine>(b, "timeLine").Controls.Find("ColorPanel_" + cal, true).Cast<Panel>().SingleOrDefault();
+                });
+                Panel bar = select(0);
+                Assert.NotNull(bar);
+                // 5 pixels a day from the reference date (today)
+                Assert.Equal(new Point(15, bar.Location.Y), bar.Location);
+                Assert.Equal(30, bar.Width);
+                Assert.Null(select(1));
+            }
+            finally
+            {
+                Products.Close(b);
+            }
+        }
+
+        [Fact]
+        public void DeleteRemovesTheProductWithItsAvatar()
+        {
+            Host.Start();
+            string p = Products.Unique("Töröl");
+            int id = Products.Product(p, Products.Master("LeasingProductType", p));
+            object avatar = Host.Scalar("SELECT AvatarId FROM LeasingProduct WHERE Id = @I", "@I", id);
+            LeasingProductBrowser b = Products.Open<LeasingProductBrowser>("PruductDataBtn");
+            try
+            {
+                List<string> asked = new List<string>();
+                Host.AnswerMessage(DialogResult.Yes, asked);
+                int left = Host.Ui(() =>
+                {
+                    Host.Field<TextBox>(b, "nameTextEdit").Text = p;
+                    CBrowserGrid grid = Host.Field<CBrowserGrid>(b, "Browser");
+                    grid.RecRefresh();
+                    grid.RecDelete();
+                    return grid.Rows.Count;
+                });
+                Assert.Contains(p, asked.Single());
+                Assert.Equal(0, left);
+                Assert.Equal(0, Convert.ToInt32(Host.Scalar("SELECT COUNT(*) FROM LeasingProduct WHERE Id = @I", "@I", id)));
+                Assert.Equal(0, Convert.ToInt32(Host.Scalar("SELECT COUNT(*) FROM Avatar WHERE Id = @A", "@A", avatar)));
+            }
+            finally
+            {
+                Products.Close(b);
+            }
+        }
+
+        [Fact]
+        public void EventLogDataChangeLogAndChangeLogOfTheSelectedProduct()
+        {
+            Host.Start();
+            string p = Products.Unique("Napló");
+            int id = Products.Product(p, Products.Master("LeasingProductType", p));
+            object avatar = Host.Scalar("SELECT AvatarId FROM LeasingProduct WHERE Id = @I", "@I", id);
+            LeasingProductBrowser b = Products.Open<LeasingProductBrowser>("PruductDataBtn");
+            try
+            {
+                Host.Ui(() =>
+                {
+                    Host.Field<TextBox>(b, "nameTextEdit").Text = p;
+                    Host.Field<CBrowserGrid>(b, "Browser").RecRefresh();
+                });
+                // nothing logged yet: a warning each
+                List<string> warnings = new List<string>();
+                Host.AnswerMessage(DialogResult.OK, warnings);
+                Host.AnswerMessage(DialogResult.OK, warnings);
+                Host.Ui(() =>
+                {
+                    Host.Field<ToolStripMenuItem>(b, "showEventLogBtn").PerformClick();
+                    Host.Field<ToolStripMenuItem>(b, "showLogBtn").PerformClick();
+                });
+                Assert.Equal(new[] { "A termékhez nincs esemény rögzítve", "A termékhez nincs adatváltozás napló rögzítve" }, warnings);
+
+                Host.Query("INSERT INTO LeasingEvent (SrcAvatarId, EventDate, Description, IsGenerated) VALUES (@A, @D, 'szervizbe vitték', 0)",
+                    "@A", avatar, "@D", DateTime.Today);
+                Host.Query("INSERT INTO LeasingLog (AvatarId, LogDate, Text) VALUES (@A, @D, 'ár módosítva')", "@A", avatar, "@D", DateTime.Today);
+                Host.Query("INSERT INTO ChangeLog (AvatarId, LogDate, Text) VALUES (@A, @D, 'Név: régi -> új')", "@A", avatar, "@D", DateTime.Today);
+                List<string> shown = new List<string>();
+                for (int i = 0; i < 3; i++)
+                    Host.Answer("EventHistory", f =>
+                    {
+                        DataGridView g = Host.Find<DataGridView>(f, "grid");
+                        shown.Add(string.Join(";", g.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>())
+                            .Select(c => Convert.ToString(c.Value))));
+                        f.Close();
+                    });
+                Host.Ui(() =>
+                {
+                    Host.Field<ToolStripMenuItem>(b, "showEventLogBtn").PerformClick();
+                    Host.Field<ToolStripMenuItem>(b, "showLogBtn").PerformClick();
+                    Host.Field<Cobra.Base.FormManager>(b, "formManager").PerformChangeLog();
+                });
+                Assert.Contains("szervizbe vitték", shown[0]);
+                Assert.Contains("ár módosítva", shown[1]);
+                Assert.Contains("Név: régi -> új", shown[2]);
+            }
+            finally
+            {
+                Products.Close(b);
+            }
+        }
+
         static void Book(int productId, DateTime from, DateTime to, int status)
         {
             Products.Book(productId, from, to, status);
