@@ -403,4 +403,48 @@ namespace Leasing.Tests
             });
         }
     }
+
+    public class FreeProductTests
+    {
+        [Fact]
+        public void FreeProductsInAPeriodByTypeWithTheirColours()
+        {
+            Host.Start();
+            string p = Products.Unique("Szabad");
+            int type = Products.Master("LeasingProductType", p);
+            int other = Products.Master("LeasingProductType", p + "-más");
+            DateTime from = DateTime.Today.AddDays(20), to = from.AddDays(2);
+            Products.Product(p + "-a", type);
+            Products.Book(Products.Product(p + "-b", type), from.AddDays(-5), from.AddDays(-1), 0);
+            Products.Book(Products.Product(p + "-c", type), to, to.AddDays(3), 0);
+            Products.Book(Products.Product(p + "-d", type), from.AddDays(1), from.AddDays(1), 1);
+            Products.Book(Products.Product(p + "-e", type), from.AddDays(-3), to.AddDays(3), 4);
+            Products.OutOfOrder(Products.Product(p + "-f", type), to, to);
+            Products.Product(p + "-g", type, 0, 2);
+            Products.Product(p + "-h", other);
+            FreeProductBrowser b = Products.Open<FreeProductBrowser>("freeProductBtn");
+            try
+            {
+                Dictionary<string, Color> colours = Host.Ui(() =>
+                {
+                    Host.Field<DateEdit>(b, "rentFromDateEdit").Value = from;
+                    Host.Field<DateEdit>(b, "rentToDateEdit").Value = to;
+                    Host.Field<CComboBox>(b, "productTypeCombo").SelectedValue = type;
+                    CBrowserGrid grid = Host.Field<CBrowserGrid>(b, "Browser");
+                    grid.RecRefresh();
+                    int colour = Host.Field<DataGridViewColumn>(b, "colorStatusColumn").Index;
+                    return grid.Rows.Cast<DataGridViewRow>().ToDictionary(r => (string)r.Cells["nameColumn"].Value, r => r.Cells[colour].Style.BackColor);
+                });
+                SettingsValue s = new SettingsValue();
+                s.Load();
+                Assert.Equal(new[] { "-a", "-b", "-c", "-d", "-e", "-f", "-g" }, colours.Keys.Select(k => k.Substring(p.Length)));
+                Assert.Equal(new[] { Color.LimeGreen.ToArgb(), Color.LimeGreen.ToArgb(), s.EngagedColor, s.OrderedColor,
+                    Color.DodgerBlue.ToArgb(), Color.Red.ToArgb(), Color.Red.ToArgb() }, colours.Values.Select(c => c.ToArgb()));
+            }
+            finally
+            {
+                Products.Close(b);
+            }
+        }
+    }
 }
