@@ -447,4 +447,153 @@ namespace Leasing.Tests
             }
         }
     }
+
+    public class TimelineTests
+    {
+        /// <summary>Sets the start date of the timelines and shows them (Megjelenítés).</summary>
+        static void Show(Form f, DateTime start)
+        {
+            Host.Field<DateTimePicker>(f, "startDateEdit").Value = start;
+            Host.Field<Button>(f, "showBtn").PerformClick();
+        }
+
+        /// <summary>The bar of the row in the half-year and in the month strip: x and width each.</summary>
+        static int[] Bars(Form f, int id)
+        {
+            Control half = Host.Field<Control>(f, "timeStrip").Controls.Find("ColorPanel_" + id, true).Single();
+            Control month = Host.Field<Control>(f, "timeStripMonth").Controls.Find("ColorPanel_" + id, true).Single();
+            return new[] { half.Left, half.Width, month.Left, month.Width };
+        }
+
+        static string[] Items(Form f)
+        {
+            return Host.Field<CheckedListBox>(f, "itemListBox").Items.Cast<object>().Select(o => o.ToString()).ToArray();
+        }
+
+        static int Project(string name, int status, DateTime from, DateTime to)
+        {
+            int file = Products.Master("LeasingFile", name);
+            Host.Query("INSERT INTO LeasingProject (LeasingFileId, Name, StartDate, Enddate, Status, IsCurrency) VALUES (@F, @N, @S, @E, @St, 0)",
+                "@F", file, "@N", name, "@S", from, "@E", to, "@St", status);
+            return Products.IdOf("LeasingProject", name);
+        }
+
+        [Fact]
+        public void ProductTimelineByTypeFromTheCheckMenu()
+        {
+            Host.Start();
+            string p = Products.Unique("Idővonal");
+            int type = Products.Master("LeasingProductType", p);
+            int id = Products.Product(p, type);
+            DateTime start = DateTime.Today.AddDays(-1);
+            Products.Book(id, start.AddDays(4), start.AddDays(6), 0);
+            int cal = Convert.ToInt32(Host.Scalar("SELECT Id FROM LeasingCalendar WHERE LeasingProductId = @P", "@P", id));
+            ProductInfoDialog d = Products.Open<ProductInfoDialog>("productTypeInfoBtn");
+            try
+            {
+                Host.Ui(() =>
+                {
+                    Host.Field<ComboBox>(d, "productTypeCombo").SelectedValue = type;
+                    Show(d, start);
+                    Assert.Equal(new[] { p + " (ID-" + p + ")" }, Items(d));
+                    // 5 px a day on the half-year strip; 30 px a day from the day after the start on the month strip
+                    Assert.Equal(new[] { 20, 10, 90, 90 }, Bars(d, cal));
+                });
+            }
+            finally
+            {
+                Products.Close(d);
+            }
+        }
+
+        [Fact]
+        public void DealTimelineListsOpenDealsOrAllOfThem()
+        {
+            Host.Start();
+            string p = Products.Unique("Ügylet");
+            DateTime start = DateTime.Today.AddDays(-1);
+            int open = Project(p + "-nyitott", 1, start.AddDays(2), start.AddDays(3));
+            Project(p + "-lezárt", 2, start.AddDays(2), start.AddDays(3));
+            ProjectInfoDialog d = Products.Open<ProjectInfoDialog>("projectInfoBtn");
+            try
+            {
+                Host.Ui(() =>
+                {
+                    Show(d, start);
+                    Assert.Equal(new[] { p + "-nyitott" }, Items(d).Where(n => n.Contains(p)));
+                    Assert.Equal(new[] { 10, 5, 30, 60 }, Bars(d, open));
+                    Host.Field<CheckBox>(d, "allCheckBox").Checked = true;
+                    Assert.Equal(2, Items(d).Count(n => n.Contains(p)));
+                });
+            }
+            finally
+            {
+                Products.Close(d);
+            }
+        }
+
+        [Fact]
+        public void WorkerTimelineShowsTheWorkersDeals()
+        {
+            Host.Start();
+            string p = Products.Unique("Munkatárs");
+            DateTime start = DateTime.Today.AddDays(-1);
+            int deal = Project(p, 0, start.AddDays(1), start.AddDays(9));
+            int worker = Products.Master("LeasingWorker", p);
+            Host.Query("INSERT INTO LeasingProjectWorker (LeasingProjectId, LeasingWorkerId, FromDate, ToDate) VALUES (@P, @W, @F, @T)",
+                "@P", deal, "@W", worker, "@F", start.AddDays(2), "@T", start.AddDays(4));
+            int pw = Convert.ToInt32(Host.Scalar("SELECT Id FROM LeasingProjectWorker WHERE LeasingWorkerId = @W", "@W", worker));
+            WorkerInfoDialog d = Products.Open<WorkerInfoDialog>("workerInfoBtn");
+            try
+            {
+                Host.Ui(() =>
+                {
+                    Show(d, start);
+                    Assert.Contains(p, Items(d));
+                    Assert.Equal(new[] { 10, 10, 30, 90 }, Bars(d, pw));
+                });
+            }
+            finally
+            {
+                Products.Close(d);
+            }
+        }
+
+        /// <summary>The month strip's day numbers, and the columns marked as today.</summary>
+        static Tuple<string[], int[]> MonthHeader(Form f, DateTime start)
+        {
+            Show(f, start);
+            Control strip = Host.Field<Control>(f, "timeStripMonth");
+            Label[] days = Enumerable.Range(1, 31).Select(i => (Label)strip.Controls.Find("DayLabel_" + i, true).Single()).ToArray();
+            return Tuple.Create(days.Select(l => l.Text).ToArray(),
+                Enumerable.Range(0, 31).Where(i => days[i].BackColor.ToArgb() == Color.FromArgb(0, 175, 0).ToArgb()).ToArray());
+        }
+
+        [Fact]
+        public void MonthStripNumbersDaysAcrossShortMonthsAndMarksOnlyToday()
+        {
+            // mended fault 12: month lengths came from the start month, and today was matched by day number
+            Host.Start();
+            ProductInfoDialog d = Products.Open<ProductInfoDialog>("productTypeInfoBtn");
+            try
+            {
+                Host.Ui(() =>
+                {
+                    foreach (DateTime start in new[] { new DateTime(2024, 2, 10), new DateTime(2025, 1, 30), new DateTime(2023, 2, 20) })
+                        Assert.Equal(Enumerable.Range(1, 31).Select(i => start.AddDays(i).Day.ToString()), MonthHeader(d, start).Item1);
+                    Assert.Equal(new[] { "29", "1" }, MonthHeader(d, new DateTime(2024, 2, 10)).Item1.Skip(18).Take(2));
+                    // the strip shows the 31 days after the start; today is marked in its own column only
+                    foreach (DateTime start in new[] { DateTime.Today.AddDays(-1), DateTime.Today, DateTime.Today.AddMonths(-1).AddDays(-1) })
+                    {
+                        int today = (DateTime.Today - start).Days - 1;
+                        Assert.Equal(today >= 0 && today < 31 ? new[] { today } : new int[0], MonthHeader(d, start).Item2);
+                    }
+                });
+            }
+            finally
+            {
+                Products.Close(d);
+            }
+        }
+    }
 }
