@@ -71,7 +71,8 @@ namespace Leasing.Tests
         public static void Type(Form f, string control, object value)
         {
             Control c = Host.Field<Control>(f, control);
-            if (c is ComboBox) ((ComboBox)c).SelectedValue = value;
+            if (c is ComboBox && value == null) ((ComboBox)c).SelectedIndex = -1;
+            else if (c is ComboBox) ((ComboBox)c).SelectedValue = value;
             else c.Text = Convert.ToString(value);
             foreach (Binding b in c.DataBindings) b.WriteValue();
         }
@@ -594,6 +595,288 @@ namespace Leasing.Tests
             {
                 Products.Close(d);
             }
+        }
+    }
+
+    public class ProductDialogTests
+    {
+        /// <summary>
+        /// Opens the product from the product browser (filtered to its name); the action runs in
+        /// the dialog and must close it. Its exception comes back here.
+        /// </summary>
+        internal static void Open(string name, Action<Form> act)
+        {
+            LeasingProductBrowser b = Products.Open<LeasingProductBrowser>("PruductDataBtn");
+            Exception error = null;
+            try
+            {
+                Host.Answer("LeasingProductDialog", f =>
+                {
+                    try { act(f); }
+                    catch (Exception ex) { error = ex; }
+                    if (f.Visible) f.Close();
+                });
+                Host.Ui(() =>
+                {
+                    Host.Field<TextBox>(b, "nameTextEdit").Text = name;
+                    Host.Field<FComboBox>(b, "nameCombo").FilterType = FComboBox.FilterTypes.Equal;
+                    CBrowserGrid grid = Host.Field<CBrowserGrid>(b, "Browser");
+                    grid.RecRefresh();
+                    grid.RecOpen();
+                });
+            }
+            finally
+            {
+                Products.Close(b);
+            }
+            if (error != null) throw new Exception("in the dialog: " + error.Message, error);
+        }
+
+        /// <summary>Adds a row with the grid's toolbar and types the cells (column field, value pairs).</summary>
+        static void AddRow(Form f, string toolStrip, string grid, params object[] cells)
+        {
+            Host.Field<ToolStrip>(f, toolStrip).Items["AddRowButton"].PerformClick();
+            DataGridView g = Host.Field<DataGridView>(f, grid);
+            for (int i = 0; i + 1 < cells.Length; i += 2)
+                g.CurrentRow.Cells[Host.Field<DataGridViewColumn>(f, (string)cells[i]).Index].Value = cells[i + 1];
+            g.EndEdit();
+        }
+
+        static List<object[]> GridRows(Form f, string grid, params string[] columns)
+        {
+            DataGridView g = Host.Field<DataGridView>(f, grid);
+            return g.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                .Select(r => columns.Select(c => r.Cells[Host.Field<DataGridViewColumn>(f, c).Index].Value).ToArray()).ToList();
+        }
+
+        static string New(string prefix, out int id)
+        {
+            string p = Products.Unique(prefix);
+            id = Products.Product(p, Products.Master("LeasingProductType", p));
+            return p;
+        }
+
+        [Fact]
+        public void OutOfOrderPeriodsAreShownAndSaved()
+        {
+            // mended fault 3: the periods were never loaded nor saved
+            Host.Start();
+            int id;
+            string p = New("Üzemen kívül", out id);
+            int broken = Products.Master("LeasingOutOrderType", p + "-hiba");
+            DateTime d = DateTime.Today;
+            Products.OutOfOrder(id, d.AddDays(-40), d.AddDays(-30));
+            List<object[]> shown = null;
+            Open(p, f =>
+            {
+                shown = GridRows(f, "passiveGrid", "startDateDataGridViewTextBoxColumn", "enddateDataGridViewTextBoxColumn");
+                AddRow(f, "dataGridToolStrip3", "passiveGrid", "leasingOutOrderTypeIdColumn", broken,
+                    "startDateDataGridViewTextBoxColumn", d.AddDays(-1), "enddateDataGridViewTextBoxColumn", d.AddDays(5));
+                Products.Ok(f);
+            });
+            Assert.Equal(new[] { new object[] { d.AddDays(-40), d.AddDays(-30) } }, shown);
+            DataTable t = Host.Query("SELECT LeasingOutOrderTypeId, StartDate, Enddate FROM LeasingOutOrderItem WHERE LeasingProductId = @P ORDER BY StartDate", "@P", id);
+            Assert.Equal(2, t.Rows.Count);
+            Assert.Equal(new object[] { broken, d.AddDays(-1), d.AddDays(5) }, t.Rows[1].ItemArray);
+            Open(p, f =>
+            {
+                shown = GridRows(f, "passiveGrid", "startDateDataGridViewTextBoxColumn");
+                f.Close();
+            });
+            Assert.Equal(2, shown.Count);
+        }
+
+        [Fact]
+        public void OpenSeveralInARowGoesDownTheList()
+        {
+            Host.Start();
+            string p = Products.Unique("Sorban");
+            int type = Products.Master("LeasingProductType", p);
+            foreach (string n in new[] { "-a", "-b", "-c" }) Products.Product(p + n, type);
+            LeasingProductBrowser b = Products.Open<LeasingProductBrowser>("PruductDataBtn");
+            List<string> opened = new List<string>();
+            try
+            {
+                for (int i = 0; i < 2; i++)
+                    Host.Answer("LeasingProductDialog", f =>
+                    {
+                        opened.Add(Host.Field<TextBox>(f, "nameTextBox").Text);
+                        Host.Field<Button>(f, "CancelBtn").PerformClick();
+                    });
+                Host.Ui(() =>
+                {
+                    Host.Field<TextBox>(b, "nameTextEdit").Text = p;
+                    CBrowserGrid grid = Host.Field<CBrowserGrid>(b, "Browser");
+                    grid.RecRefresh();
+                    grid.CurrentCell = grid.Rows[1].Cells[Host.Field<DataGridViewColumn>(b, "nameColumn").Index];
+                    grid.RecOpenMulti();
+                });
+            }
+            finally
+            {
+                Products.Close(b);
+            }
+            Assert.Equal(new[] { p + "-b", p + "-c" }, opened);
+        }
+
+        [Fact]
+        public void TypeIdentifierAndNameAreRequired()
+        {
+            Host.Start();
+            string p = Products.Unique("Kötelező");
+            int type = Products.Master("LeasingProductType", p);
+            LeasingProductBrowser b = Products.Open<LeasingProductBrowser>("PruductDataBtn");
+            List<string> warnings = new List<string>();
+            try
+            {
+                Host.Answer("LeasingProductDialog", f =>
+                {
+                    string[] fields = { "nameTextBox", "identTextBox", "typeCombo" };
+                    object[] values = { p, p, type };
+                    for (int missing = 0; missing < 3; missing++)
+                    {
+                        for (int i = 0; i < 3; i++) Products.Type(f, fields[i], i == missing ? null : values[i]);
+                        Host.AnswerMessage(DialogResult.OK, warnings);
+                        Products.Ok(f);
+                    }
+                    // nothing saved: cancel asks before discarding
+                    Host.AnswerMessage(DialogResult.Yes);
+                    Host.Field<Button>(f, "CancelBtn").PerformClick();
+                });
+                Host.Ui(() => Host.Field<CBrowserGrid>(b, "Browser").RecInsert());
+            }
+            finally
+            {
+                Products.Close(b);
+            }
+            Assert.Equal(Enumerable.Repeat("Kötelező mező nincs kitöltve!", 3), warnings);
+            Assert.Equal(0, Convert.ToInt32(Host.Scalar("SELECT COUNT(*) FROM LeasingProduct WHERE Name = @N", "@N", p)));
+        }
+
+        [Fact]
+        public void RelatedProductsAreAddedAndRemoved()
+        {
+            Host.Start();
+            int id, keep, drop;
+            string p = New("Kapcsolt", out id);
+            int cat = Products.Master("LeasingCategory", p);
+            int type = Products.IdOf("LeasingProductType", p);
+            keep = Products.Product(p + "-tartó", type, cat);
+            drop = Products.Product(p + "-kábel", type, cat);
+            List<object[]> shown = null;
+            Open(p, f =>
+            {
+                foreach (string pick in new[] { p + "-tartó", p + "-kábel" })
+                    Host.Answer("SelectRelatedProduct", s =>
+                    {
+                        Host.Field<CComboBox>(s, "categoryCombo").SelectedValue = cat;
+                        CBrowserGrid g = Host.Field<CBrowserGrid>(s, "Browser");
+                        g.RecRefresh();
+                        g.CurrentCell = Products.Row(g, "nameColumn", pick).Cells["nameColumn"];
+                        Host.Field<Button>(s, "OkBtn").PerformClick();
+                    });
+                Host.Field<ToolStripButton>(f, "selectProductBtn").PerformClick();
+                Host.Field<ToolStripButton>(f, "selectProductBtn").PerformClick();
+                Products.Ok(f);
+            });
+            Assert.Equal(new[] { keep, drop }, Related(id));
+            Open(p, f =>
+            {
+                shown = GridRows(f, "relatedBrowser", "relatedNameColumn", "relatedIdColumn");
+                CBrowserGrid g = Host.Field<CBrowserGrid>(f, "relatedBrowser");
+                g.CurrentCell = Products.Row(g, "relatedNameColumn", p + "-kábel").Cells["relatedNameColumn"];
+                Host.Field<ToolStripButton>(f, "deleteRowBtn").PerformClick();
+                Products.Ok(f);
+            });
+            Assert.Equal(new[] { p + "-kábel", p + "-tartó" }, shown.Select(r => (string)r[0]).OrderBy(n => n));
+            Assert.Equal(new[] { keep }, Related(id));
+        }
+
+        static int[] Related(int id)
+        {
+            return Host.Query("SELECT RelatedId FROM LeasingRelatedProduct WHERE ProductId = @P ORDER BY RelatedId", "@P", id)
+                .Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[0])).ToArray();
+        }
+
+        [Fact]
+        public void AccessoriesAreAddedAndSaved()
+        {
+            Host.Start();
+            int id;
+            string p = New("Tartozék", out id);
+            Open(p, f =>
+            {
+                Host.Field<TabControl>(f, "tabControl").SelectedTab = Host.Field<TabPage>(f, "accessoriesPage");
+                AddRow(f, "dataGridToolStrip2", "accessoriesGrid", "nameDataGridViewTextBoxColumn", "Távirányító",
+                    "quantityDataGridViewTextBoxColumn", 2m, "buyingDateDataGridViewTextBoxColumn", 5000m,
+                    "buyingPriceDataGridViewTextBoxColumn", DateTime.Today, "isActiveDataGridViewCheckBoxColumn", true);
+                Products.Ok(f);
+            });
+            DataRow r = Host.Query("SELECT Name, Quantity, BuyingPrice, BuyingDate, IsActive FROM LeasingAccessories WHERE LeasingProductId = @P", "@P", id).Rows[0];
+            Assert.Equal(new object[] { "Távirányító", 2m, 5000m, DateTime.Today, true }, r.ItemArray);
+        }
+
+        [Fact]
+        public void BookingCalendarListsTheBookingsWithTheirColours()
+        {
+            Host.Start();
+            int id;
+            string p = New("Naptár", out id);
+            DateTime d = DateTime.Today;
+            Products.Book(id, d.AddDays(1), d.AddDays(2), 0);
+            Products.Book(id, d.AddDays(3), d.AddDays(4), 1);
+            Products.Book(id, d.AddDays(5), d.AddDays(6), 2);
+            Products.Book(id, d.AddDays(7), d.AddDays(8), 3);
+            List<object[]> shown = null;
+            Open(p, f =>
+            {
+                shown = GridRows(f, "calendarBrowser", "startDateColumn", "enddateColumn", "leasingStatusColumn");
+                CBrowserGrid g = Host.Field<CBrowserGrid>(f, "calendarBrowser");
+                int colour = Host.Field<DataGridViewColumn>(f, "colorStatusColumn").Index;
+                for (int i = 0; i < shown.Count; i++) shown[i] = shown[i].Concat(new object[] { g.Rows[i].Cells[colour].Style.BackColor.ToArgb() }).ToArray();
+                f.Close();
+            });
+            SettingsValue s = new SettingsValue();
+            s.Load();
+            Assert.Equal(new[] { s.EngagedColor, s.OrderedColor, Color.Red.ToArgb(), Color.DodgerBlue.ToArgb() },
+                shown.OrderBy(r => (DateTime)r[0]).Select(r => (int)r[3]));
+            Assert.Equal(d.AddDays(1), shown.Min(r => (DateTime)r[0]));
+        }
+    }
+
+    public class FreeProductOpenTests
+    {
+        [Fact]
+        public void AFreeProductOpensInTheProductDialog()
+        {
+            Host.Start();
+            string p = Products.Unique("Szabadnyit");
+            int type = Products.Master("LeasingProductType", p);
+            Products.Product(p, type);
+            FreeProductBrowser b = Products.Open<FreeProductBrowser>("freeProductBtn");
+            string opened = null;
+            try
+            {
+                Host.Answer("LeasingProductDialog", f =>
+                {
+                    opened = Host.Field<TextBox>(f, "nameTextBox").Text;
+                    Products.Type(f, "noteTextBox", "átnézve");
+                    Products.Ok(f);
+                });
+                Host.Ui(() =>
+                {
+                    Host.Field<CComboBox>(b, "productTypeCombo").SelectedValue = type;
+                    CBrowserGrid grid = Host.Field<CBrowserGrid>(b, "Browser");
+                    grid.RecRefresh();
+                    grid.RecOpen();
+                });
+            }
+            finally
+            {
+                Products.Close(b);
+            }
+            Assert.Equal(p, opened);
+            Assert.Equal("átnézve", Host.Scalar("SELECT Note FROM LeasingProduct WHERE Name = @N", "@N", p));
         }
     }
 }

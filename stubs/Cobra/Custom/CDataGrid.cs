@@ -18,8 +18,19 @@ namespace Cobra.Custom
             BindingSource bs = DataSource as BindingSource;
             if (bs != null)
             {
+                // Mono's grid throws when a bound empty list gets its first row while the new-row
+                // line is shown (it enters that line and cancels it): the line is hidden meanwhile,
+                // and the grid reads the list again.
+                bool first = bs.Count == 0 && AllowUserToAddRows;
+                if (first) AllowUserToAddRows = false;
                 bs.AddNew();
                 bs.EndEdit();
+                if (first)
+                {
+                    AllowUserToAddRows = true;
+                    DataSource = null;
+                    DataSource = bs;
+                }
             }
             else if (DataSource == null)
             {
