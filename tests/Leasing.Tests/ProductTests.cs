@@ -844,6 +844,121 @@ namespace Leasing.Tests
         }
     }
 
+    public class ProductDialogMoreTests
+    {
+        /// <summary>Adds a named row in a master data form opened from the dialog, and saves it.</summary>
+        static void NewMaster(string form, string name)
+        {
+            Host.Answer(form, m =>
+            {
+                Host.Find<Button>(m, "newBtn").PerformClick();
+                DataGridView g = Host.Find<DataGridView>(m, "Browser");
+                if (g.IsCurrentCellInEditMode) g.EditingControl.Text = name;
+                else g.CurrentCell.Value = name;
+                Host.Find<Button>(m, "okBtn").PerformClick();
+            });
+        }
+
+        static void ClickLink(Form f, string label)
+        {
+            LinkLabel l = Host.Field<LinkLabel>(f, label);
+            typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(l, new object[] { new LinkLabelLinkClickedEventArgs(l.Links[0]) });
+        }
+
+        static bool Lists(ListControl c, string name)
+        {
+            return ((IEnumerable<object>)((System.Collections.IList)((BindingSource)(c is ComboBox ? ((ComboBox)c).DataSource : null)).List).Cast<object>())
+                .Any(o => c.GetItemText(o) == name);
+        }
+
+        [Fact]
+        public void TypesCategoriesManufacturersAndOutOfOrderTypesFromTheDialog()
+        {
+            Host.Start();
+            string p = Products.Unique("Törzs");
+            bool[] listed = null;
+            int outOrderTypes = 0;
+            LeasingProductBrowser b = Products.Open<LeasingProductBrowser>("PruductDataBtn");
+            try
+            {
+                Host.Answer("LeasingProductDialog", f =>
+                {
+                    NewMaster("ProductTypeForm", p + "-típus");
+                    ClickLink(f, "typeLabel");
+                    NewMaster("LeasingCategoryForm", p + "-kat");
+                    ClickLink(f, "categoryLabel");
+                    NewMaster("ManufacturerForm", p + "-gyártó");
+                    ClickLink(f, "manufacturerLabel");
+                    NewMaster("OutOrderTypeForm", p + "-hiba");
+                    Host.Field<ToolStripButton>(f, "outOrderTypeBtn").PerformClick();
+                    listed = new[] { Lists(Host.Field<ComboBox>(f, "typeCombo"), p + "-típus"),
+                        Lists(Host.Field<ComboBox>(f, "categoryCombo"), p + "-kat"),
+                        Lists(Host.Field<ComboBox>(f, "manufacturerCombo"), p + "-gyártó") };
+                    outOrderTypes = Host.Field<BindingSource>(f, "leasingOutOrderTypeBindingSource").List.Cast<DataRowView>()
+                        .Count(r => (string)r["Name"] == p + "-hiba");
+                    Host.Field<Button>(f, "CancelBtn").PerformClick();
+                });
+                Host.Ui(() => Host.Field<CBrowserGrid>(b, "Browser").RecInsert());
+            }
+            finally
+            {
+                Products.Close(b);
+            }
+            Assert.Equal(new[] { true, true, true }, listed);
+            Assert.Equal(1, outOrderTypes);
+        }
+
+        [Fact]
+        public void ExtraDataTodosEventsAndChangeLogOfAProduct()
+        {
+            Host.Start();
+            string p = Products.Unique("Extra");
+            int id = Products.Product(p, Products.Master("LeasingProductType", p));
+            int avatar = Convert.ToInt32(Host.Scalar("SELECT AvatarId FROM LeasingProduct WHERE Id = @I", "@I", id));
+            Host.Query("INSERT INTO ExtraData (TableTypeId, Name, DataType, IsCategory) VALUES (15, @N, 0, 0)", "@N", p);
+            int field = Products.IdOf("ExtraData", p);
+            int todos = 0, events = 0;
+            string changeLog = null;
+            ProductDialogTests.Open(p, f =>
+            {
+                Host.Find<TextBox>(f, "extraData" + field).Text = "piros";
+                Products.Type(f, "nameTextBox", p + "-új");
+                Host.Answer("TodoDialog", t =>
+                {
+                    Host.Field<TextBox>(t, "nameTextBox").Text = "kalibrálás";
+                    Host.Field<Button>(t, "okBtn").PerformClick();
+                });
+                Host.Field<CBrowserGrid>(f, "todoBrowser").RecInsert();
+                Host.Answer("EventDialog", t =>
+                {
+                    Host.Field<TextBox>(t, "descriptionTextBox").Text = "leesett";
+                    Host.Field<Button>(t, "okBtn").PerformClick();
+                });
+                Host.Field<CBrowserGrid>(f, "eventBrowser").RecInsert();
+                todos = Host.Field<CBrowserGrid>(f, "todoBrowser").Rows.Count;
+                events = Host.Field<CBrowserGrid>(f, "eventBrowser").Rows.Count;
+                Products.Ok(f);
+            });
+            ProductDialogTests.Open(p + "-új", f =>
+            {
+                Host.Answer("EventHistory", h =>
+                {
+                    changeLog = string.Join(";", Host.Find<DataGridView>(h, "grid").Rows.Cast<DataGridViewRow>()
+                        .SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Select(c => Convert.ToString(c.Value)));
+                    h.Close();
+                });
+                Host.Field<Cobra.Base.FormManager>(f, "formManager").PerformChangeLog();
+                f.Close();
+            });
+            Assert.Equal(new[] { 1, 1 }, new[] { todos, events });
+            Assert.Equal("piros", Host.Scalar("SELECT Value FROM ExtraDataValue WHERE ExtraDataId = @E AND AvatarId = @A", "@E", field, "@A", avatar));
+            Assert.Equal("kalibrálás", Host.Scalar("SELECT Name FROM LeasingTodo WHERE SrcAvatarId = @A", "@A", avatar));
+            Assert.Equal("leesett", Host.Scalar("SELECT Description FROM LeasingEvent WHERE SrcAvatarId = @A", "@A", avatar));
+            Assert.Contains(p + "-új", changeLog);
+        }
+    }
+
     public class FreeProductOpenTests
     {
         [Fact]
