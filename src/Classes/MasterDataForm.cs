@@ -83,6 +83,8 @@ namespace Leasing.Classes
             // 
             this.Browser.AlternatingRowsDefaultCellStyle.BackColor = Color.FromArgb(237, 232, 216);
             this.Browser.AutoGenerateColumns = false;
+            // új sor csak az "Új" gombbal: a Mono rácsa hibázik a BindingSource.AddNew-n, amíg a saját új-sor helyét mutatja
+            this.Browser.AllowUserToAddRows = false;
             this.Browser.BackgroundColor = Color.White;
             this.Browser.BorderStyle = BorderStyle.None;
             this.Browser.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
@@ -185,11 +187,18 @@ namespace Leasing.Classes
 
         private void newBtn_Click(object sender, EventArgs e)
         {
-            bindingSource.AddNew();
-            if (Browser.CurrentRow != null && Browser.Columns.Count > 0)
+            // a sor közvetlenül a táblába kerül (a Mono rácsa a BindingSource.AddNew után rossz sorszámot mutat)
+            Browser.EndEdit();
+            bindingSource.EndEdit();
+            DataRow row = Table.NewRow();
+            Table.Rows.Add(row);
+            for (int i = 0; i < bindingSource.Count; i++)
             {
-                Browser.CurrentCell = Browser.CurrentRow.Cells[0];
-                Browser.BeginEdit(true);
+                if (((DataRowView)bindingSource[i]).Row == row)
+                {
+                    Browser.CurrentCell = Browser.Rows[i].Cells[0];
+                    Browser.BeginEdit(true);
+                }
             }
         }
 

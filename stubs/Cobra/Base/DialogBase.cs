@@ -113,6 +113,8 @@ namespace Cobra.Base
                 CloseWith(DialogResult.Cancel);
                 return;
             }
+            // The edits write their values to the bound rows (as when the focus leaves them).
+            ValidateChildren();
             try
             {
                 OnValidate();
@@ -130,6 +132,7 @@ namespace Cobra.Base
             }
             catch (Exception ex)
             {
+                Cobra.Context.CApplicationContext.WriteLog(ex);
                 CMessageBox.Error(this, "Hiba az adatok mentésekor:" + Environment.NewLine + ex.Message);
                 return;
             }
