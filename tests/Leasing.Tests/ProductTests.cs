@@ -853,8 +853,11 @@ namespace Leasing.Tests
             {
                 Host.Find<Button>(m, "newBtn").PerformClick();
                 DataGridView g = Host.Find<DataGridView>(m, "Browser");
-                if (g.IsCurrentCellInEditMode) g.EditingControl.Text = name;
-                else g.CurrentCell.Value = name;
+                // typed into the new row's cell
+                g.CurrentCell = g.Rows[g.CurrentCell.RowIndex].Cells["nameColumn"];
+                g.BeginEdit(true);
+                g.EditingControl.Text = name;
+                g.EndEdit();
                 Host.Find<Button>(m, "okBtn").PerformClick();
             });
         }
@@ -897,6 +900,7 @@ namespace Leasing.Tests
                         Lists(Host.Field<ComboBox>(f, "manufacturerCombo"), p + "-gyártó") };
                     outOrderTypes = Host.Field<BindingSource>(f, "leasingOutOrderTypeBindingSource").List.Cast<DataRowView>()
                         .Count(r => (string)r["Name"] == p + "-hiba");
+                    Host.AnswerMessage(DialogResult.Yes);
                     Host.Field<Button>(f, "CancelBtn").PerformClick();
                 });
                 Host.Ui(() => Host.Field<CBrowserGrid>(b, "Browser").RecInsert());
