@@ -19,9 +19,10 @@ namespace Cobra.Util
             {
                 foreach (Binding b in cm.Bindings)
                 {
-                    // As .NET's EndCurrentEdit pulls the modified bindings: the focused control, and
-                    // every control whose value was changed (also by code: Tag, a filled text).
-                    if (b.Control != null && (b.Control.Focused || Modified(b))) b.WriteValue();
+                    // As .NET's EndCurrentEdit pulls the modified bindings: every control whose value
+                    // was changed (typed, or by code: Tag, a filled text). An unchanged focused
+                    // control is not written, or the row would count as changed.
+                    if (b.Control != null && Modified(b)) b.WriteValue();
                 }
             }
             bindingSource.EndEdit();
@@ -36,7 +37,7 @@ namespace Cobra.Util
             if (source == null || target == null) return false;
             object s = source.GetValue(m.Current), t = target.GetValue(b.Control);
             if (s is DBNull) s = null;
-            if (t is string && ((string)t).Length == 0) t = null;
+            if (t is DBNull || (t is string && ((string)t).Length == 0)) t = null;
             if (Equals(s, t)) return false;
             return s == null || t == null || Convert.ToString(s) != Convert.ToString(t);
         }
