@@ -394,9 +394,17 @@ namespace Leasing.Tests
         /// opens LeasingProductDialog, whose own load fails under the test host: see the report.)
         /// </summary>
         [Fact]
-        public void OpenTheDealOfATodo()
+        public void OpenTheProductOrDealOfATodo()
         {
             Host.Start();
+            string product = "Teendő termék " + Sfx;
+            NewTodo(NewProduct(product, "TT-" + Sfx, null), "Termék teendő " + Sfx, DateTime.Today, ContoUser.Id);
+            string seenProduct = null;
+            Host.Answer("LeasingProductDialog", f => { seenProduct = Host.Find<TextBox>(f, "nameTextBox").Text; Host.Field<Button>(f, "CancelBtn").PerformClick(); });
+            SelectTodo("Termék teendő " + Sfx);
+            Host.Ui(() => Host.Field<BrowserToolStrip>(Host.Frame, "browserToolStrip").Items["RecOpenButton"].PerformClick());
+            Assert.Equal(product, seenProduct);
+
             Host.Query("INSERT INTO LeasingFile (Name, VoucherSign) VALUES (@N, 'T')", "@N", "Iktató " + Sfx);
             int fileId = Convert.ToInt32(Host.Scalar("SELECT Id FROM LeasingFile WHERE Name = @N", "@N", "Iktató " + Sfx));
             string deal = "Nyitott ügylet " + Sfx;
