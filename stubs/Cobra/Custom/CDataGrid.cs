@@ -18,13 +18,19 @@ namespace Cobra.Custom
             BindingSource bs = DataSource as BindingSource;
             if (bs != null)
             {
-                // Mono takes the list's new item at the placeholder's index for a row the user is
-                // adding and fails cancelling it: the placeholder is off while the item is added.
-                bool placeholder = AllowUserToAddRows;
-                AllowUserToAddRows = false;
+                // Mono's grid throws when a bound empty list gets its first row while the new-row
+                // line is shown (it enters that line and cancels it): the line is hidden meanwhile,
+                // and the grid reads the list again.
+                bool first = bs.Count == 0 && AllowUserToAddRows;
+                if (first) AllowUserToAddRows = false;
                 bs.AddNew();
                 bs.EndEdit();
-                AllowUserToAddRows = placeholder;
+                if (first)
+                {
+                    AllowUserToAddRows = true;
+                    DataSource = null;
+                    DataSource = bs;
+                }
             }
             else if (DataSource == null)
             {
