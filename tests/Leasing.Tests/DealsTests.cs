@@ -839,7 +839,7 @@ namespace Leasing.Tests
         }
 
         [Fact]
-        public void WorkerOccupancyTodosEventsAndChangeLogOfADeal()
+        public void TechniciansServicesTodosEventsAndChangeLogOfADeal()
         {
             Begin();
             int file = NewFile("TS");
@@ -857,6 +857,8 @@ namespace Leasing.Tests
             {
                 FillHeader(d, deal, pid, from, to);
                 PickProducts(d, prod);
+                AddChild(d, "workerGrid", "LeasingWorkerId", wid, "FromDate", from, "ToDate", from.AddDays(1));
+                AddChild(d, "Grid", "LeasingServiceId", sid, "Quantity", 4m);
                 // occupancy check of the technicians for the rental period
                 Answer("WorkerInfoDialog", wi => { infoFrom = Host.Field<DateTime?>(wi, "mFromDate"); wi.Close(); });
                 Click(d, "checkWorkerBtn");
@@ -867,6 +869,10 @@ namespace Leasing.Tests
             try
             {
                 Assert.Equal(from, infoFrom);
+                DataRow wr = Host.Query("SELECT * FROM LeasingProjectWorker WHERE LeasingProjectId = @Id", "@Id", id).Rows[0];
+                Assert.Equal(wid, I(wr["LeasingWorkerId"]));
+                Assert.Equal(from.AddDays(1), (DateTime)wr["ToDate"]);
+                Assert.Equal(4m, Convert.ToDecimal(Host.Scalar("SELECT Quantity FROM LeasingProjectServices WHERE LeasingProjectId = @Id AND LeasingServiceId = @S", "@Id", id, "@S", sid)));
                 int avatar = I(Host.Scalar("SELECT AvatarId FROM LeasingProject WHERE Id = @Id", "@Id", id));
 
                 // open again: to-do and event of the deal, then its change log
