@@ -996,7 +996,7 @@ namespace Leasing.Tests
             int pid = NewPartner(U("Partner"));
             string prod = U("Prod"), name = U("Deal");
             int pr = NewProduct(prod);
-            Host.Query("UPDATE LeasingProduct SET OperatingFee = 4321 WHERE Id = @Id", "@Id", pr);
+            Host.Query("UPDATE LeasingProduct SET OperatingFee = 97531 WHERE Id = @Id", "@Id", pr);
             int id = NewDeal(file, name, pid, new DateTime(2027, 3, 1), new DateTime(2027, 3, 5), 1, pr);
             LeasingProjectBrowser b = OpenDeals(file);
             try
@@ -1008,6 +1008,7 @@ namespace Leasing.Tests
                 Answer("DeliveryNotePrint", p => { Host.Find<Button>(p, "PreviewBtn").PerformClick(); withPrice = Host.Field<RichTextBox>(p, "reportViewer").Text; Host.Find<Button>(p, "CancelBtn").PerformClick(); });
                 Host.Ui(() => Click(b, "deliveryNoteBtn"));
                 Assert.Contains(prod, withPrice);
+                Assert.Contains("97531", withPrice);
                 Assert.Contains("param_price = 1", withPrice);
                 Assert.Contains("param_range = " + new DateTime(2027, 3, 1).ToShortDateString() + " - " + new DateTime(2027, 3, 5).ToShortDateString(), withPrice);
                 Assert.Equal(1, I(Host.Scalar("SELECT Status FROM LeasingProject WHERE Id = @Id", "@Id", id)));
@@ -1027,7 +1028,7 @@ namespace Leasing.Tests
                 without = System.IO.File.ReadAllText(System.IO.Path.Combine(Environment.GetEnvironmentVariable("LEASING_PRINT_DIR"), printer + ".txt"));
                 Assert.Contains(prod, without);
                 Assert.Contains("param_price = 0", without);
-                Assert.DoesNotContain("4321", without);
+                Assert.DoesNotContain("97531", without);
                 Assert.Equal(4, I(Host.Scalar("SELECT Status FROM LeasingProject WHERE Id = @Id", "@Id", id)));
                 Assert.Equal(4, I(Host.Scalar("SELECT LeasingStatus FROM LeasingCalendar WHERE LeasingProductId = @P", "@P", pr)));
                 Assert.Empty(answerErrors);
