@@ -742,7 +742,7 @@ namespace Leasing.Tests
                 Host.Ui(() => Grid(b).RecInsert());
                 Assert.Empty(answerErrors);
                 Assert.NotEqual(0, DealId(d2));
-                Assert.Empty(msgs.Where(m => m.Contains("átfedés")));
+                Assert.DoesNotContain(msgs, m => m.Contains("átfedés"));
             }
             finally
             {

@@ -564,6 +564,8 @@ namespace Leasing.Tests
             int tax = Convert.ToInt32(Host.Scalar("SELECT Id FROM Tax WHERE ShortName = '27%'"));
             string logo = Path.Combine(Path.GetTempPath(), "logo-" + sfx + ".png");
             using (Bitmap bmp = new Bitmap(120, 30)) bmp.Save(logo, System.Drawing.Imaging.ImageFormat.Png);
+            // Mono's file dialog opens on the desktop folder and stops with a message where it is missing
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
 
             // fill every field, pick a colour, load a logo, save
             Host.Answer("SettingDialog", f =>
