@@ -54,19 +54,17 @@ namespace Leasing.Tests
         static void SetChannels()
         {
             const string key = "D5682390-3D8F-4BD9-AA48-AC5BBA19AD56";
+            // with no stored settings yet, the whole set as SettingDialog writes it (the dialog reads both tables)
+            if (Host.Scalar("SELECT Value FROM PluginParam WHERE Id = @Id", "@Id", new Guid(key)) == null) OfferTests.WriteSettings(0);
             object xml = Host.Scalar("SELECT Value FROM PluginParam WHERE Id = @Id", "@Id", new Guid(key));
             DataSet ds = new DataSet();
-            if (xml is string) ds.ReadXml(new System.IO.StringReader((string)xml));
-            if (!ds.Tables.Contains("ParamTable")) ds.Tables.Add("ParamTable");
+            ds.ReadXml(new System.IO.StringReader((string)xml));
             DataTable t = ds.Tables["ParamTable"];
-            foreach (string c in new[] { "EmailId", "PhoneId" }) if (!t.Columns.Contains(c)) t.Columns.Add(c, typeof(int));
-            if (t.Rows.Count == 0) t.Rows.Add(t.NewRow());
             t.Rows[0]["EmailId"] = I(Host.Scalar("SELECT Id FROM Channel WHERE Name = 'E-mail'"));
             t.Rows[0]["PhoneId"] = I(Host.Scalar("SELECT Id FROM Channel WHERE Name = 'Telefon'"));
             System.IO.StringWriter w = new System.IO.StringWriter();
             ds.WriteXml(w, XmlWriteMode.WriteSchema);
-            if (xml == null) Host.Query("INSERT INTO PluginParam (Id, Value) VALUES (@Id, @V)", "@Id", new Guid(key), "@V", w.ToString());
-            else Host.Query("UPDATE PluginParam SET Value = @V WHERE Id = @Id", "@Id", new Guid(key), "@V", w.ToString());
+            Host.Query("UPDATE PluginParam SET Value = @V WHERE Id = @Id", "@Id", new Guid(key), "@V", w.ToString());
         }
 
         static int NewAux(string name)

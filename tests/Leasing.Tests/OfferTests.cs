@@ -95,7 +95,7 @@ namespace Leasing.Tests
         }
 
         /// <summary>The settings row as SettingDialog writes it (SettingParamDataSet XML in PluginParam).</summary>
-        static void WriteSettings(int discountField, decimal day3 = 3, int invoiceFileId = 0, int taxId = 0)
+        internal static void WriteSettings(int discountField, decimal day3 = 3, int invoiceFileId = 0, int taxId = 0)
         {
             SettingParamDataSet ds = new SettingParamDataSet();
             SettingParamDataSet.ParamTableRow p = ds.ParamTable.NewParamTableRow();

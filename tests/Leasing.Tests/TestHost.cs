@@ -90,7 +90,9 @@ namespace Leasing.Tests
                 try { result = f(); } catch (Exception ex) { error = ex; }
                 done.Set();
             });
-            if (!done.WaitOne(60000)) throw new TimeoutException("UI call did not return (an unanswered dialog?)");
+            if (!done.WaitOne(60000))
+                throw new TimeoutException("UI call did not return, open: " + string.Join(", ", Application.OpenForms.Cast<Form>()
+                    .Select(o => o.GetType().Name == "MessageBoxForm" ? "message \"" + MessageText(o) + "\"" : o.GetType().Name)));
             if (error != null) throw new Exception("UI: " + error.Message, error);
             return result;
         }
