@@ -35,36 +35,10 @@ namespace Cobra.Base
             FilterPanel.Name = "FilterPanel";
             FilterPanel.Dock = DockStyle.Bottom;
             FilterPanel.Height = 1;
-            FunctionPanel = new Panel();
-            FunctionPanel.Name = "FunctionPanel";
-            FunctionPanel.Dock = DockStyle.Bottom;
-            FunctionPanel.Height = 39;
-            FunctionSeparatorPanel = new Panel();
-            FunctionSeparatorPanel.Name = "FunctionSeparatorPanel";
-            FunctionSeparatorPanel.Dock = DockStyle.Top;
-            FunctionSeparatorPanel.Height = 1;
-            FunctionSeparatorPanel.BackColor = Color.FromArgb(168, 172, 150);
-            ButtonsPanel = new Panel();
-            ButtonsPanel.Name = "ButtonsPanel";
-            ButtonsPanel.Dock = DockStyle.Right;
-            ButtonsPanel.Size = new Size(187, 38);
-            OkBtn = new Button();
-            OkBtn.Name = "OkBtn";
-            OkBtn.Text = "OK";
-            OkBtn.Size = new Size(85, 25);
-            OkBtn.Location = new Point(5, 6);
+            FunctionPanel = NewFunctionPanel("Bezárás", out FunctionSeparatorPanel, out ButtonsPanel, out OkBtn, out CancelBtn);
             OkBtn.Visible = false;
             OkBtn.Click += new EventHandler(OkBtn_Click);
-            CancelBtn = new Button();
-            CancelBtn.Name = "CancelBtn";
-            CancelBtn.Text = "Bezárás";
-            CancelBtn.Size = new Size(85, 25);
-            CancelBtn.Location = new Point(97, 6);
             CancelBtn.Click += new EventHandler(CancelBtn_Click);
-            ButtonsPanel.Controls.Add(OkBtn);
-            ButtonsPanel.Controls.Add(CancelBtn);
-            FunctionPanel.Controls.Add(ButtonsPanel);
-            FunctionPanel.Controls.Add(FunctionSeparatorPanel);
             // Index order = docking order reversed: FunctionPanel and FilterPanel are docked to the
             // bottom first, SelectPanel to the top, DataPanel fills the rest.
             MainPanel.Controls.Add(DataPanel);

@@ -64,6 +64,42 @@ namespace Cobra.Base
             ResumeLayout(false);
         }
 
+        /// <summary>
+        /// The bottom panel of the browsers and dialogs: a separator line on top and OK / cancel
+        /// on the right.
+        /// </summary>
+        protected static Panel NewFunctionPanel(string cancelText, out Panel separator, out Panel buttons, out Button ok, out Button cancel)
+        {
+            Panel panel = new Panel();
+            panel.Name = "FunctionPanel";
+            panel.Dock = DockStyle.Bottom;
+            panel.Height = 39;
+            separator = new Panel();
+            separator.Name = "FunctionSeparatorPanel";
+            separator.Dock = DockStyle.Top;
+            separator.Height = 1;
+            separator.BackColor = Color.FromArgb(168, 172, 150);
+            buttons = new Panel();
+            buttons.Name = "ButtonsPanel";
+            buttons.Dock = DockStyle.Right;
+            buttons.Size = new Size(187, 38);
+            ok = new Button();
+            ok.Name = "OkBtn";
+            ok.Text = "OK";
+            ok.Size = new Size(85, 25);
+            ok.Location = new Point(5, 6);
+            cancel = new Button();
+            cancel.Name = "CancelBtn";
+            cancel.Text = cancelText;
+            cancel.Size = new Size(85, 25);
+            cancel.Location = new Point(97, 6);
+            buttons.Controls.Add(ok);
+            buttons.Controls.Add(cancel);
+            panel.Controls.Add(buttons);
+            panel.Controls.Add(separator);
+            return panel;
+        }
+
         /// <summary>The form's database connection (closed between operations).</summary>
         public SqlConnection Connection
         {
