@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 using Cobra.Db;
+using Lorlalia.Util;
 
 namespace Leasing.Forms
 {
@@ -230,7 +231,7 @@ namespace Leasing.Forms
             DataTable table = LoadItems();
             itemListBox.Items.Clear();
             foreach (DataRow row in table.Rows)
-                itemListBox.Items.Add(new ListItem((int)row["Id"], row["Name"].ToString()), true);
+                itemListBox.Items.Add(new CustomComboBoxItem((int)row["Id"], row["Name"].ToString()), true);
         }
 
         private void TimeStripDialog_Shown(object sender, EventArgs e)
@@ -267,7 +268,7 @@ namespace Leasing.Forms
         protected void ShowTimeStrips()
         {
             List<int> ids = new List<int>();
-            foreach (ListItem item in itemListBox.CheckedItems)
+            foreach (CustomComboBoxItem item in itemListBox.CheckedItems)
                 ids.Add(item.Id);
 
             timeStrip.Height = timeStripHeight;
@@ -298,26 +299,6 @@ namespace Leasing.Forms
 
             timeStrip.Loading();
             timeStripMonth.Loading();
-        }
-
-        /// <summary>
-        /// A lista egy tétele
-        /// </summary>
-        protected class ListItem
-        {
-            public ListItem(int id, string name)
-            {
-                Id = id;
-                Name = name;
-            }
-
-            public int Id { get; private set; }
-            public string Name { get; private set; }
-
-            public override string ToString()
-            {
-                return Name;
-            }
         }
     }
 }

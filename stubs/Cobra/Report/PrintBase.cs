@@ -80,9 +80,7 @@ namespace Cobra.Conto.Report
             printerCombo.Name = "printerCombo";
             printerCombo.DropDownStyle = ComboBoxStyle.DropDownList;
             printerCombo.SetBounds(360, 9, 160, 21);
-            string[] printers = ReportLoader.Printers();
-            if (printers.Length == 0) printers = new string[] { ReportLoader.DefaultPrinterName };
-            printerCombo.Items.AddRange(printers);
+            printerCombo.Items.AddRange(ReportLoader.Printers());
             printerCombo.SelectedIndex = 0;
             copiesUpDown.Name = "copiesUpDown";
             copiesUpDown.Minimum = 1;

@@ -144,11 +144,10 @@ namespace Cobra.Conto.Report
         /// <summary>The default printer of the machine, or DefaultPrinterName when there is none.</summary>
         internal static string DefaultPrinter()
         {
-            string[] printers = Printers();
-            return printers.Length > 0 ? printers[0] : DefaultPrinterName;
+            return Printers()[0];
         }
 
-        /// <summary>The installed printers (none when the printing system is missing).</summary>
+        /// <summary>The installed printers, or DefaultPrinterName alone when there are none (or no printing system).</summary>
         internal static string[] Printers()
         {
             try
@@ -156,12 +155,12 @@ namespace Cobra.Conto.Report
                 var installed = System.Drawing.Printing.PrinterSettings.InstalledPrinters;
                 string[] names = new string[installed.Count];
                 installed.CopyTo(names, 0);
-                return names;
+                if (names.Length > 0) return names;
             }
             catch (Exception)
             {
-                return new string[0];
             }
+            return new string[] { DefaultPrinterName };
         }
     }
 }

@@ -33,9 +33,7 @@ namespace Cobra.Custom
             printerCombo.Name = "printerCombo";
             printerCombo.DropDownStyle = ComboBoxStyle.DropDownList;
             printerCombo.SetBounds(70, 29, 220, 21);
-            string[] printers = ReportLoader.Printers();
-            if (printers.Length == 0) printers = new string[] { ReportLoader.DefaultPrinterName };
-            printerCombo.Items.AddRange(printers);
+            printerCombo.Items.AddRange(ReportLoader.Printers());
             printerCombo.SelectedIndex = 0;
 
             AddLabel("Példány:", 300, 6);
