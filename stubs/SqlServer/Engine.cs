@@ -67,7 +67,6 @@ namespace SqlServer
         void Raw(string sql) { Raw(db, sql); }
 
         // ---------------------------------------------------------------- transactions
-        public long TranId { get { return tranId; } }
         public void Begin()
         {
             lock (shared)

@@ -12,25 +12,19 @@ namespace Cobra.Config
         {
             Columns.Add("Name", typeof(string));
             Columns.Add("Server", typeof(string));
+            // Port empty or 0: the LEASING_SQL_PORT environment variable, else 14330.
             Columns.Add("Port", typeof(int));
             Columns.Add("Database", typeof(string));
             Columns.Add("UserName", typeof(string));
             Columns.Add("Password", typeof(string));
             Columns.Add("OneUser", typeof(bool)).DefaultValue = false;
+            // IsDefault: the alias the program uses (the first row when none is marked).
             Columns.Add("IsDefault", typeof(bool)).DefaultValue = false;
         }
 
         public DataColumn NameColumn { get { return Columns["Name"]; } }
-        public DataColumn ServerColumn { get { return Columns["Server"]; } }
-        /// <summary>Empty or 0: the LEASING_SQL_PORT environment variable, else 14330.</summary>
-        public DataColumn PortColumn { get { return Columns["Port"]; } }
-        public DataColumn DatabaseColumn { get { return Columns["Database"]; } }
-        public DataColumn UserNameColumn { get { return Columns["UserName"]; } }
-        public DataColumn PasswordColumn { get { return Columns["Password"]; } }
         /// <summary>One-user alias: the program logs in cobra/cobra without the login dialog.</summary>
         public DataColumn OneUserColumn { get { return Columns["OneUser"]; } }
-        /// <summary>The alias the program uses (the first row when none is marked).</summary>
-        public DataColumn IsDefaultColumn { get { return Columns["IsDefault"]; } }
     }
 
     public static class AppConfig

@@ -8,7 +8,6 @@ namespace Cobra.Custom
     public class CBrowserGrid : DataGridView
     {
         private bool showInsert = true;
-        private bool showInsertMulti = true;
         private bool showOpen = true;
         private bool showOpenMulti;
         private bool showDelete = true;
@@ -36,7 +35,6 @@ namespace Cobra.Custom
         }
 
         public bool ShowInsert { get { return showInsert; } set { showInsert = value; Changed(); } }
-        public bool ShowInsertMulti { get { return showInsertMulti; } set { showInsertMulti = value; Changed(); } }
         public bool ShowOpen { get { return showOpen; } set { showOpen = value; Changed(); } }
         public bool ShowOpenMulti { get { return showOpenMulti; } set { showOpenMulti = value; Changed(); } }
         public bool ShowDelete { get { return showDelete; } set { showDelete = value; Changed(); } }
@@ -66,7 +64,7 @@ namespace Cobra.Custom
 
         // Which commands are available: flag on and somebody listening.
         public bool CanInsert { get { return showInsert && recInsert != null; } }
-        public bool CanInsertMulti { get { return showInsertMulti && recInsertMulti != null; } }
+        public bool CanInsertMulti { get { return recInsertMulti != null; } }
         public bool CanOpen { get { return showOpen && recOpen != null; } }
         public bool CanOpenMulti { get { return showOpenMulti && recOpenMulti != null; } }
         public bool CanDelete { get { return showDelete && recDelete != null; } }
@@ -80,7 +78,7 @@ namespace Cobra.Custom
         }
 
         public void RecInsert() { Raise(recInsert, showInsert); }
-        public void RecInsertMulti() { Raise(recInsertMulti, showInsertMulti); }
+        public void RecInsertMulti() { Raise(recInsertMulti, true); }
         public void RecOpen() { Raise(recOpen, showOpen); }
         public void RecOpenMulti() { Raise(recOpenMulti, showOpenMulti); }
         public void RecDelete() { Raise(recDelete, showDelete); }

@@ -186,18 +186,9 @@ namespace Cobra.Custom
     /// <summary>Decimal edit box; Value is a boxed decimal or DBNull.</summary>
     public class DecimalEdit : ValueEdit
     {
-        private int decimalPlaces = 2;
-
         public DecimalEdit()
         {
             TextAlign = HorizontalAlignment.Right;
-        }
-
-        [DefaultValue(2)]
-        public int DecimalPlaces
-        {
-            get { return decimalPlaces; }
-            set { decimalPlaces = value; }
         }
 
         protected override object ParseText(string text)
@@ -209,7 +200,7 @@ namespace Cobra.Custom
         protected override string FormatValue(object value)
         {
             decimal d = Convert.ToDecimal(value, CultureInfo.InvariantCulture);
-            return d.ToString("N" + decimalPlaces, HuNumbers);
+            return d.ToString("N2", HuNumbers);
         }
     }
 
