@@ -53,8 +53,6 @@ namespace Leasing.Data
             }
         }
 
-        protected SqlDataAdapter Adapter { get { return adapter; } }
-
         private System.Collections.Generic.IEnumerable<SqlCommand> Commands()
         {
             if (adapter.SelectCommand != null) yield return adapter.SelectCommand;
