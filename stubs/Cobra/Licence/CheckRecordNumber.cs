@@ -2,7 +2,6 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using ClicXoftLicence.Licence;
 
 namespace LorlaLiaLicence.Licence
 {
@@ -12,16 +11,11 @@ namespace LorlaLiaLicence.Licence
         public const int DemoLimit = 10;
 
         /// <summary>
-        /// True when no more deals (LeasingProject rows) may be added: DemoLimit deals exist and no
-        /// licence of the program is loaded (there never is one).
+        /// True when no more deals (LeasingProject rows) may be added: DemoLimit deals exist (the
+        /// stand-in has no licence that could lift the limit).
         /// </summary>
         public static bool IsRecordLimited(int programId, SqlConnection connection)
         {
-            LicenceInformation li = new LicenceInformation();
-            li.ProgramId = programId;
-            li.Loaded();
-            if (li.ProductId == programId || li.ProgramId == programId) return false;
-
             bool mustClose = connection.State == ConnectionState.Closed;
             if (mustClose) connection.Open();
             try
