@@ -103,7 +103,7 @@ namespace Leasing
                 TaxId = ToInt(row, "TaxId", 0);
                 InvoiceFileId = ToInt(row, "InvoiceFileId", 0);
                 if (Has(row, "OfferLogo"))
-                    OfferLogo = row["OfferLogo"] is byte[] ? (byte[])row["OfferLogo"] : Convert.FromBase64String(row["OfferLogo"].ToString());
+                    OfferLogo = (byte[])row["OfferLogo"];
             }
 
             DataTable multiplier = ds.Tables["PriceMultiplier"];

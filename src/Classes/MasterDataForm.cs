@@ -26,10 +26,6 @@ namespace Leasing.Classes
         private MasterTableAdapter tableAdapter;
         private MasterColumn[] mColumns;
 
-        public MasterDataForm()
-        {
-        }
-
         /// <param name="title">ablak címe</param>
         /// <param name="tableName">adatbázis tábla (Id identity kulccsal)</param>
         /// <param name="columns">szerkeszthető oszlopok; az első szerint rendez</param>

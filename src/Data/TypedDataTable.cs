@@ -43,11 +43,6 @@ namespace Leasing.Data
             get { return (TRow)Rows[index]; }
         }
 
-        public int Count
-        {
-            get { return Rows.Count; }
-        }
-
         protected override Type GetRowType()
         {
             return typeof(TRow);

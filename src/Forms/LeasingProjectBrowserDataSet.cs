@@ -25,7 +25,6 @@ namespace Leasing.Forms
         public ReportDataTable Report { get { return (ReportDataTable)Tables["Report"]; } }
         public ShowEventDataTable ShowEvent { get { return (ShowEventDataTable)Tables["ShowEvent"]; } }
         public ShowLogDataTable ShowLog { get { return (ShowLogDataTable)Tables["ShowLog"]; } }
-        public CheckDeliveryNoteDataTable CheckDeliveryNote { get { return (CheckDeliveryNoteDataTable)Tables["CheckDeliveryNote"]; } }
 
         public partial class LeasingProjectDataTable : TypedDataTable<LeasingProjectRow>
         {

@@ -16,11 +16,9 @@ namespace Leasing.Forms
         {
             DataSetName = "TimeLineDataSet";
             Tables.Add(new LeasingCalendarDataTable());
-            Tables.Add(new LeasingProductDataTable());
         }
 
         public LeasingCalendarDataTable LeasingCalendar { get { return (LeasingCalendarDataTable)Tables["LeasingCalendar"]; } }
-        public LeasingProductDataTable LeasingProduct { get { return (LeasingProductDataTable)Tables["LeasingProduct"]; } }
 
         public partial class LeasingCalendarDataTable : TypedDataTable<LeasingCalendarRow>
         {
@@ -48,22 +46,6 @@ namespace Leasing.Forms
             public string Name { get { return Get<string>("Name"); } set { Set("Name", value); } }
             public string Identifier { get { return Get<string>("Identifier"); } set { Set("Identifier", value); } }
             public bool IsStartDateNull() { return IsNull("StartDate"); }
-        }
-
-        public partial class LeasingProductDataTable : TypedDataTable<LeasingProductRow>
-        {
-            public LeasingProductDataTable() : base("LeasingProduct")
-            {
-                AddColumn("Id", typeof(int));
-                AddColumn("Name", typeof(string));
-                AddColumn("Identifier", typeof(string));
-                SetKey("Id");
-            }
-        }
-
-        public partial class LeasingProductRow : TypedDataRow
-        {
-            internal LeasingProductRow(DataRowBuilder builder) : base(builder) { }
         }
     }
 }

@@ -1,8 +1,6 @@
 // Stand-in for the Crystal Reports engine (CrystalDecisions.Shared and CrystalDecisions.ReportSource):
 // the few shared types the typed report and cache classes name.
 using System;
-using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Shared;
 
 namespace CrystalDecisions.Shared
 {
@@ -23,15 +21,6 @@ namespace CrystalDecisions.ReportSource
 {
     public interface ICachedReport
     {
-        bool IsCacheable { get; set; }
-
-        bool ShareDBLogonInfo { get; set; }
-
-        TimeSpan CacheTimeOut { get; set; }
-
-        ReportDocument CreateReport();
-
-        string GetCustomizedCacheKey(RequestContext request);
     }
 
     public static class CachedReportConstants

@@ -44,11 +44,6 @@ namespace Cobra.Base
             get { AssemblyCopyrightAttribute a = Attr<AssemblyCopyrightAttribute>(); return a != null ? a.Copyright : string.Empty; }
         }
 
-        public string Description
-        {
-            get { AssemblyDescriptionAttribute a = Attr<AssemblyDescriptionAttribute>(); return a != null ? a.Description : string.Empty; }
-        }
-
         /// <summary>The full assembly version, e.g. "1.2.3.4".</summary>
         public string Version
         {

@@ -30,8 +30,6 @@ namespace Cobra.Base
             Box(owner, text, Caption, MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
         }
 
-        public static void Information(string text) { Information(null, text); }
-
         public static void Warning(IWin32Window owner, string text)
         {
             Box(owner, text, "Figyelmeztetés", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
@@ -49,20 +47,10 @@ namespace Cobra.Base
             Warning(owner, ex == null ? string.Empty : ex.Message);
         }
 
-        public static void Warning(string text) { Warning(null, text); }
-
         public static void Error(IWin32Window owner, string text)
         {
             Box(owner, text, "Hiba", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
         }
-
-        public static void Error(IWin32Window owner, Exception ex)
-        {
-            if (ex != null) Cobra.Context.CApplicationContext.WriteLog(ex);
-            Error(owner, ex == null ? string.Empty : ex.Message);
-        }
-
-        public static void Error(string text) { Error(null, text); }
 
         /// <summary>Shows an error message.</summary>
         public static void Failed(string text)
@@ -86,11 +74,6 @@ namespace Cobra.Base
             return Box(owner, text, "Kérdés", MessageBoxButtons.YesNo, MessageBoxIcon.Question, def);
         }
 
-        public static DialogResult Question(IWin32Window owner, string text)
-        {
-            return Question(owner, text, MessageBoxDefaultButton.Button1);
-        }
-
         public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, string detail)
         {
             return Box(owner, Join(text, detail), caption, buttons, icon, defaultButton);
@@ -112,11 +95,6 @@ namespace Cobra.Base
             MessageBoxIcon i = icon.HasValue ? icon.Value
                 : (buttons == MessageBoxButtons.YesNo || buttons == MessageBoxButtons.YesNoCancel ? MessageBoxIcon.Question : MessageBoxIcon.None);
             return Box(null, Join(text, detail), caption, buttons, i, defaultButton);
-        }
-
-        public static DialogResult Show(string text)
-        {
-            return Box(null, text, Caption, MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1);
         }
     }
 }

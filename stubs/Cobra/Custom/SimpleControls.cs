@@ -1,5 +1,4 @@
 // Stand-in for the maker's framework (Cobra): simple labels, buttons and the toolbar check box.
-using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -31,9 +30,7 @@ namespace Cobra.Custom
         public enum Kinds
         {
             UpLeftCorner,
-            UpRightCorner,
-            DownLeftCorner,
-            DownRightCorner
+            UpRightCorner
         }
 
         private Kinds kind;
@@ -63,9 +60,7 @@ namespace Cobra.Custom
             switch (kind)
             {
                 case Kinds.UpLeftCorner: p = new[] { new Point(0, 0), new Point(w, 0), new Point(0, h) }; break;
-                case Kinds.UpRightCorner: p = new[] { new Point(0, 0), new Point(w, 0), new Point(w, h) }; break;
-                case Kinds.DownLeftCorner: p = new[] { new Point(0, 0), new Point(w, h), new Point(0, h) }; break;
-                default: p = new[] { new Point(w, 0), new Point(w, h), new Point(0, h) }; break;
+                default: p = new[] { new Point(0, 0), new Point(w, 0), new Point(w, h) }; break;
             }
             using (SolidBrush b = new SolidBrush(BackColor)) e.Graphics.FillPolygon(b, p);
         }
@@ -91,12 +86,6 @@ namespace Cobra.Custom
         {
             get { return CheckBox.Checked; }
             set { CheckBox.Checked = value; }
-        }
-
-        public event EventHandler CheckedChanged
-        {
-            add { CheckBox.CheckedChanged += value; }
-            remove { CheckBox.CheckedChanged -= value; }
         }
     }
 }

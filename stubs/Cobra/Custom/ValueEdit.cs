@@ -22,11 +22,6 @@ namespace Cobra.Custom
         {
             get { object v = value(); return v == null || v == DBNull.Value; }
         }
-
-        public object Value
-        {
-            get { return value(); }
-        }
     }
 
     public abstract class ValueEdit : TextBox
@@ -138,14 +133,6 @@ namespace Cobra.Custom
         public DateEdit()
         {
             Width = 90;
-        }
-
-        /// <summary>The value as a DateTime (null when empty).</summary>
-        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public DateTime? DateTime
-        {
-            get { object v = Value; return v is System.DateTime ? (System.DateTime?)(System.DateTime)v : null; }
-            set { Value = value.HasValue ? (object)value.Value : DBNull.Value; }
         }
 
         protected override object ParseText(string text)

@@ -1,5 +1,5 @@
 // Stand-in for the maker's framework (Cobra): the attachments of a record (Attachment table, keyed
-// by the record's AvatarId): list, add (button or drag and drop), remove, save a copy.
+// by the record's AvatarId): list, add, remove.
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -46,12 +46,11 @@ namespace Cobra.Conto.Link
                 DataRowView v = grid.CurrentRow == null ? null : grid.CurrentRow.DataBoundItem as DataRowView;
                 if (v != null) v.Row.Delete();
             });
-            TableEditorForm.AddButton(buttons, "saveAsButton", "Mentés másként", delegate { SaveCopy(); });
             Controls.Add(grid);
             Controls.Add(buttons);
         }
 
-        /// <summary>Largest file in KB that can be attached; 0 = no limit.</summary>
+        /// <summary>Largest file in KB; the program sets 0 (no limit).</summary>
         public int MaxFileSize { get; set; }
 
         public void LoadAttachments(int avatarId, SqlConnection connection)
@@ -66,13 +65,7 @@ namespace Cobra.Conto.Link
         /// <summary>Attaches a file (pending until SaveAttachments).</summary>
         public void AddFile(string path)
         {
-            FileInfo fi = new FileInfo(path);
-            if (MaxFileSize > 0 && fi.Length > MaxFileSize * 1024L)
-            {
-                MessageBox.Show(this, "A fájl mérete nagyobb a megengedettnél: " + fi.Name, "Csatolás", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
-            files.Rows.Add(nextId--, fi.Name, DateTime.Now, File.ReadAllBytes(path));
+            files.Rows.Add(nextId--, Path.GetFileName(path), DateTime.Now, File.ReadAllBytes(path));
         }
 
         public bool HasChanges()
@@ -95,44 +88,6 @@ namespace Cobra.Conto.Link
                     "@AvatarId", avatarId, "@FileName", r["FileName"], "@Data", r["Data"], "@CreateDate", r["CreateDate"]);
             }
             files.AcceptChanges();
-        }
-
-        private void SaveCopy()
-        {
-            DataRowView v = grid.CurrentRow == null ? null : grid.CurrentRow.DataBoundItem as DataRowView;
-            if (v == null) return;
-            try
-            {
-                byte[] data = v.Row.IsNull("Data") ? null : (byte[])v.Row["Data"];
-                if (data == null)
-                {
-                    DataTable t = FormsDb.Query("SELECT Data FROM Attachment WHERE Id = @Id", "@Id", v.Row["Id"]);
-                    data = t.Rows.Count == 0 || t.Rows[0].IsNull(0) ? new byte[0] : (byte[])t.Rows[0][0];
-                }
-                using (SaveFileDialog d = new SaveFileDialog())
-                {
-                    d.FileName = (string)v.Row["FileName"];
-                    if (d.ShowDialog(this) == DialogResult.OK) File.WriteAllBytes(d.FileName, data);
-                }
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(this, ex.Message, "Csatolás", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-            }
-        }
-
-        protected override void OnDragEnter(DragEventArgs e)
-        {
-            base.OnDragEnter(e);
-            if (e.Data.GetDataPresent(DataFormats.FileDrop)) e.Effect = DragDropEffects.Copy;
-        }
-
-        protected override void OnDragDrop(DragEventArgs e)
-        {
-            base.OnDragDrop(e);
-            string[] paths = e.Data.GetData(DataFormats.FileDrop) as string[];
-            if (paths == null) return;
-            foreach (string p in paths) if (File.Exists(p)) AddFile(p);
         }
     }
 }

@@ -12,9 +12,6 @@ namespace ClicXoftLicence.Licence
 
         public LicenceViewForm(string exeDirectory)
         {
-            LicenceInformation li = new LicenceInformation();
-            li.Loaded();
-
             Name = "LicenceViewForm";
             Text = "Licenc ellenőrző";
             FormBorderStyle = FormBorderStyle.FixedDialog;

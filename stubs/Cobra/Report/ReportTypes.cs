@@ -12,8 +12,6 @@ namespace Cobra.Conto.Report
         {
             /// <summary>Belföldi szállítólevél.</summary>
             BerlesSzallitoLevel = 650,
-            /// <summary>Bérlési ajánlat.</summary>
-            BerlesAjanlat = 651,
             /// <summary>Nemzetközi (EKÁER) szállítólevél.</summary>
             EkaerSzalliteLevel = 652
         }

@@ -77,9 +77,6 @@ namespace Cobra.Conto.Invoice
             public InvoiceAddressRow InvoiceAddress { get { return invoiceAddress; } }
             public InvoiceAddressRow PostalAddress { get { return postalAddress; } }
 
-            /// <summary>The number of the saved invoice.</summary>
-            public string InvoiceNumber { get; private set; }
-
             /// <summary>Writes the invoice and its items; returns the invoice number.</summary>
             public string Save()
             {
@@ -98,7 +95,7 @@ namespace Cobra.Conto.Invoice
                     roundTotal = Convert.ToBoolean(reader.GetValue(4));
                 }
                 Execute("UPDATE InvoiceFile SET CurrentCounter = @CurrentCounter WHERE (Id = @Id)", "@CurrentCounter", counter, "@Id", invoiceFileId);
-                InvoiceNumber = prefix + counter;
+                string invoiceNumber = prefix + counter;
 
                 decimal amount = 0, tax = 0, total = 0;
                 foreach (InvoiceItemRow item in invoiceItems)
@@ -126,7 +123,7 @@ namespace Cobra.Conto.Invoice
                     "@PartnerId, @DepartmentId, @InvoiceName, @InvoiceZip, @InvoiceCity, @InvoiceStreet, " +
                     "@PostalPartnerId, @PostalDepartmentId, @PostalName, @PostalZip, @PostalCity, @PostalStreet, @HeadNote, @FootNote, @Amount, @Tax, @Total, GETDATE()); " +
                     "SELECT Id FROM Invoice WHERE (Id = SCOPE_IDENTITY())",
-                    "@InvoiceFileId", invoiceFileId, "@InvoiceNumber", InvoiceNumber, "@InvoiceDate", InvoiceDate, "@DueDate", DueDate,
+                    "@InvoiceFileId", invoiceFileId, "@InvoiceNumber", invoiceNumber, "@InvoiceDate", InvoiceDate, "@DueDate", DueDate,
                     "@FulfilmentDate", FulfilmentDate, "@CompletionDate", CompletionDate, "@ContinousFulfilment", ContinousFulfilment,
                     "@Deposit", Deposit, "@Electronic", Electronic, "@CurrencyId", CurrencyId, "@CurrencyRate", CurrencyRate,
                     "@TaxCurrencyRate", TaxCurrencyRate, "@BankAccountId", NullIfZero(BankAccountId), "@PaymentId", NullIfZero(PaymentId),
@@ -148,7 +145,7 @@ namespace Cobra.Conto.Invoice
                         "@Measure", item.MeasureDefault, "@TaxId", NullIfZero(item.TaxId), "@TaxTypeId", NullIfZero(item.TaxTypeId),
                         "@UnitPrice", item.UnitPrice, "@Amount", item.Amount, "@Tax", item.Tax, "@Total", item.Total, "@Note", item.NoteDefault);
                 }
-                return InvoiceNumber;
+                return invoiceNumber;
             }
 
             private decimal TaxRate(int taxId)
