@@ -238,7 +238,7 @@ namespace Leasing.Tests
                 Host.Ui(() => grid.RecInsert());
                 Assert.True(Host.Ui(() => Host.Field<RadioButton>(b, "AllRadioBtn").Checked));
                 Assert.Equal(p, Host.Ui(() => (string)grid.CurrentRow.Cells[Host.Field<DataGridViewColumn>(b, "nameColumn").Index].Value));
-                Assert.Equal("Az adatok mentése megtörtént.", Host.Ui(() => b.StatusText));
+                Assert.EndsWith("Az adatok mentése megtörtént.", Host.Ui(() => Host.Find<Label>(b, "TitleLabel").Text));
             }
             finally
             {

@@ -215,12 +215,9 @@ namespace Cobra.Base
             else SetStatus(what + " törlése nem sikerült.");
         }
 
-        /// <summary>The last result text shown on the title line.</summary>
-        public string StatusText { get; private set; }
-
+        /// <summary>Shows the last result text on the title line.</summary>
         private void SetStatus(string text)
         {
-            StatusText = text;
             TitleLabel.Text = string.IsNullOrEmpty(text) ? Text : Text + "  -  " + text;
         }
     }
