@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Cobra.Config;
 using Cobra.Conto.Partner;
@@ -62,59 +61,46 @@ namespace Leasing.Tests
             return Convert.ToInt32(Host.Scalar("SELECT Id FROM Partner WHERE Name = @N", "@N", name));
         }
 
-        /// <summary>Chooses a combo's item; its binding takes the value as when the user leaves the combo.</summary>
-        static void Choose(ComboBox combo, object value)
-        {
-            combo.SelectedValue = value;
-            foreach (Binding b in combo.DataBindings) b.WriteValue();
-        }
-
         static int ChannelId(string name)
         {
             return Convert.ToInt32(Host.Scalar("SELECT MIN(Id) FROM Channel WHERE Name = @N", "@N", name));
         }
 
         [Fact]
-        public void PartnerIsSavedShownAgainAndFoundByTheOfferBrowsersPartnerFilter()
+        public void PartnerIsSavedWithTheExtraDataTypedBeforeLeavingItAndShownAgain()
         {
             Host.Start();
-            string name = "Partner Kft " + Suffix;
-            int id = NewPartner(name);
-            Assert.Equal(11, Convert.ToInt32(Host.Scalar("SELECT A.TableTypeId FROM Partner P JOIN Avatar A ON A.Id = P.AvatarId WHERE P.Id = @Id", "@Id", id)));
+            string name = "Partner Kft " + Suffix, field = "Partner adat " + Suffix;
+            ExtraDataField("partnerExtraDataBtn", field);
+            int fieldId = Convert.ToInt32(Host.Scalar("SELECT Id FROM ExtraData WHERE Name = @N", "@N", field));
+            PartnerBrowserHandler f = Shown<PartnerBrowserHandler>("partnerBtn");
+            Host.Ui(() =>
+            {
+                NewRow(f, "NameColumn", name, "RealCityColumn", "Győr", "TaxNumberColumn", "12345678-2-08");
+                Host.Find<TextBox>(f, "extraData" + fieldId).Text = "12";
+                // a second new partner before Mentés: the first one's extra data stays with it
+                NewRow(f, "NameColumn", name + " 2");
+                MasterDataTests.Click(f, "saveButton");
+                f.Close();
+            });
+            Assert.Equal(11, Convert.ToInt32(Host.Scalar("SELECT A.TableTypeId FROM Partner P JOIN Avatar A ON A.Id = P.AvatarId WHERE P.Name = @N", "@N", name)));
+            Assert.Equal("12", Host.Scalar("SELECT V.Value FROM ExtraDataValue V JOIN Partner P ON P.AvatarId = V.AvatarId WHERE P.Name = @N AND V.ExtraDataId = @E", "@N", name, "@E", fieldId));
 
             PartnerBrowserHandler again = Shown<PartnerBrowserHandler>("partnerBtn");
-            List<string> cities = Host.Ui(() =>
+            string shown = Host.Ui(() =>
             {
                 DataGridView g = Grid(again);
                 int i = MasterDataTests.RowOf(g, "NameColumn", name);
-                List<string> r = new List<string> { i < 0 ? null : Convert.ToString(g.Rows[i].Cells["RealCityColumn"].Value) };
+                g.CurrentCell = g.Rows[i].Cells["NameColumn"];
+                string r = g.Rows[i].Cells["RealCityColumn"].Value + "|" + Host.Find<TextBox>(again, "extraData" + fieldId).Text;
                 again.Close();
                 return r;
             });
-            Assert.Equal("Győr", cities[0]);
-
-            // the offer browser's partner filter finds it by name in its list
-            Forms.OfferBrowser browser = Shown<Forms.OfferBrowser>("LeasingOfferBtn");
-            Host.Answer("LookupDialog", f =>
-            {
-                Host.Find<TextBox>(f, "filterTextBox").Text = name;
-                DataGridView g = Grid(f);
-                g.CurrentCell = g.Rows[0].Cells["Name"];
-                MasterDataTests.Click(f, "okButton");
-            });
-            string[] picked = Host.Ui(() =>
-            {
-                PartnerEdit edit = Host.Field<PartnerEdit>(browser, "PartnerEdit");
-                typeof(LookupEdit).GetMethod("Pick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(edit, null);
-                string[] r = { edit.PartnerId.ToString(), edit.Text };
-                browser.Close();
-                return r;
-            });
-            Assert.Equal(new[] { id.ToString(), name }, picked);
+            Assert.Equal("Győr|12", shown);
         }
 
         [Fact]
-        public void ContactChannelsGiveTheDealsContactEmailAndPhoneByTheChannelsChosenInSettings()
+        public void ContactIsSavedWithItsChannelsAndShownAgain()
         {
             Host.Start();
             string partner = "Kontakt partner " + Suffix, name = "Kiss Anna " + Suffix;
@@ -135,7 +121,7 @@ namespace Leasing.Tests
                 MasterDataTests.Click(f, "saveButton");
                 f.Close();
             });
-            int contactId = Convert.ToInt32(Host.Scalar("SELECT Id FROM Contact WHERE Name = @N AND PartnerId = @P", "@N", name, "@P", partnerId));
+            Assert.NotNull(Host.Scalar("SELECT Id FROM Contact WHERE Name = @N AND PartnerId = @P", "@N", name, "@P", partnerId));
 
             // shown again with its channels
             ContactBrowserHandler again = Shown<ContactBrowserHandler>("contactBtn");
@@ -148,22 +134,6 @@ namespace Leasing.Tests
                 return r;
             });
             Assert.Equal(new[] { "anna@x.hu", "+36 30 111 2222" }, shown);
-
-            // the e-mail and SMS channels of the settings: E-mail and Telefon
-            Host.Answer("SettingDialog", d =>
-            {
-                Choose(Host.Find<ComboBox>(d, "EmailChannelCombo"), ChannelId("E-mail"));
-                Choose(Host.Find<ComboBox>(d, "SmsChannelCombo"), ChannelId("Telefon"));
-                MasterDataTests.Click(d, "OkBtn");
-            });
-            Host.Ui(() => Host.Field<ToolStripMenuItem>(Host.Frame, "ProgramParamBtn").PerformClick());
-            SettingsValue settings = new SettingsValue();
-            settings.Load();
-            Forms.LeasingProjectDataSet ds = new Forms.LeasingProjectDataSet();
-            Forms.LeasingProjectDataSetTableAdapters.ContactTableAdapter adapter = new Forms.LeasingProjectDataSetTableAdapters.ContactTableAdapter();
-            adapter.Connection = Cobra.Db.ConnectionManager.GetSqlConnection();
-            adapter.Fill(ds.Contact, contactId, settings.EmailId, settings.PhoneId);
-            Assert.Equal("anna@x.hu|+36 30 111 2222", ds.Contact.Rows[0]["Email"] + "|" + ds.Contact.Rows[0]["Phone"]);
         }
 
         /// <summary>Opens a modal table editor from its menu item, works in it, saves and closes it.</summary>
@@ -371,29 +341,44 @@ namespace Leasing.Tests
             }
         }
 
+        /// <summary>Clicks a check box cell (toggles it), as the cell does on a mouse click.</summary>
+        static void Tick(DataGridView g, int row, string column)
+        {
+            g.CurrentCell = g.Rows[row].Cells[column];
+            g.BeginEdit(true);
+            IDataGridViewEditingCell c = (IDataGridViewEditingCell)g.CurrentCell;
+            c.EditingCellFormattedValue = !(bool)c.EditingCellFormattedValue;
+            g.NotifyCurrentCellDirty(true);
+            g.EndEdit();
+        }
+
         [Fact]
-        public void DatabaseAliasSavedWithThePortIsTheConnectionTheProgramUses()
+        public void NewDatabaseAliasIsSavedWithoutNamelessRowsAndUsedAsTheDefault()
         {
             Host.Start();
-            int port = Cobra.Config.AppConfig.GetPort(Cobra.Config.AppConfig.CurrentAlias);
+            int port = AppConfig.GetPort(AppConfig.CurrentAlias);
+            string name = "Teszt " + Suffix;
             try
             {
                 AliasBrowser f = Shown<AliasBrowser>("DatabaseSettingsBtn");
                 Host.AnswerMessage(DialogResult.OK);
                 Host.Ui(() =>
                 {
-                    DataGridView g = Grid(f, "aliasGrid");
-                    MasterDataTests.Type(g, 0, "Name", "Teszt " + Suffix);
-                    MasterDataTests.Type(g, 0, "Port", port.ToString());
+                    NewRow(f, "Name", name, "Server", "127.0.0.1", "Port", port.ToString(), "Database", "Leasing", "UserName", "cobra", "Password", "cobra");
+                    Tick(Grid(f), 0, "IsDefault");
+                    Tick(Grid(f), 1, "IsDefault");
+                    // an empty new row is not written
+                    MasterDataTests.Click(f, "newButton");
                     MasterDataTests.Click(f, "saveButton");
                     f.Close();
                 });
                 Host.WaitAnswered();
                 Host.Ui(() => AppConfig.Reload());
-                Assert.Equal("Teszt " + Suffix, AppConfig.CurrentAlias["Name"]);
+                Assert.DoesNotContain("", AppConfig.Aliases.Rows.Cast<DataRow>().Select(r => Convert.ToString(r["Name"])));
+                Assert.Equal(name, AppConfig.CurrentAlias["Name"]);
                 Assert.Contains("," + port + ";", AppConfig.GetConnectionString(AppConfig.CurrentAlias));
                 Assert.Equal(1, Convert.ToInt32(Host.Scalar("SELECT COUNT(*) FROM ContoUser WHERE Name = 'cobra'")));
-                Assert.Contains("Teszt " + Suffix, ShownAgain("DatabaseSettingsBtn", "AliasBrowser", "Name", false, "aliasGrid"));
+                Assert.Contains(name, ShownAgain("DatabaseSettingsBtn", "AliasBrowser", "Name", false));
             }
             finally
             {

@@ -1,19 +1,16 @@
 // Stand-in for the maker's framework (Cobra): the database alias list ("Adatbázis beállítások").
 using System;
-using System.Data;
-using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 using Cobra.Base;
+using Cobra.Conto.Frame;
 
 namespace Cobra.Config
 {
     public class AliasBrowser : Form
     {
         private DataGridView aliasGrid;
-        private Button testButton;
-        private Button saveButton;
-        private Button closeButton;
+        private readonly BindingSource binding = new BindingSource(AppConfig.Aliases, null);
 
         public AliasBrowser()
         {
@@ -22,35 +19,21 @@ namespace Cobra.Config
             ClientSize = new Size(760, 300);
             StartPosition = FormStartPosition.CenterParent;
 
-            aliasGrid = new DataGridView();
-            aliasGrid.Name = "aliasGrid";
-            aliasGrid.Dock = DockStyle.Fill;
+            // new aliases come from the "Új" button, as in the table editors
+            aliasGrid = TableEditorForm.NewGrid("grid");
             aliasGrid.AutoGenerateColumns = true;
-            aliasGrid.DataSource = AppConfig.Aliases;
+            aliasGrid.DataSource = binding;
 
             FlowLayoutPanel buttons = new FlowLayoutPanel();
             buttons.Dock = DockStyle.Bottom;
             buttons.FlowDirection = FlowDirection.RightToLeft;
             buttons.Height = 36;
-            closeButton = AddButton(buttons, "closeButton", "Bezár");
-            saveButton = AddButton(buttons, "saveButton", "Mentés");
-            testButton = AddButton(buttons, "testButton", "Kapcsolat teszt");
-            closeButton.Click += delegate { Close(); };
-            saveButton.Click += SaveButton_Click;
-            testButton.Click += TestButton_Click;
+            TableEditorForm.AddButton(buttons, "closeButton", "Bezár", delegate { Close(); });
+            TableEditorForm.AddButton(buttons, "saveButton", "Mentés", SaveButton_Click);
+            TableEditorForm.AddButton(buttons, "newButton", "Új", delegate { TableEditorForm.NewRow(aliasGrid, binding, AppConfig.Aliases, null, null); });
 
             Controls.Add(aliasGrid);
             Controls.Add(buttons);
-        }
-
-        private static Button AddButton(Control parent, string name, string text)
-        {
-            Button b = new Button();
-            b.Name = name;
-            b.Text = text;
-            b.AutoSize = true;
-            parent.Controls.Add(b);
-            return b;
         }
 
         private void SaveButton_Click(object sender, EventArgs e)
@@ -58,26 +41,9 @@ namespace Cobra.Config
             try
             {
                 aliasGrid.EndEdit();
-                BindingContext[AppConfig.Aliases].EndCurrentEdit();
+                binding.EndEdit();
                 AppConfig.Save();
                 CMessageBox.Success(this, "Az adatbázis beállítások mentve.");
-            }
-            catch (Exception ex)
-            {
-                CMessageBox.Warning(this, ex.Message);
-            }
-        }
-
-        private void TestButton_Click(object sender, EventArgs e)
-        {
-            DataRowView view = aliasGrid.CurrentRow == null ? null : aliasGrid.CurrentRow.DataBoundItem as DataRowView;
-            if (view == null) return;
-            try
-            {
-                aliasGrid.EndEdit();
-                using (SqlConnection connection = new SqlConnection(AppConfig.GetConnectionString(view.Row)))
-                    connection.Open();
-                CMessageBox.Success(this, "A kapcsolat rendben.");
             }
             catch (Exception ex)
             {

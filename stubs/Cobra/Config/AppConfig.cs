@@ -22,7 +22,6 @@ namespace Cobra.Config
             Columns.Add("IsDefault", typeof(bool)).DefaultValue = false;
         }
 
-        public DataColumn NameColumn { get { return Columns["Name"]; } }
         /// <summary>One-user alias: the program logs in cobra/cobra without the login dialog.</summary>
         public DataColumn OneUserColumn { get { return Columns["OneUser"]; } }
     }
@@ -83,10 +82,11 @@ namespace Cobra.Config
             aliases = table;
         }
 
-        /// <summary>Writes the aliases to Aliases.xml.</summary>
+        /// <summary>Writes the aliases to Aliases.xml; rows without a name are dropped.</summary>
         public static void Save()
         {
             AliasesDataTable table = Aliases;
+            foreach (DataRow row in table.Select("ISNULL(Name, '') = ''")) row.Delete();
             table.AcceptChanges();
             DataSet ds = new DataSet("Aliases");
             ds.Tables.Add(table);

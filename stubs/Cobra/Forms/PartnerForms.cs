@@ -55,7 +55,10 @@ namespace Cobra.Conto.Partner
             ShowExtraData();
         }
 
-        /// <summary>Shows the extra data of the current partner; pending values of the previous one are saved.</summary>
+        /// <summary>
+        /// Shows the extra data of the current partner; pending values of the previous one are saved
+        /// (a new partner gets its Avatar row for them now, the partner row itself with Mentés).
+        /// </summary>
         private void ShowExtraData()
         {
             DataRowView v = Binding.Current as DataRowView;
@@ -65,11 +68,14 @@ namespace Cobra.Conto.Partner
             {
                 using (SqlConnection cn = FormsDb.Open())
                 {
-                    int avatarId = AvatarOf(extraRow);
-                    if (avatarId > 0 && extraDataControl.HasChanges())
+                    DataRow left = extraRow;
+                    bool isNew = left != null && left.RowState == DataRowState.Added && left.IsNull("AvatarId");
+                    int avatarId = AvatarOf(left);
+                    if ((avatarId > 0 || isNew) && extraDataControl.HasChanges())
                     {
                         using (SqlTransaction tr = cn.BeginTransaction())
                         {
+                            if (isNew) avatarId = FormsDb.NewAvatar(cn, tr, FormsDb.PartnerTableType);
                             extraDataControl.SaveData(avatarId, cn, tr);
                             tr.Commit();
                         }
@@ -77,6 +83,7 @@ namespace Cobra.Conto.Partner
                     extraRow = row;
                     extraLoaded = true;
                     extraDataControl.LoadData(AvatarOf(row), FormsDb.PartnerTableType, 0, cn, extraDataControl.Width);
+                    if (isNew && avatarId > 0) left["AvatarId"] = avatarId;
                 }
             }
             catch (Exception ex)
