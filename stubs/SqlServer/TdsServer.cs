@@ -14,14 +14,11 @@ using System.Threading;
 
 namespace SqlServer
 {
-    public sealed class TdsServer : IDisposable
+    public sealed class TdsServer
     {
         readonly string dataFile;
         Db db;
         TcpListener listener;
-        readonly List<TcpClient> clients = new List<TcpClient>();
-        readonly List<Thread> threads = new List<Thread>();
-        volatile bool running;
 
         public int Port { get; private set; }
 
@@ -41,13 +38,13 @@ namespace SqlServer
             db = Engine.Init(dataFile);
             listener = new TcpListener(IPAddress.Loopback, Port);
             listener.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
-            listener.Start(); running = true;
+            listener.Start();
             var t = new Thread(Accept) { IsBackground = true, Name = "tds-accept" }; t.Start();
         }
 
         void Accept()
         {
-            while (running)
+            while (true)
             {
                 TcpClient c;
                 try { c = listener.AcceptTcpClient(); } catch { break; }
@@ -56,24 +53,11 @@ namespace SqlServer
                 {
                     try { using (var s = new TdsSession(c.GetStream(), db)) s.Run(); }
                     catch { }
-                    finally { lock (clients) clients.Remove(c); try { c.Close(); } catch { } }
+                    finally { try { c.Close(); } catch { } }
                 }) { IsBackground = true, Name = "tds-session" };
-                lock (clients) { clients.Add(c); threads.Add(t); }
                 t.Start();
             }
         }
-
-        public void Stop()
-        {
-            running = false;
-            try { if (listener != null) listener.Stop(); } catch { }
-            List<Thread> ts;
-            lock (clients) { foreach (var c in clients) try { c.Close(); } catch { } clients.Clear(); ts = new List<Thread>(threads); threads.Clear(); }
-            foreach (var t in ts) t.Join(2000);
-            if (db != null) lock (db) { db.Conn.Dispose(); db = null; }
-        }
-
-        public void Dispose() { Stop(); }
     }
 
     sealed class TdsSession : IDisposable
@@ -361,42 +345,24 @@ namespace SqlServer
             return ms.ToArray();
         }
 
-        static object Text(byte[] b, bool unicode)
-        {
-            if (b == null) return DBNull.Value;
-            if (unicode) return Encoding.Unicode.GetString(b);
-            Encoding e; try { e = Encoding.GetEncoding(1252); } catch { e = Encoding.GetEncoding("iso-8859-1"); }
-            return e.GetString(b);
-        }
+        static object Text(byte[] b) { return b == null ? (object)DBNull.Value : Encoding.Unicode.GetString(b); }
 
+        /// <summary>The parameter types SqlClient sends for the program's values: int, bit, decimal, datetime,
+        /// uniqueidentifier, nvarchar and varbinary.</summary>
         public object Value(out ColType ct)
         {
             byte t = B(); ct = new ColType(T.NVarChar);
             switch (t)
             {
-                case 0x26: case 0x30: case 0x34: case 0x38: case 0x7F: // INTN, INT1, INT2, INT4, INT8
+                case 0x26: // INTN
                     {
-                        int len = t == 0x26 ? -1 : t == 0x30 ? 1 : t == 0x34 ? 2 : t == 0x38 ? 4 : 8;
-                        if (len < 0) { B(); len = B(); }
+                        B(); int len = B();
                         ct = new ColType(len == 8 ? T.BigInt : T.Int);
                         if (len == 0) return DBNull.Value;
                         var b = Take(len);
-                        return len == 1 ? (long)b[0] : len == 2 ? (long)BitConverter.ToInt16(b, 0) : len == 4 ? (long)BitConverter.ToInt32(b, 0) : BitConverter.ToInt64(b, 0);
+                        return len == 4 ? (long)BitConverter.ToInt32(b, 0) : BitConverter.ToInt64(b, 0);
                     }
-                case 0x68: case 0x32: { if (t == 0x68) B(); int len = t == 0x68 ? B() : 1; ct = new ColType(T.Bit); return len == 0 ? (object)DBNull.Value : (long)(B() != 0 ? 1 : 0); }
-                case 0x6D: case 0x3E: case 0x3B:
-                    {
-                        int len = t == 0x6D ? -1 : t == 0x3E ? 8 : 4; if (len < 0) { B(); len = B(); }
-                        ct = new ColType(T.Float); if (len == 0) return DBNull.Value;
-                        var b = Take(len); return len == 8 ? BitConverter.ToDouble(b, 0) : (double)BitConverter.ToSingle(b, 0);
-                    }
-                case 0x6E: case 0x3C: case 0x7A:
-                    {
-                        int len = t == 0x6E ? -1 : t == 0x3C ? 8 : 4; if (len < 0) { B(); len = B(); }
-                        ct = new ColType(T.Decimal, 19, 4); if (len == 0) return DBNull.Value;
-                        long v = len == 8 ? ((long)I32() << 32) | (uint)I32() : I32();
-                        return (double)(v / 10000m);
-                    }
+                case 0x68: { B(); int len = B(); ct = new ColType(T.Bit); return len == 0 ? (object)DBNull.Value : (long)(B() != 0 ? 1 : 0); }
                 case 0x6A: case 0x6C:
                     {
                         B(); byte prec = B(), scale = B(); int len = B();
@@ -405,51 +371,28 @@ namespace SqlServer
                         var d = new decimal(BitConverter.ToInt32(mag, 0), BitConverter.ToInt32(mag, 4), BitConverter.ToInt32(mag, 8), !pos, scale);
                         return (double)d;
                     }
-                case 0x6F: case 0x3D: case 0x3A:
+                case 0x6F:
                     {
-                        int len = t == 0x6F ? -1 : t == 0x3D ? 8 : 4; if (len < 0) { B(); len = B(); }
+                        B(); int len = B();
                         ct = new ColType(T.DateTime); if (len == 0) return DBNull.Value;
-                        DateTime d;
-                        if (len == 8) { int days = I32(); uint ticks = (uint)I32(); d = new DateTime(1900, 1, 1).AddDays(days).AddTicks((long)Math.Round(ticks * (TimeSpan.TicksPerSecond / 300.0))); }
-                        else { int days = U16(); int mins = U16(); d = new DateTime(1900, 1, 1).AddDays(days).AddMinutes(mins); }
-                        return Fn.FmtDt(d);
-                    }
-                case 0x28: { ct = new ColType(T.DateTime); int len = B(); if (len == 0) return DBNull.Value; return Fn.FmtDt(new DateTime(1, 1, 1).AddDays(Days3())); }
-                case 0x29: case 0x2A: case 0x2B:
-                    {
-                        int scale = B(); int len = B(); ct = new ColType(T.DateTime);
-                        if (len == 0) return DBNull.Value;
-                        int tlen = scale <= 2 ? 3 : scale <= 4 ? 4 : 5;
-                        var tb = new byte[8]; Buffer.BlockCopy(Take(tlen), 0, tb, 0, tlen);
-                        long units = BitConverter.ToInt64(tb, 0); long ticks = units; for (int i = scale; i < 7; i++) ticks *= 10;
-                        if (t == 0x29) return Fn.FmtDt(new DateTime(1900, 1, 1).AddTicks(ticks));
-                        var d = new DateTime(1, 1, 1).AddDays(Days3()).AddTicks(ticks);
-                        if (t == 0x2B) { short off = (short)U16(); d = d.AddMinutes(off); }
-                        return Fn.FmtDt(d);
+                        int days = I32(); uint ticks = (uint)I32();
+                        return Fn.FmtDt(new DateTime(1900, 1, 1).AddDays(days).AddTicks((long)Math.Round(ticks * (TimeSpan.TicksPerSecond / 300.0))));
                     }
                 case 0x24: { B(); int len = B(); ct = new ColType(T.Guid); return len == 0 ? (object)DBNull.Value : new Guid(Take(16)).ToString().ToUpperInvariant(); }
-                case 0xE7: case 0xEF: case 0xA7: case 0xAF:
+                case 0xE7:
                     {
-                        int max = U16(); Take(5); bool uni = t == 0xE7 || t == 0xEF;
-                        if (max == 0xFFFF) return Text(Plp(), uni);
-                        int len = U16(); return len == 0xFFFF ? DBNull.Value : Text(Take(len), uni);
+                        int max = U16(); Take(5);
+                        if (max == 0xFFFF) return Text(Plp());
+                        int len = U16(); return len == 0xFFFF ? DBNull.Value : Text(Take(len));
                     }
-                case 0xA5: case 0xAD:
+                case 0xA5:
                     {
                         int max = U16(); ct = new ColType(T.VarBinary);
                         if (max == 0xFFFF) { var b = Plp(); return b == null ? (object)DBNull.Value : b; }
                         int len = U16(); return len == 0xFFFF ? (object)DBNull.Value : Take(len);
                     }
-                case 0x63: case 0x23: case 0x22:
-                    {
-                        I32(); if (t != 0x22) Take(5); else ct = new ColType(T.VarBinary);
-                        int len = I32(); if (len == -1) return DBNull.Value;
-                        var b = Take(len); return t == 0x22 ? (object)b : Text(b, t == 0x63);
-                    }
                 default: throw new TsqlError("Parameter type 0x" + t.ToString("X2") + " is not supported by the SQL Server stand-in.");
             }
         }
-
-        int Days3() { var b = Take(3); return b[0] | (b[1] << 8) | (b[2] << 16); }
     }
 }

@@ -1,45 +1,25 @@
 // Stands in for SQL Server: T-SQL -> SQLite translation (lexer, statement splitter, expression and DDL rewrites).
 //
-// Supported T-SQL subset (what schema scripts and queries may use):
-// * Names: [x], "x", dbo.x / [dbo].[x] (schema dropped). INFORMATION_SCHEMA.TABLES/COLUMNS, sys.objects/tables/
-//   columns/triggers, sysobjects are emulated views over sqlite_master. OBJECT_ID('x'), COL_LENGTH('t','c').
-// * Batches of several statements with or without ';'; GO lines split batches. IF [NOT] EXISTS(..) / IF cond
-//   stmt|BEGIN..END [ELSE ..]; DECLARE @x type [= e]; SET @x = e; SELECT @x = e [FROM ..]; EXEC('..' + ..);
-//   BEGIN TRAN/COMMIT/ROLLBACK; SET <option> (ignored); PRINT (ignored); RAISERROR('msg',16,1); RETURN.
-// * DDL: CREATE TABLE (types int/smallint/tinyint/bigint/bit/decimal(p,s)/numeric/money/float/real/datetime/
-//   smalldatetime/date/datetime2/char/varchar/nchar/nvarchar(n|max)/text/ntext/varbinary/image/uniqueidentifier;
-//   IDENTITY(s,i) becomes the rowid (AUTOINCREMENT); inline or table PRIMARY KEY; NOT NULL/NULL; [CONSTRAINT n]
-//   DEFAULT (e); UNIQUE; CHECK dropped; ON [PRIMARY]/TEXTIMAGE_ON/WITH(..) dropped).
-//   ALTER TABLE t ADD col type .., col2 ..; ADD [CONSTRAINT n] FOREIGN KEY(c) REFERENCES p(k) [ON DELETE CASCADE|SET NULL]
-//   (foreign keys are not enforced; a cascade becomes an AFTER DELETE trigger "fkc_<name>" on p);
-//   WITH CHECK|NOCHECK ..; CHECK/NOCHECK CONSTRAINT .. (no-ops); ADD CONSTRAINT .. DEFAULT/PRIMARY KEY (no-ops);
-//   ADD CONSTRAINT u UNIQUE(..) (index); DROP COLUMN c; DROP CONSTRAINT n. ALTER COLUMN is NOT supported.
-//   CREATE [UNIQUE] INDEX n ON t(cols); CREATE VIEW v AS select; DROP TABLE/VIEW/TRIGGER/INDEX [IF EXISTS].
-// * Triggers: CREATE TRIGGER n ON t {AFTER|FOR} INSERT[,UPDATE][,DELETE] AS [BEGIN] body [END]. They become SQLite
-//   FOR EACH ROW triggers (one per event). The body may contain:
-//     - INSERT / UPDATE / DELETE statements; `inserted` / `deleted` used as tables (FROM inserted [alias],
-//       JOIN deleted d ON ..., WHERE Id IN (SELECT Id FROM inserted)) -> one-row subqueries over NEW / OLD;
-//     - SCOPE_IDENTITY() / @@IDENTITY (= last row inserted by the trigger body itself);
-//     - SET NOCOUNT ON (ignored), DECLARE @v type [= e], SET @v = e, SELECT @v = e FROM inserted: the variable is
-//       replaced by its defining expression where it is used (evaluated at use);
-//     - at most ONE top-level `IF cond BEGIN .. END` (becomes the trigger's WHEN clause); UPDATE(col) in it means
-//       "NEW.col IS NOT OLD.col".
-//   Not supported in triggers: UPDATE .. FROM t JOIN inserted (write `WHERE Id IN (SELECT Id FROM inserted)`),
-//   cursors, ROLLBACK, RAISERROR, several IFs, INSTEAD OF.
-// * Expressions: N'..', date literals ('2024-01-31', '20240131', '2024-01-31 10:00') normalised to
-//   'yyyy-MM-dd HH:mm:ss.fff'; + (string concat or add, decided at run time); ISNULL, COALESCE, NULLIF, IIF, CASE,
-//   CAST/CONVERT(type, e[, style 23/101/102/103/104/111/112/120/121/126]), GETDATE, GETUTCDATE, SYSDATETIME,
-//   DATEADD/DATEDIFF/DATEPART(year|quarter|month|dayofyear|day|week|hour|minute|second|ms and short forms),
-//   YEAR/MONTH/DAY, LEN, DATALENGTH, LTRIM/RTRIM, UPPER/LOWER, SUBSTRING, LEFT, RIGHT, REPLACE, CHARINDEX,
-//   REPLICATE, CONCAT, ROUND, ABS, FLOOR, CEILING, POWER, NEWID, SCOPE_IDENTITY, @@IDENTITY, @@ROWCOUNT,
-//   @@TRANCOUNT, IDENT_CURRENT, LIKE (case-insensitive, with [..] classes), TOP n / TOP (n) / TOP (@p) -> LIMIT,
-//   WITH (NOLOCK) dropped, COLLATE dropped.
+// Supported T-SQL subset (what the program, its schema scripts and the framework stand-in send):
+// * Names: [x], "x", dbo.x / [dbo].[x] (schema dropped).
+// * Batches of several statements with or without ';'; EXEC('..') runs its text as a batch.
+// * DDL: CREATE TABLE (types int/bit/decimal(p,s)/datetime/nvarchar(n|max)/varbinary/uniqueidentifier;
+//   IDENTITY(s,i) becomes the rowid (AUTOINCREMENT); inline or table PRIMARY KEY; NOT NULL/NULL; DEFAULT (e);
+//   ON [PRIMARY]/WITH(..) dropped).
+//   ALTER TABLE t ADD col type .., col2 ..; [WITH CHECK] ADD CONSTRAINT n FOREIGN KEY(c) REFERENCES p(k)
+//   [ON DELETE CASCADE] (foreign keys are not enforced; a cascade becomes an AFTER DELETE trigger "fkc_<name>" on p);
+//   [WITH CHECK] CHECK / NOCHECK CONSTRAINT .. (no-ops).
+// * Triggers: CREATE TRIGGER n ON t AFTER INSERT|UPDATE|DELETE AS [BEGIN] body [END] becomes an SQLite FOR EACH ROW
+//   trigger. The body may contain SET NOCOUNT ON (ignored) and INSERT / UPDATE / DELETE statements; `inserted` /
+//   `deleted` used as tables (FROM inserted [alias], JOIN deleted d ON ..., WHERE Id IN (SELECT Id FROM inserted))
+//   -> one-row subqueries over NEW / OLD; SCOPE_IDENTITY() (= last row inserted by the trigger body itself).
+// * Expressions: N'..'; + (string concat or add, decided at run time); ISNULL, CASE, CAST(e AS nvarchar(n)|
+//   decimal(p,s)), GETDATE, DATEADD/DATEDIFF(day, ..), RIGHT, SCOPE_IDENTITY, LIKE (case-insensitive, with [..]
+//   classes), TOP n / TOP (n) / TOP (@p) -> LIMIT, UNION.
 //   String '=' is case-insensitive for ASCII only (COLLATE NOCASE). Use `expr AS alias` (not `alias = expr`).
-//   Not supported: CTEs (WITH x AS), APPLY, OUTPUT, MERGE, temp tables, table variables, stored procedures.
-// * Result column types: declared types of referenced columns (also through joins/aliases/views); CAST/CONVERT give
-//   the named type; COUNT -> int; SUM/MIN/MAX/ISNULL/COALESCE/CASE -> type of first operand; other expressions by
-//   value (integer -> int, real -> float, text -> nvarchar). Wrap computed columns in CAST(.. AS bit/decimal(..)) to
-//   get an exact .NET type.
+// * Result column types: declared types of referenced columns (also through joins/aliases); CAST gives the named
+//   type; COUNT -> int; MIN/MAX/ISNULL/CASE -> type of first operand; other expressions by value (integer -> int,
+//   real -> float, text -> nvarchar).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -73,8 +53,8 @@ namespace SqlServer
 
     sealed class Stmt
     {
-        public string Kind = "SIMPLE"; // SIMPLE, IF, BLOCK
-        public List<Tok> T, Cond; public Stmt Then, Else; public List<Stmt> Body;
+        public string Kind = "SIMPLE"; // SIMPLE, BLOCK
+        public List<Tok> T; public List<Stmt> Body;
         public string First { get { return T != null && T.Count > 0 ? T[0].Up : ""; } }
     }
 
@@ -84,7 +64,6 @@ namespace SqlServer
         public HashSet<string> Params = new HashSet<string>();
         public Func<string, List<string>> Cols;          // table -> column names (for inserted/deleted)
         public string TrigTable; public bool HasNew, HasOld;
-        public Dictionary<string, List<Tok>> TrigVars;
     }
 
     static class Tr
@@ -209,14 +188,8 @@ namespace SqlServer
             return o;
         }
 
-        public static string CleanName(string s)
-        {
-            var parts = s.Split('.'); var last = parts[parts.Length - 1].Trim();
-            return last.Trim('[', ']', '"');
-        }
-
         // ---------------------------------------------------------------- statement splitter
-        static readonly HashSet<string> Starters = new HashSet<string> { "SELECT", "INSERT", "UPDATE", "DELETE", "CREATE", "ALTER", "DROP", "IF", "DECLARE", "SET", "EXEC", "EXECUTE", "BEGIN", "COMMIT", "ROLLBACK", "SAVE", "PRINT", "RAISERROR", "RETURN", "TRUNCATE", "USE", "WHILE", "GRANT" };
+        static readonly HashSet<string> Starters = new HashSet<string> { "SELECT", "INSERT", "UPDATE", "DELETE", "CREATE", "ALTER", "SET", "EXEC" };
 
         public static List<Stmt> Parse(List<Tok> t)
         {
@@ -228,29 +201,13 @@ namespace SqlServer
         static Stmt ParseOne(List<Tok> t, ref int i)
         {
             var f = t[i];
-            if (f.Is("IF"))
-            {
-                var st = new Stmt { Kind = "IF", Cond = new List<Tok>() }; i++; int d = 0;
-                while (i < t.Count)
-                {
-                    if (t[i].K == K.LP) d++; else if (t[i].K == K.RP) d--;
-                    if (d == 0 && t[i].K == K.Word && Starters.Contains(t[i].Up) && st.Cond.Count > 0) break;
-                    st.Cond.Add(t[i++]);
-                }
-                if (i >= t.Count) throw new TsqlError("Incorrect syntax near 'IF'.");
-                st.Then = ParseOne(t, ref i);
-                int k = i; while (k < t.Count && t[k].K == K.Semi) k++;
-                if (k < t.Count && t[k].Is("ELSE")) { i = k + 1; st.Else = ParseOne(t, ref i); }
-                return st;
-            }
-            if (f.Is("BEGIN") && !(i + 1 < t.Count && (t[i + 1].Is("TRAN") || t[i + 1].Is("TRANSACTION") || t[i + 1].Is("DISTRIBUTED"))))
+            if (f.Is("BEGIN"))
             {
                 var st = new Stmt { Kind = "BLOCK", Body = new List<Stmt>() }; i++;
-                if (i < t.Count && t[i].Is("TRY")) throw new TsqlError("BEGIN TRY is not supported.");
                 while (i < t.Count && !t[i].Is("END")) { if (t[i].K == K.Semi) { i++; continue; } st.Body.Add(ParseOne(t, ref i)); }
                 i++; return st;
             }
-            if ((f.Is("CREATE") || f.Is("ALTER")) && i + 1 < t.Count && (t[i + 1].Is("TRIGGER") || t[i + 1].Is("VIEW") || t[i + 1].Is("PROCEDURE") || t[i + 1].Is("PROC") || t[i + 1].Is("FUNCTION") || t[i + 1].Is("OR")))
+            if (f.Is("CREATE") && i + 1 < t.Count && t[i + 1].Is("TRIGGER"))
             {
                 var st2 = new Stmt { T = t.GetRange(i, t.Count - i) }; i = t.Count; return st2;
             }
@@ -268,10 +225,9 @@ namespace SqlServer
                     {
                         if (k.Up == "CASE") caseDepth++;
                         else if (k.Up == "END") { if (caseDepth > 0) caseDepth--; else break; }
-                        else if (k.Up == "ELSE" && caseDepth == 0) break;
                         else if (Starters.Contains(k.Up) && IsNew(k, t[i - 1], i + 1 < t.Count ? t[i + 1] : null, f.Up, seenSet, seenSel)) break;
                         if (f.Up == "UPDATE" && k.Up == "SET") seenSet = true;
-                        if (f.Up == "INSERT" && (k.Up == "VALUES" || k.Up == "SELECT" || k.Up == "DEFAULT" || k.Up == "EXEC")) seenSel = true;
+                        if (f.Up == "INSERT" && (k.Up == "VALUES" || k.Up == "SELECT" || k.Up == "DEFAULT")) seenSel = true;
                     }
                 }
                 s.T.Add(k); i++;
@@ -286,16 +242,12 @@ namespace SqlServer
                 case "SELECT": return !(prev.Is("UNION") || prev.Is("ALL") || prev.Is("EXCEPT") || prev.Is("INTERSECT") || (first == "INSERT" && !seenSel));
                 case "INSERT": case "UPDATE": case "DELETE": return first == "SET" || !(prev.Is("ON") || prev.Is("FOR") || prev.Is("AFTER") || prev.K == K.Comma);
                 case "SET": return !((first == "UPDATE" && !seenSet) || prev.Is("DELETE") || prev.Is("UPDATE"));
-                case "DROP": return first != "ALTER";
-                case "ALTER": return !(next != null && next.Is("COLUMN"));
-                case "IF": return !(prev.Is("TABLE") || prev.Is("VIEW") || prev.Is("INDEX") || prev.Is("TRIGGER") || prev.Is("DROP"));
                 default: return true;
             }
         }
 
         // ---------------------------------------------------------------- expression / DML translation
         static readonly HashSet<string> Kw = new HashSet<string> { "SELECT", "FROM", "WHERE", "AND", "OR", "NOT", "WHEN", "THEN", "ELSE", "ON", "IN", "IS", "LIKE", "BETWEEN", "SET", "VALUES", "AS", "BY", "CASE", "HAVING", "DISTINCT", "TOP", "JOIN", "INNER", "LEFT", "RIGHT", "OUTER", "FULL", "CROSS", "IF", "RETURN", "PRINT", "EXEC", "ESCAPE", "UNION", "ALL", "ORDER", "GROUP", "EXISTS", "INTO", "WITH", "LIMIT", "DESC", "ASC", "USING" };
-        static readonly HashSet<string> Hints = new HashSet<string> { "NOLOCK", "ROWLOCK", "UPDLOCK", "READPAST", "HOLDLOCK", "TABLOCK", "TABLOCKX", "PAGLOCK", "XLOCK", "READUNCOMMITTED", "READCOMMITTED", "NOWAIT", "SERIALIZABLE", "REPEATABLEREAD" };
 
         static bool OperandEnd(Tok t)
         {
@@ -314,25 +266,15 @@ namespace SqlServer
             {
                 var k = t[i]; Tok next = i + 1 < t.Count ? t[i + 1] : null;
                 if (k.Ident && k.V.Equals("dbo", StringComparison.OrdinalIgnoreCase) && next != null && next.K == K.Dot) { i++; continue; }
-                if ((k.Is("INFORMATION_SCHEMA") || k.Is("SYS")) && next != null && next.K == K.Dot && i + 2 < t.Count)
-                {
-                    var v = SysView(k.Up + "." + t[i + 2].V.ToUpperInvariant());
-                    if (v != null) { o.AddRange(Lex(v)); i += 2; if (!(i + 1 < t.Count && (t[i + 1].Ident && !Kw.Contains(t[i + 1].Up) || t[i + 1].Is("AS")))) o.AddRange(Lex("AS " + t[i].V)); continue; }
-                }
-                if (k.Is("SYSOBJECTS")) { o.AddRange(Lex(SysView("SYS.OBJECTS") + " AS sysobjects")); continue; }
-                if (k.Is("COLLATE")) { i++; continue; }
                 if (k.Is("TOP") && o.Count > 0 && (o[o.Count - 1].Is("SELECT") || o[o.Count - 1].Is("DISTINCT")))
                 {
                     i++; List<Tok> e;
                     if (t[i].K == K.LP) { int j = Match(t, i); e = t.GetRange(i + 1, j - i - 1); i = j; } else e = new List<Tok> { t[i] };
-                    if (i + 1 < t.Count && t[i + 1].Is("PERCENT")) i++;
                     limit = X(e, c); continue;
                 }
-                if (k.Is("WITH") && next != null && next.K == K.LP && i + 2 < t.Count && Hints.Contains(t[i + 2].Up)) { i = Match(t, i + 1); continue; }
                 if (k.K == K.LP)
                 {
                     int j = Match(t, i); var inner = t.GetRange(i + 1, j - i - 1);
-                    if (inner.Count >= 1 && Hints.Contains(inner[0].Up) && o.Count > 0 && o[o.Count - 1].Ident) { i = j; continue; }
                     o.Add(k); o.AddRange(X(inner, c)); o.Add(t[j]); i = j; continue;
                 }
                 if (k.K == K.Word && next != null && next.K == K.LP)
@@ -343,8 +285,6 @@ namespace SqlServer
                     o.Add(k); continue;
                 }
                 if (k.K == K.Var) { o.AddRange(VarTok(k, c)); continue; }
-                if (k.K == K.Str) { o.Add(NormDate(k)); continue; }
-                if (k.Is("CURRENT_TIMESTAMP")) { o.AddRange(Lex(Now)); continue; }
                 if (c.TrigTable != null && (k.Is("INSERTED") || k.Is("DELETED")) && !(next != null && next.K == K.Dot))
                 {
                     bool ins = k.Is("INSERTED"); bool avail = ins ? c.HasNew : c.HasOld; string pfx = ins ? "NEW" : "OLD";
@@ -365,49 +305,10 @@ namespace SqlServer
         }
 
         public const string Now = "strftime('%Y-%m-%d %H:%M:%f','now','localtime')";
-        const string NewId = "(hex(randomblob(4))||'-'||hex(randomblob(2))||'-'||hex(randomblob(2))||'-'||hex(randomblob(2))||'-'||hex(randomblob(6)))";
-
-        static string SysView(string n)
-        {
-            switch (n)
-            {
-                case "INFORMATION_SCHEMA.TABLES": return "(SELECT 'Leasing' AS TABLE_CATALOG, 'dbo' AS TABLE_SCHEMA, name AS TABLE_NAME, CASE type WHEN 'view' THEN 'VIEW' ELSE 'BASE TABLE' END AS TABLE_TYPE FROM sqlite_master WHERE type IN ('table','view') AND name NOT LIKE 'sqlite%' AND name NOT LIKE '\\_tsql%' ESCAPE '\\')";
-                case "INFORMATION_SCHEMA.COLUMNS": return "(SELECT 'dbo' AS TABLE_SCHEMA, m.name AS TABLE_NAME, p.name AS COLUMN_NAME, p.cid + 1 AS ORDINAL_POSITION FROM sqlite_master m, pragma_table_info(m.name) p WHERE m.type IN ('table','view'))";
-                case "SYS.OBJECTS": case "SYS.ALL_OBJECTS": return "(SELECT name, rowid AS object_id, CASE type WHEN 'table' THEN 'U' WHEN 'view' THEN 'V' WHEN 'trigger' THEN 'TR' ELSE 'X' END AS type, CASE type WHEN 'table' THEN 'U' WHEN 'view' THEN 'V' WHEN 'trigger' THEN 'TR' ELSE 'X' END AS xtype, CASE type WHEN 'table' THEN 'USER_TABLE' WHEN 'view' THEN 'VIEW' ELSE 'SQL_TRIGGER' END AS type_desc, 1 AS schema_id FROM sqlite_master)";
-                case "SYS.TABLES": return "(SELECT name, rowid AS object_id, 1 AS schema_id FROM sqlite_master WHERE type = 'table')";
-                case "SYS.VIEWS": return "(SELECT name, rowid AS object_id, 1 AS schema_id FROM sqlite_master WHERE type = 'view')";
-                case "SYS.TRIGGERS": return "(SELECT name, rowid AS object_id, (SELECT rowid FROM sqlite_master t WHERE t.name = m.tbl_name) AS parent_id FROM sqlite_master m WHERE type = 'trigger')";
-                case "SYS.COLUMNS": case "SYS.ALL_COLUMNS": return "(SELECT p.name AS name, m.rowid AS object_id, p.cid + 1 AS column_id FROM sqlite_master m, pragma_table_info(m.name) p WHERE m.type IN ('table','view'))";
-                default: return null;
-            }
-        }
-
-        static Tok NormDate(Tok k)
-        {
-            var v = k.V;
-            if (v.Length >= 8 && v.Length <= 27 && char.IsDigit(v[0]) && Regex.IsMatch(v, @"^(\d{4}-\d{1,2}-\d{1,2}|\d{8})([ T]\d{1,2}:\d{2}(:\d{2}(\.\d{1,7})?)?)?$"))
-            {
-                var d = Fn.ParseDt(v);
-                if (d.HasValue) return S(Fn.FmtDt(d.Value));
-            }
-            return k;
-        }
 
         static List<Tok> VarTok(Tok k, Ctx c)
         {
-            var n = k.V.ToLowerInvariant();
-            switch (n)
-            {
-                case "@@identity": return Identity(c);
-                case "@@rowcount": c.Params.Add("__rowcount"); return new List<Tok> { new Tok(K.Var, "@p___rowcount") };
-                case "@@trancount": c.Params.Add("__trancount"); return new List<Tok> { new Tok(K.Var, "@p___trancount") };
-                case "@@error": return Lex("0");
-                case "@@spid": return Lex("51");
-                case "@@version": return new List<Tok> { S("Microsoft SQL Server (SQLite stand-in)") };
-            }
-            if (n.StartsWith("@@")) return Lex("NULL");
-            var name = n.Substring(1);
-            if (c.TrigVars != null && c.TrigVars.ContainsKey(name)) { var r = new List<Tok> { new Tok(K.LP, "(") }; r.AddRange(c.TrigVars[name]); r.Add(new Tok(K.RP, ")")); return r; }
+            var name = k.V.Substring(1).ToLowerInvariant();
             c.Params.Add(name);
             return new List<Tok> { new Tok(K.Var, "@p_" + name) };
         }
@@ -434,8 +335,6 @@ namespace SqlServer
             return sb.ToString();
         }
 
-        static string Part(List<Tok> a) { return a.Count == 1 ? (a[0].K == K.Str ? a[0].V : a[0].V).ToLowerInvariant() : "day"; }
-
         static List<Tok> Func(string name, List<List<Tok>> a, Ctx c)
         {
             Func<int, List<Tok>> A = i => X(a[i], c);
@@ -448,38 +347,12 @@ namespace SqlServer
                         if (asAt < 0) return null;
                         return Call("tcast", X(e.GetRange(0, asAt), c), L(S(TypeText(e.GetRange(asAt + 1, e.Count - asAt - 1)))));
                     }
-                case "TRY_CAST": return Func("CAST", a, c);
-                case "CONVERT": case "TRY_CONVERT":
-                    return Call("tcast", A(1), L(S(TypeText(a[0]))), a.Count > 2 ? A(2) : Lex("NULL"));
                 case "ISNULL": return Call("ifnull", A(0), A(1));
-                case "LEN": return Call("length", Call("rtrim", A(0)));
-                case "DATALENGTH": return Call("length", A(0));
-                case "SUBSTRING": return Call("substr", A(0), A(1), A(2));
-                case "LEFT": return Call("substr", A(0), Lex("1"), A(1));
                 case "RIGHT": return Call("tright", A(0), A(1));
-                case "GETDATE": case "SYSDATETIME": case "CURRENT_TIMESTAMP": return Lex(Now);
-                case "GETUTCDATE": case "SYSUTCDATETIME": return Lex("strftime('%Y-%m-%d %H:%M:%f','now')");
-                case "NEWID": return Lex(NewId);
+                case "GETDATE": return Lex(Now);
                 case "SCOPE_IDENTITY": return Identity(c);
-                case "IDENT_CURRENT": return Lex("(SELECT seq FROM sqlite_sequence WHERE name = '" + CleanName(a[0][0].V).Replace("'", "''") + "' COLLATE NOCASE)");
-                case "YEAR": case "MONTH": case "DAY": return Call("tdatepart", L(S(name.ToLowerInvariant())), A(0));
-                case "DATEPART": return Call("tdatepart", L(S(Part(a[0]))), A(1));
-                case "DATEADD": return Call("tdateadd", L(S(Part(a[0]))), A(1), A(2));
-                case "DATEDIFF": return Call("tdatediff", L(S(Part(a[0]))), A(1), A(2));
-                case "CHARINDEX": return a.Count > 2 ? Call("tcharindex", A(0), A(1), A(2)) : Call("tcharindex", A(0), A(1));
-                case "OBJECT_ID": return Lex("(SELECT rowid FROM sqlite_master WHERE name = '" + CleanName(a[0][0].V).Replace("'", "''") + "' COLLATE NOCASE)");
-                case "COL_LENGTH": return Lex("(SELECT 1 FROM pragma_table_info('" + CleanName(a[0][0].V).Replace("'", "''") + "') WHERE name = '" + a[1][0].V.Replace("'", "''") + "' COLLATE NOCASE)");
-                case "COUNT_BIG": return Call("count", A(0));
-                case "CEILING": return Call("tceiling", A(0));
-                case "FLOOR": return Call("tfloor", A(0));
-                case "POWER": return Call("tpower", A(0), A(1));
-                case "CONCAT": return Call("tconcat", a.Select(x => X(x, c)).ToArray());
-                case "REPLICATE": return Call("treplicate", A(0), A(1));
-                case "ISNUMERIC": return Call("tisnumeric", A(0));
-                case "DATEFROMPARTS": return Call("tdatefromparts", A(0), A(1), A(2));
-                case "UPDATE":
-                    if (c.TrigTable != null && a.Count == 1 && a[0].Count == 1) { var col = Q(a[0][0].V); return Lex("(NEW." + col + " IS NOT OLD." + col + ")"); }
-                    return null;
+                case "DATEADD": return Call("tdateadd", A(1), A(2));
+                case "DATEDIFF": return Call("tdatediff", A(1), A(2));
                 default: return null;
             }
         }
@@ -565,7 +438,7 @@ namespace SqlServer
             if (i >= st.Count) return null;
             i++;
             if (i < st.Count && (st[i].Is("DISTINCT") || st[i].Is("ALL"))) i++;
-            if (i < st.Count && st[i].Is("TOP")) { i++; if (st[i].K == K.LP) i = Match(st, i); i++; if (i < st.Count && st[i].Is("PERCENT")) i++; }
+            if (i < st.Count && st[i].Is("TOP")) { i++; if (st[i].K == K.LP) i = Match(st, i); i++; }
             int end = i, d = 0;
             for (; end < st.Count; end++)
             {
@@ -659,22 +532,17 @@ namespace SqlServer
                             for (int i = 0; i < a.Count; i++) { if (a[i].K == K.LP) d++; else if (a[i].K == K.RP) d--; else if (d == 0 && a[i].Is("AS")) asAt = i; }
                             return asAt < 0 ? null : TypeOf(TypeText(a.GetRange(asAt + 1, a.Count - asAt - 1)));
                         }
-                    case "CONVERT": case "TRY_CONVERT": return TypeOf(TypeText(args[0]));
                     case "COUNT": return new ColType(T.Int);
-                    case "COUNT_BIG": return new ColType(T.BigInt);
-                    case "SUM": case "MIN": case "MAX": case "AVG": case "ISNULL": case "COALESCE": case "ABS": case "ROUND": case "NULLIF": case "CEILING": case "FLOOR":
+                    case "MIN": case "MAX": case "ISNULL":
                         {
                             var h = Hint(args[0], tables, lookup, varType);
-                            if (h == null && args.Count > 1 && (e[0].Up == "ISNULL" || e[0].Up == "COALESCE")) h = Hint(args[1], tables, lookup, varType);
-                            if (h != null && h.T == T.Decimal && e[0].Up == "SUM") return new ColType(T.Decimal, 38, h.Scale);
-                            if (h != null && h.T == T.Bit && e[0].Up != "ISNULL" && e[0].Up != "COALESCE" && e[0].Up != "MIN" && e[0].Up != "MAX") return new ColType(T.Int);
+                            if (h == null && args.Count > 1 && e[0].Up == "ISNULL") h = Hint(args[1], tables, lookup, varType);
                             return h;
                         }
-                    case "LEN": case "CHARINDEX": case "DATEDIFF": case "DATEPART": case "YEAR": case "MONTH": case "DAY": case "DATALENGTH": return new ColType(T.Int);
-                    case "GETDATE": case "DATEADD": case "SYSDATETIME": case "GETUTCDATE": case "DATEFROMPARTS": return new ColType(T.DateTime);
-                    case "NEWID": return new ColType(T.Guid);
-                    case "SCOPE_IDENTITY": case "IDENT_CURRENT": return new ColType(T.Decimal, 38, 0);
-                    case "UPPER": case "LOWER": case "LTRIM": case "RTRIM": case "SUBSTRING": case "LEFT": case "RIGHT": case "REPLACE": case "CONCAT": case "REPLICATE": return new ColType(T.NVarChar);
+                    case "DATEDIFF": return new ColType(T.Int);
+                    case "GETDATE": case "DATEADD": return new ColType(T.DateTime);
+                    case "SCOPE_IDENTITY": return new ColType(T.Decimal, 38, 0);
+                    case "RIGHT": return new ColType(T.NVarChar);
                 }
                 return null;
             }
@@ -732,15 +600,12 @@ namespace SqlServer
             if (m.Groups[5].Success) int.TryParse(m.Groups[5].Value, out s);
             switch (n)
             {
-                case "int": case "smallint": case "tinyint": case "integer": return new ColType(T.Int);
-                case "bigint": return new ColType(T.BigInt);
+                case "int": return new ColType(T.Int);
                 case "bit": return new ColType(T.Bit);
-                case "decimal": case "numeric": return new ColType(T.Decimal, m.Groups[3].Success ? p : 18, s);
-                case "money": case "smallmoney": return new ColType(T.Decimal, 19, 4);
-                case "float": case "real": return new ColType(T.Float);
-                case "datetime": case "smalldatetime": case "date": case "datetime2": case "datetimeoffset": case "time": return new ColType(T.DateTime);
+                case "decimal": return new ColType(T.Decimal, m.Groups[3].Success ? p : 18, s);
+                case "datetime": return new ColType(T.DateTime);
                 case "uniqueidentifier": case "guid": return new ColType(T.Guid);
-                case "varbinary": case "binary": case "image": case "timestamp": case "rowversion": return new ColType(T.VarBinary);
+                case "varbinary": return new ColType(T.VarBinary);
                 default: return new ColType(T.NVarChar);
             }
         }
@@ -752,10 +617,8 @@ namespace SqlServer
             switch (ct.T)
             {
                 case T.Int: return "QINT_int";
-                case T.BigInt: return "QINT_bigint";
                 case T.Bit: return "QINT_bit";
-                case T.Decimal: return ct.Prec == 19 && ct.Scale == 4 && tt.Contains("money") ? "QREAL_money" : "\"QREAL_decimal(" + ct.Prec + "," + ct.Scale + ")\"";
-                case T.Float: return "QREAL_float";
+                case T.Decimal: return "\"QREAL_decimal(" + ct.Prec + "," + ct.Scale + ")\"";
                 case T.DateTime: return "QTEXT_datetime";
                 case T.Guid: return "QTEXT_guid COLLATE NOCASE";
                 case T.VarBinary: return "QBLOB_varbinary";
@@ -779,31 +642,21 @@ namespace SqlServer
             t = StripDbo(t);
             int i = 2; string name = t[i].V; while (t[i + 1].K == K.Dot) { i += 2; name = t[i].V; }
             int lp = i + 1, rp = Match(t, lp);
-            var defs = new List<string>(); var post = new List<string>(); List<string> pk = null; string ident = null;
+            var defs = new List<string>(); List<string> pk = null; string ident = null;
             var colDefs = new List<Tuple<string, string>>();
             foreach (var item in Split(t, lp + 1, rp))
             {
-                int j = 0;
-                string cname = null;
-                if (item[0].Is("CONSTRAINT")) { cname = item[1].V; j = 2; }
-                var f = item[j];
-                if (f.Is("PRIMARY")) { pk = ColList(item, j); continue; }
-                if (f.Is("UNIQUE")) { var cols = ColList(item, j); post.Add("CREATE UNIQUE INDEX " + Q(name + "." + (cname ?? string.Join("_", cols))) + " ON " + Q(name) + " (" + string.Join(", ", cols.Select(Q)) + ")"); continue; }
-                if (f.Is("FOREIGN")) { var fk = ForeignKey(item, j, name, cname); if (fk != null) post.Add(fk); continue; }
-                if (f.Is("CHECK")) continue;
-                bool isId, isPk; string fkTrig;
-                var def = ColumnDef(item, name, c, out isId, out isPk, out fkTrig);
+                if (item[0].Is("CONSTRAINT")) { pk = ColList(item, 2); continue; }
+                bool isId;
+                var def = ColumnDef(item, c, out isId);
                 if (isId) ident = item[0].V;
-                if (isPk) pk = new List<string> { item[0].V };
-                if (fkTrig != null) post.Add(fkTrig);
                 colDefs.Add(Tuple.Create(item[0].V, def));
             }
             foreach (var cd in colDefs)
                 defs.Add(cd.Item1 == ident ? Q(cd.Item1) + " INTEGER PRIMARY KEY AUTOINCREMENT" : cd.Item2);
             if (pk != null && !(pk.Count == 1 && pk[0].Equals(ident, StringComparison.OrdinalIgnoreCase)))
                 defs.Add((ident != null ? "UNIQUE (" : "PRIMARY KEY (") + string.Join(", ", pk.Select(Q)) + ")");
-            var r = new List<string> { "CREATE TABLE " + Q(name) + " (" + string.Join(", ", defs) + ")" };
-            r.AddRange(post); return r;
+            return new List<string> { "CREATE TABLE " + Q(name) + " (" + string.Join(", ", defs) + ")" };
         }
 
         static List<string> ColList(List<Tok> item, int j)
@@ -813,39 +666,23 @@ namespace SqlServer
             return Split(item, lp + 1, rp).Select(x => x[0].V).ToList();
         }
 
-        /// <summary>FOREIGN KEY (c) REFERENCES p (k) [ON DELETE CASCADE|SET NULL] -> cascade trigger or null.</summary>
+        /// <summary>FOREIGN KEY (c) REFERENCES p (k) [ON DELETE CASCADE] -> cascade trigger or null.</summary>
         static string ForeignKey(List<Tok> item, int j, string child, string fkName)
         {
-            var cols = ColList(item, j);
+            var col = ColList(item, j)[0];
             int r = j; while (!item[r].Is("REFERENCES")) r++;
-            return References(item, r, child, cols[0], fkName);
-        }
-
-        static string References(List<Tok> item, int r, string child, string col, string fkName)
-        {
             string parent = item[r + 1].V; int k = r + 2;
             while (k + 1 < item.Count && item[k].K == K.Dot) { parent = item[k + 1].V; k += 2; }
             string pcol = "Id";
             if (k < item.Count && item[k].K == K.LP) { pcol = item[k + 1].V; k = Match(item, k) + 1; }
-            for (; k + 2 < item.Count; k++)
-            {
-                if (item[k].Is("ON") && item[k + 1].Is("DELETE"))
-                {
-                    string body = null;
-                    if (item[k + 2].Is("CASCADE")) body = "DELETE FROM " + Q(child) + " WHERE " + Q(col) + " = OLD." + Q(pcol) + ";";
-                    else if (item[k + 2].Is("SET") && k + 3 < item.Count && item[k + 3].Is("NULL")) body = "UPDATE " + Q(child) + " SET " + Q(col) + " = NULL WHERE " + Q(col) + " = OLD." + Q(pcol) + ";";
-                    if (body == null) return null;
-                    return "CREATE TRIGGER " + Q("fkc_" + (fkName ?? child + "_" + col)) + " AFTER DELETE ON " + Q(parent) + " FOR EACH ROW BEGIN " + body + " END";
-                }
-            }
-            return null;
+            if (!(k + 2 < item.Count && item[k].Is("ON") && item[k + 1].Is("DELETE") && item[k + 2].Is("CASCADE"))) return null;
+            return "CREATE TRIGGER " + Q("fkc_" + fkName) + " AFTER DELETE ON " + Q(parent) + " FOR EACH ROW BEGIN DELETE FROM " + Q(child) + " WHERE " + Q(col) + " = OLD." + Q(pcol) + "; END";
         }
 
-        static string ColumnDef(List<Tok> item, string table, Ctx c, out bool isId, out bool isPk, out string fkTrig)
+        static string ColumnDef(List<Tok> item, Ctx c, out bool isId)
         {
-            isId = false; isPk = false; fkTrig = null;
+            isId = false;
             string col = item[0].V; int i = 1;
-            if (i < item.Count && item[i].Is("AS") ) throw new TsqlError("Computed columns are not supported.");
             var tt = new List<Tok>();
             while (i < item.Count && (item[i].Ident || item[i].K == K.Dot) && !IsColKw(item[i])) tt.Add(item[i++]);
             if (i < item.Count && item[i].K == K.LP) { int e = Match(item, i); tt.AddRange(item.GetRange(i, e - i + 1)); i = e + 1; }
@@ -856,20 +693,13 @@ namespace SqlServer
                 var k = item[i];
                 if (k.Is("IDENTITY")) { isId = true; if (i + 1 < item.Count && item[i + 1].K == K.LP) i = Match(item, i + 1); }
                 else if (k.Is("NOT") && i + 1 < item.Count && item[i + 1].Is("NULL")) { notNull = true; i++; }
-                else if (k.Is("CONSTRAINT")) i++;
                 else if (k.Is("DEFAULT"))
                 {
                     i++; List<Tok> e;
                     if (item[i].K == K.LP) { int m = Match(item, i); e = item.GetRange(i, m - i + 1); i = m; }
-                    else if (item[i].IsOp("-")) { e = item.GetRange(i, 2); i++; }
                     else e = new List<Tok> { item[i] };
                     dflt = Emit(X(e, c));
                 }
-                else if (k.Is("PRIMARY")) { isPk = true; i++; }
-                else if (k.Is("UNIQUE")) sb.Append(" UNIQUE");
-                else if (k.Is("REFERENCES")) { fkTrig = References(item, i, table, col, null); break; }
-                else if (k.Is("CHECK") && i + 1 < item.Count && item[i + 1].K == K.LP) i = Match(item, i + 1);
-                else if (k.Is("COLLATE")) i++;
             }
             if (notNull && !isId) sb.Append(" NOT NULL");
             if (dflt != null) sb.Append(" DEFAULT (" + dflt + ")");
@@ -878,7 +708,7 @@ namespace SqlServer
 
         static bool IsColKw(Tok t)
         {
-            switch (t.Up) { case "IDENTITY": case "NOT": case "NULL": case "CONSTRAINT": case "DEFAULT": case "PRIMARY": case "UNIQUE": case "REFERENCES": case "CHECK": case "COLLATE": case "ROWGUIDCOL": case "SPARSE": return true; }
+            switch (t.Up) { case "IDENTITY": case "NOT": case "NULL": case "DEFAULT": return true; }
             return false;
         }
 
@@ -890,118 +720,47 @@ namespace SqlServer
             i++;
             var r = new List<string>();
             if (i < t.Count && t[i].Is("WITH")) i += 2;
-            if (i >= t.Count) return r;
-            if (t[i].Is("CHECK") || t[i].Is("NOCHECK") || t[i].Is("ENABLE") || t[i].Is("DISABLE") || t[i].Is("SET")) return r;
-            if (t[i].Is("ADD"))
+            if (t[i].Is("CHECK") || t[i].Is("NOCHECK")) return r;
+            if (!t[i].Is("ADD")) throw new TsqlError("ALTER TABLE form not supported by the SQL Server stand-in: " + Emit(t));
+            foreach (var item in Split(t, i + 1, t.Count))
             {
-                foreach (var item in Split(t, i + 1, t.Count))
-                {
-                    int j = 0; string cname = null;
-                    if (item[0].Is("CONSTRAINT")) { cname = item[1].V; j = 2; }
-                    var f = item[j];
-                    if (f.Is("FOREIGN")) { var fk = ForeignKey(item, j, name, cname); if (fk != null) r.Add(fk); continue; }
-                    if (f.Is("UNIQUE")) { var cols = ColList(item, j); r.Add("CREATE UNIQUE INDEX " + Q(name + "." + (cname ?? string.Join("_", cols))) + " ON " + Q(name) + " (" + string.Join(", ", cols.Select(Q)) + ")"); continue; }
-                    if (f.Is("PRIMARY") || f.Is("DEFAULT") || f.Is("CHECK")) continue;
-                    bool isId, isPk; string fkTrig;
-                    var def = ColumnDef(item, name, c, out isId, out isPk, out fkTrig);
-                    if (isId || isPk) throw new TsqlError("ALTER TABLE ADD of an identity/primary key column is not supported.");
-                    if (def.Contains(" NOT NULL") && !def.Contains(" DEFAULT (")) def = def.Replace(" NOT NULL", "");
-                    r.Add("ALTER TABLE " + Q(name) + " ADD COLUMN " + def);
-                    if (fkTrig != null) r.Add(fkTrig);
-                }
-                return r;
-            }
-            if (t[i].Is("DROP"))
-            {
-                i++;
-                if (t[i].Is("CONSTRAINT")) { foreach (var it in Split(t, i + 1, t.Count)) r.Add("DROP TRIGGER IF EXISTS " + Q("fkc_" + it[it.Count - 1].V)); return r; }
-                if (t[i].Is("COLUMN")) i++;
-                foreach (var it in Split(t, i, t.Count)) r.Add("ALTER TABLE " + Q(name) + " DROP COLUMN " + Q(it[it.Count - 1].V));
-                return r;
-            }
-            throw new TsqlError("ALTER TABLE form not supported by the SQL Server stand-in: " + Emit(t));
-        }
-
-        public static List<string> CreateIndex(List<Tok> t, Ctx c)
-        {
-            t = StripDbo(t);
-            bool unique = t.Any(k => k.Is("UNIQUE"));
-            int i = 0; while (!t[i].Is("INDEX")) i++;
-            string iname = t[i + 1].V; int on = i + 2;
-            string tbl = t[on + 1].V; int k2 = on + 2; while (t[k2].K == K.Dot) { tbl = t[k2 + 1].V; k2 += 2; }
-            int rp = Match(t, k2);
-            var cols = Split(t, k2 + 1, rp).Select(x => Q(x[0].V) + (x.Count > 1 && x[1].Is("DESC") ? " DESC" : ""));
-            return new List<string> { "CREATE " + (unique ? "UNIQUE " : "") + "INDEX " + Q(tbl + "." + iname) + " ON " + Q(tbl) + " (" + string.Join(", ", cols) + ")" };
-        }
-
-        /// <summary>CREATE TRIGGER -> SQLite FOR EACH ROW triggers (see the header for the supported body forms).</summary>
-        public static List<string> CreateTrigger(List<Tok> t, Func<string, List<string>> cols)
-        {
-            t = StripDbo(t);
-            int i = 0; while (!t[i].Is("TRIGGER")) i++;
-            string name = t[i + 1].V; i += 2; while (t[i].K == K.Dot) { name = t[i + 1].V; i += 2; }
-            if (!t[i].Is("ON")) throw new TsqlError("Incorrect syntax near CREATE TRIGGER.");
-            string table = t[i + 1].V; i += 2; while (t[i].K == K.Dot) { table = t[i + 1].V; i += 2; }
-            if (t[i].Is("INSTEAD")) throw new TsqlError("INSTEAD OF triggers are not supported.");
-            i++; // AFTER | FOR
-            var evts = new List<string>();
-            while (!t[i].Is("AS")) { if (t[i].Is("INSERT") || t[i].Is("UPDATE") || t[i].Is("DELETE")) evts.Add(t[i].Up); i++; }
-            var body = Parse(t.GetRange(i + 1, t.Count - i - 1));
-            while (body.Count == 1 && body[0].Kind == "BLOCK") body = body[0].Body;
-            var r = new List<string>();
-            foreach (var ev in evts)
-            {
-                var c = new Ctx { Cols = cols, TrigTable = table, HasNew = ev != "DELETE", HasOld = ev != "INSERT", TrigVars = new Dictionary<string, List<Tok>>() };
-                string when = null; var sql = new StringBuilder();
-                TrigBody(body, c, sql, ref when, true);
-                r.Add("CREATE TRIGGER " + Q(evts.Count > 1 ? name + "_" + ev.ToLowerInvariant() : name) + " AFTER " + ev + " ON " + Q(table) + " FOR EACH ROW" + (when != null ? " WHEN " + when : "") + " BEGIN " + sql + " END");
+                if (item[0].Is("CONSTRAINT")) { var fk = ForeignKey(item, 2, name, item[1].V); if (fk != null) r.Add(fk); continue; }
+                bool isId;
+                var def = ColumnDef(item, c, out isId);
+                if (def.Contains(" NOT NULL") && !def.Contains(" DEFAULT (")) def = def.Replace(" NOT NULL", "");
+                r.Add("ALTER TABLE " + Q(name) + " ADD COLUMN " + def);
             }
             return r;
         }
 
-        static void TrigBody(List<Stmt> body, Ctx c, StringBuilder sql, ref string when, bool top)
+        /// <summary>CREATE TRIGGER -> SQLite FOR EACH ROW trigger (see the header for the supported body forms).</summary>
+        public static List<string> CreateTrigger(List<Tok> t, Func<string, List<string>> cols)
+        {
+            t = StripDbo(t);
+            string name = t[2].V; int i = 3;
+            if (!t[i].Is("ON")) throw new TsqlError("Incorrect syntax near CREATE TRIGGER.");
+            string table = t[i + 1].V; i += 3; // ON t AFTER|FOR
+            string ev = t[i].Up;
+            while (!t[i].Is("AS")) i++;
+            var body = Parse(t.GetRange(i + 1, t.Count - i - 1));
+            var c = new Ctx { Cols = cols, TrigTable = table, HasNew = ev != "DELETE", HasOld = ev != "INSERT" };
+            var sql = new StringBuilder();
+            TrigBody(body, c, sql);
+            return new List<string> { "CREATE TRIGGER " + Q(name) + " AFTER " + ev + " ON " + Q(table) + " FOR EACH ROW BEGIN " + sql + " END" };
+        }
+
+        static void TrigBody(List<Stmt> body, Ctx c, StringBuilder sql)
         {
             foreach (var s in body)
             {
-                if (s.Kind == "BLOCK") { TrigBody(s.Body, c, sql, ref when, false); continue; }
-                if (s.Kind == "IF")
-                {
-                    if (!top || when != null || s.Else != null) throw new TsqlError("Only one top-level IF is supported in a trigger body.");
-                    when = "(" + Emit(X(s.Cond, c)) + ")";
-                    TrigBody(new List<Stmt> { s.Then }, c, sql, ref when, false); continue;
-                }
-                var t = s.T;
+                if (s.Kind == "BLOCK") { TrigBody(s.Body, c, sql); continue; }
                 switch (s.First)
                 {
-                    case "SET":
-                        if (t.Count > 2 && t[1].K == K.Var && t[2].IsOp("=")) c.TrigVars[t[1].V.Substring(1).ToLowerInvariant()] = X(t.GetRange(3, t.Count - 3), c);
-                        continue;
-                    case "DECLARE":
-                        foreach (var d in Split(t, 1, t.Count))
-                        {
-                            int eq = d.FindIndex(k => k.IsOp("="));
-                            if (eq > 0) c.TrigVars[d[0].V.Substring(1).ToLowerInvariant()] = X(d.GetRange(eq + 1, d.Count - eq - 1), c);
-                        }
-                        continue;
-                    case "PRINT": continue;
-                    case "SELECT":
-                        if (t.Count > 2 && t[1].K == K.Var && t[2].IsOp("="))
-                        {
-                            int end = 1, dd = 0;
-                            for (; end < t.Count; end++) { if (t[end].K == K.LP) dd++; else if (t[end].K == K.RP) dd--; else if (dd == 0 && t[end].Is("FROM")) break; }
-                            var rest = t.GetRange(end, t.Count - end);
-                            foreach (var it in Split(t, 1, end))
-                            {
-                                var q = new List<Tok> { W("SELECT") }; q.AddRange(it.GetRange(2, it.Count - 2)); q.AddRange(rest);
-                                c.TrigVars[it[0].V.Substring(1).ToLowerInvariant()] = new List<Tok> { new Tok(K.LP, "(") }.Concat(X(q, c)).Concat(new[] { new Tok(K.RP, ")") }).ToList();
-                            }
-                            continue;
-                        }
-                        break;
+                    case "SET": continue;
                     case "INSERT": case "UPDATE": case "DELETE": break;
                     default: throw new TsqlError("Statement not supported in a trigger body: " + s.First);
                 }
-                sql.Append(Emit(X(t, c))).Append("; ");
+                sql.Append(Emit(X(s.T, c))).Append("; ");
             }
         }
     }
