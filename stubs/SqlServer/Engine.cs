@@ -123,12 +123,10 @@ namespace SqlServer
             Raw("RELEASE " + sp);
         }
 
-        /// <summary>EXEC('..'): runs the text as a batch of its own.</summary>
+        /// <summary>EXEC('..'): runs the string as a batch of its own.</summary>
         void ExecDynamic(List<Tok> t)
         {
-            var c = NewCtx();
-            var sql = Convert.ToString(Scalar("SELECT " + Tr.Emit(Tr.X(t.GetRange(2, Tr.Match(t, 1) - 2), c)), c));
-            foreach (var st in Tr.Parse(Tr.Lex(sql))) Exec(st);
+            foreach (var st in Tr.Parse(Tr.Lex(t[2].V))) Exec(st);
             catalog.Clear();
         }
 
