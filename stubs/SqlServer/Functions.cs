@@ -10,7 +10,7 @@ using Mono.Data.Sqlite;
 
 namespace SqlServer
 {
-    static class Fn
+    static class Functions
     {
         static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
         static bool registered;
@@ -21,7 +21,7 @@ namespace SqlServer
             lock (gate)
             {
                 if (registered) return;
-                foreach (var t in typeof(Fn).Assembly.GetTypes())
+                foreach (var t in typeof(Functions).Assembly.GetTypes())
                     if (t.IsSubclassOf(typeof(SqliteFunction)) && t.GetCustomAttributes(typeof(SqliteFunctionAttribute), false).Length > 0)
                         SqliteFunction.RegisterFunction(t);
                 registered = true;
@@ -35,7 +35,8 @@ namespace SqlServer
             if (v == null || v is DBNull) return null;
             if (v is DateTime) return (DateTime)v;
             if (v is long || v is double) return new DateTime(1900, 1, 1).AddDays(Convert.ToDouble(v));
-            var s = v.ToString().Trim(); DateTime d;
+            var s = v.ToString().Trim();
+            DateTime d;
             if (DateTime.TryParseExact(s, DtFormats, Inv, DateTimeStyles.AllowWhiteSpaces, out d)) return d;
             if (DateTime.TryParse(s, Inv, DateTimeStyles.None, out d)) return d;
             return null;
@@ -55,16 +56,24 @@ namespace SqlServer
         public static double? Num(object v)
         {
             if (IsNull(v)) return null;
-            if (v is long) return (long)v; if (v is double) return (double)v; if (v is int) return (int)v;
-            if (v is decimal) return (double)(decimal)v; if (v is bool) return (bool)v ? 1 : 0;
-            double d; if (double.TryParse(v.ToString().Trim(), NumberStyles.Float, Inv, out d)) return d;
+            if (v is long) return (long)v;
+            if (v is double) return (double)v;
+            if (v is int) return (int)v;
+            if (v is decimal) return (double)(decimal)v;
+            if (v is bool) return (bool)v ? 1 : 0;
+            double d;
+            if (double.TryParse(v.ToString().Trim(), NumberStyles.Float, Inv, out d)) return d;
             return null;
         }
 
         public static string Str(object v)
         {
             if (IsNull(v)) return null;
-            if (v is double) { var d = (double)v; return d == Math.Floor(d) && Math.Abs(d) < 1e15 ? d.ToString("0.0", Inv) : d.ToString("0.###############", Inv); }
+            if (v is double)
+            {
+                var d = (double)v;
+                return d == Math.Floor(d) && Math.Abs(d) < 1e15 ? d.ToString("0.0", Inv) : d.ToString("0.###############", Inv);
+            }
             if (v is byte[]) return Encoding.UTF8.GetString((byte[])v);
             return Convert.ToString(v, Inv);
         }
@@ -75,15 +84,20 @@ namespace SqlServer
         public static object Cast(object v, string type)
         {
             if (IsNull(v)) return DBNull.Value;
-            var ct = Tr.TypeOf(type);
-            if (ct.T == T.Decimal)
+            var ct = Translator.TypeOf(type);
+            if (ct.Type == SqlType.Decimal)
             {
-                var d = Num(v); if (d == null) throw new TsqlError("Error converting data type to " + type + ".");
+                var d = Num(v);
+                if (d == null) throw new TsqlError("Error converting data type to " + type + ".");
                 return Math.Round(d.Value, ct.Scale, MidpointRounding.AwayFromZero);
             }
             var s = Str(v);
             var m = Regex.Match(type, @"\((\d+)\)");
-            if (m.Success) { int n = int.Parse(m.Groups[1].Value); if (s.Length > n) s = s.Substring(0, n); }
+            if (m.Success)
+            {
+                int n = int.Parse(m.Groups[1].Value);
+                if (s.Length > n) s = s.Substring(0, n);
+            }
             return s;
         }
 
@@ -110,7 +124,8 @@ namespace SqlServer
             if (a is byte[] && b is byte[]) return ((byte[])a).Concat((byte[])b).ToArray();
             if (an || bn)
             {
-                var s = (an ? b : a).ToString(); var num = an ? a : b;
+                var s = (an ? b : a).ToString();
+                var num = an ? a : b;
                 if (IsoDate.IsMatch(s)) return FmtDt(Dt(s).AddDays(Convert.ToDouble(num, Inv)));
                 double d;
                 if (double.TryParse(s.Trim(), NumberStyles.Float, Inv, out d)) return num is long && d == Math.Floor(d) ? (object)((long)num + (long)d) : Convert.ToDouble(num, Inv) + d;
@@ -129,16 +144,26 @@ namespace SqlServer
                 for (int i = 0; i < pattern.Length; i++)
                 {
                     char c = pattern[i];
-                    if (esc.HasValue && c == esc.Value && i + 1 < pattern.Length) { sb.Append(Regex.Escape(pattern[++i].ToString())); continue; }
+                    if (esc.HasValue && c == esc.Value && i + 1 < pattern.Length)
+                    {
+                        sb.Append(Regex.Escape(pattern[++i].ToString()));
+                        continue;
+                    }
                     if (c == '%') sb.Append(".*");
                     else if (c == '_') sb.Append('.');
                     else if (c == '[')
                     {
                         int e = pattern.IndexOf(']', i + 1);
-                        if (e < 0) { sb.Append("\\["); continue; }
-                        var cls = pattern.Substring(i + 1, e - i - 1); bool neg = cls.StartsWith("^");
+                        if (e < 0)
+                        {
+                            sb.Append("\\[");
+                            continue;
+                        }
+                        var cls = pattern.Substring(i + 1, e - i - 1);
+                        bool neg = cls.StartsWith("^");
                         if (neg) cls = cls.Substring(1);
-                        sb.Append('[').Append(neg ? "^" : "").Append(cls.Replace("\\", "\\\\").Replace("[", "\\[")).Append(']'); i = e;
+                        sb.Append('[').Append(neg ? "^" : "").Append(cls.Replace("\\", "\\\\").Replace("[", "\\[")).Append(']');
+                        i = e;
                     }
                     else sb.Append(Regex.Escape(c.ToString()));
                 }
@@ -150,41 +175,44 @@ namespace SqlServer
     }
 
     [SqliteFunction(Name = "tplus", Arguments = 2, FuncType = FunctionType.Scalar)]
-    sealed class FPlus : SqliteFunction { public override object Invoke(object[] a) { return Fn.Plus(a[0], a[1]); } }
+    sealed class PlusFunction : SqliteFunction { public override object Invoke(object[] a) { return Functions.Plus(a[0], a[1]); } }
 
     [SqliteFunction(Name = "tcast", Arguments = 2, FuncType = FunctionType.Scalar)]
-    sealed class FCast : SqliteFunction { public override object Invoke(object[] a) { return Fn.Cast(a[0], (string)a[1]); } }
+    sealed class CastFunction : SqliteFunction { public override object Invoke(object[] a) { return Functions.Cast(a[0], (string)a[1]); } }
 
     [SqliteFunction(Name = "tdateadd", Arguments = 2, FuncType = FunctionType.Scalar)]
-    sealed class FDateAdd : SqliteFunction { public override object Invoke(object[] a) { return Fn.DateAdd(a[0], a[1]); } }
+    sealed class DateAddFunction : SqliteFunction { public override object Invoke(object[] a) { return Functions.DateAdd(a[0], a[1]); } }
 
     [SqliteFunction(Name = "tdatediff", Arguments = 2, FuncType = FunctionType.Scalar)]
-    sealed class FDateDiff : SqliteFunction { public override object Invoke(object[] a) { return Fn.DateDiff(a[0], a[1]); } }
+    sealed class DateDiffFunction : SqliteFunction { public override object Invoke(object[] a) { return Functions.DateDiff(a[0], a[1]); } }
 
     [SqliteFunction(Name = "tright", Arguments = 2, FuncType = FunctionType.Scalar)]
-    sealed class FRight : SqliteFunction
+    sealed class RightFunction : SqliteFunction
     {
         public override object Invoke(object[] a)
         {
-            if (Fn.IsNull(a[0]) || Fn.IsNull(a[1])) return DBNull.Value;
-            var s = Fn.Str(a[0]); int n = (int)Fn.Num(a[1]); return n >= s.Length ? s : s.Substring(s.Length - Math.Max(0, n));
+            if (Functions.IsNull(a[0]) || Functions.IsNull(a[1])) return DBNull.Value;
+            var s = Functions.Str(a[0]);
+            int n = (int)Functions.Num(a[1]);
+            return n >= s.Length ? s : s.Substring(s.Length - Math.Max(0, n));
         }
     }
 
     // SQLite calls like(pattern, value[, escape]) for "value LIKE pattern".
     [SqliteFunction(Name = "like", Arguments = 2, FuncType = FunctionType.Scalar)]
-    sealed class FLike2 : SqliteFunction
+    sealed class LikeFunction : SqliteFunction
     {
-        public override object Invoke(object[] a) { return Fn.IsNull(a[0]) || Fn.IsNull(a[1]) ? DBNull.Value : (object)(Fn.Like(Fn.Str(a[0]), Fn.Str(a[1]), null) ? 1L : 0L); }
+        public override object Invoke(object[] a) { return Functions.IsNull(a[0]) || Functions.IsNull(a[1]) ? DBNull.Value : (object)(Functions.Like(Functions.Str(a[0]), Functions.Str(a[1]), null) ? 1L : 0L); }
     }
 
     [SqliteFunction(Name = "like", Arguments = 3, FuncType = FunctionType.Scalar)]
-    sealed class FLike3 : SqliteFunction
+    sealed class LikeEscapeFunction : SqliteFunction
     {
         public override object Invoke(object[] a)
         {
-            if (Fn.IsNull(a[0]) || Fn.IsNull(a[1])) return DBNull.Value;
-            var e = Fn.Str(a[2]); return Fn.Like(Fn.Str(a[0]), Fn.Str(a[1]), string.IsNullOrEmpty(e) ? (char?)null : e[0]) ? 1L : 0L;
+            if (Functions.IsNull(a[0]) || Functions.IsNull(a[1])) return DBNull.Value;
+            var e = Functions.Str(a[2]);
+            return Functions.Like(Functions.Str(a[0]), Functions.Str(a[1]), string.IsNullOrEmpty(e) ? (char?)null : e[0]) ? 1L : 0L;
         }
     }
 }

@@ -13,7 +13,11 @@ namespace SqlServer
     {
         public static int Main(string[] args)
         {
-            if (args.Length < 2) { Console.Error.WriteLine("usage: SqlServer.exe <port> <datafile>"); return 2; }
+            if (args.Length < 2)
+            {
+                Console.Error.WriteLine("usage: SqlServer.exe <port> <datafile>");
+                return 2;
+            }
             var server = new TdsServer(args[1], int.Parse(args[0]));
             server.Start();
             Console.WriteLine("SQL Server stand-in listening on 127.0.0.1," + server.Port + " data " + args[1]);
