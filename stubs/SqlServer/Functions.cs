@@ -3,7 +3,6 @@
 using System;
 using System.Collections.Concurrent;
 using System.Globalization;
-using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
@@ -121,7 +120,6 @@ namespace SqlServer
             if (IsNull(a) || IsNull(b)) return DBNull.Value;
             bool an = a is long || a is double, bn = b is long || b is double;
             if (an && bn) return a is long && b is long ? (object)((long)a + (long)b) : Convert.ToDouble(a, Inv) + Convert.ToDouble(b, Inv);
-            if (a is byte[] && b is byte[]) return ((byte[])a).Concat((byte[])b).ToArray();
             if (an || bn)
             {
                 var s = (an ? b : a).ToString();

@@ -28,7 +28,7 @@ using System.Text.RegularExpressions;
 
 namespace SqlServer
 {
-    enum TokenKind { Word, QId, Str, Num, Var, Op, LP, RP, Comma, Semi, Dot, Blob }
+    enum TokenKind { Word, QId, Str, Num, Var, Op, LP, RP, Comma, Semi, Dot }
 
     sealed class Token
     {
@@ -140,14 +140,6 @@ namespace SqlServer
                     r.Add(new Token(c == '\'' ? TokenKind.Str : TokenKind.QId, sb.ToString()));
                     continue;
                 }
-                if (c == '0' && i + 1 < n && (s[i + 1] == 'x' || s[i + 1] == 'X'))
-                {
-                    int st = i + 2;
-                    i = st;
-                    while (i < n && Uri.IsHexDigit(s[i])) i++;
-                    r.Add(new Token(TokenKind.Blob, s.Substring(st, i - st)));
-                    continue;
-                }
                 if (char.IsDigit(c) || (c == '.' && i + 1 < n && char.IsDigit(s[i + 1])))
                 {
                     int st = i;
@@ -202,7 +194,6 @@ namespace SqlServer
                 {
                     case TokenKind.QId: sb.Append('"').Append(t.V.Replace("\"", "\"\"")).Append('"'); break;
                     case TokenKind.Str: sb.Append('\'').Append(t.V.Replace("'", "''")).Append('\''); break;
-                    case TokenKind.Blob: sb.Append("X'").Append(t.V.Length % 2 == 1 ? "0" + t.V : t.V).Append('\''); break;
                     default: sb.Append(t.V); break;
                 }
             }
@@ -347,7 +338,7 @@ namespace SqlServer
         {
             switch (t.Kind)
             {
-                case TokenKind.Num: case TokenKind.Str: case TokenKind.QId: case TokenKind.Var: case TokenKind.RP: case TokenKind.Blob: return true;
+                case TokenKind.Num: case TokenKind.Str: case TokenKind.QId: case TokenKind.Var: case TokenKind.RP: return true;
                 case TokenKind.Word: return t.Up == "END" || t.Up == "NULL" || !Kw.Contains(t.Up);
                 default: return false;
             }
