@@ -96,6 +96,12 @@ namespace Leasing
                     CMessageBox.Warning(this, ex.Message);
                 }
             }
+
+            // A list whose id is not stored yet shows its first entry, but under Mono nothing is
+            // selected, so OK would not store it; selecting that entry stores what is shown.
+            foreach (ComboBox combo in new ComboBox[] { invoiceFileCombo, taxCombo, EmailChannelCombo, SmsChannelCombo, partnerDiscountCombo })
+                if (combo.SelectedIndex == -1 && combo.Items.Count > 0)
+                    combo.SelectedIndex = 0;
     }
 
         /// <summary>

@@ -40,6 +40,10 @@ namespace Leasing.Forms
             this.paymentTableAdapter.Fill(this.offerInvoicingDataSet.Payment);
             this.settingsValue.Load();
             this.leasingFileTableAdapter.Fill(this.offerBrowserDataSet.LeasingFile);
+            // Under Mono the combo shows the first file without selecting it; the list and Új use
+            // the selected file, so the shown one is selected.
+            if (this.leasingFileCombo.Items.Count > 0)
+                this.leasingFileCombo.SelectedIndex = 0;
             // The report list is filled with the fixed key 651.
             this.reportTableAdapter.Fill(this.offerBrowserDataSet.Report, 651);
             this.Refill();
@@ -313,6 +317,17 @@ namespace Leasing.Forms
                 return;
             }
 
+            if (this.Browser.RowCount == 0)
+            {
+                CMessageBox.Warning(this, "Nincs megjelenített ajánlat");
+                return;
+            }
+
+            if (this.Browser.CurrentRow == null)
+            {
+                CMessageBox.Warning(this, "Nincs kiválasztott ajánlat");
+                return;
+            }
 
             if (CMessageBox.Show(this, "Számlagenerálás indulhat?", "Számlagenerálás",
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)

@@ -266,7 +266,7 @@ namespace Leasing.Forms
         /// <summary>
         /// Builds the offer lines from the picked deal's products and services. It stops without
         /// touching the lines when the Tag is not an int, when the deal is not found, or when the
-        /// deal already has an offer.
+        /// deal already has an offer (that deal is then unpicked).
         /// </summary>
         private void FillProjectData()
         {
@@ -278,6 +278,8 @@ namespace Leasing.Forms
             if (offerDialogDataSet.CheckLeasingProject.Rows.Count > 0)
             {
                 CMessageBox.Warning(this, "A kiválasztott bérlet ügylethez már készült ajánlat!");
+                projectTextEdit.Tag = 0;
+                projectTextEdit.Value = null;
                 return;
             }
 

@@ -150,7 +150,7 @@ namespace Leasing.Tests
                 Host.Field<ToolStripMenuItem>(Host.Frame, "LeasingOfferBtn").PerformClick();
                 Application.DoEvents();
                 OfferBrowser b = Application.OpenForms.OfType<OfferBrowser>().Last();
-                Host.Field<ComboBox>(b, "leasingFileCombo").SelectedValue = fileId;
+                if (fileId > 0) Host.Field<ComboBox>(b, "leasingFileCombo").SelectedValue = fileId;
                 Grid(b).RecRefresh();
                 return b;
             });
@@ -210,13 +210,24 @@ namespace Leasing.Tests
         public void BrowserFiltersByFileAndPartnerAndRefreshes()
         {
             Host.Start();
-            Deal a = new Deal();
+            // a's file comes first in the file list: the browser opens with it, its list and Új use it
+            Deal a = new Deal(fileId: Insert("LeasingFile", "Name", "0 Első állomány " + Suffix(), "VoucherSign", "AJ"));
             Deal b = new Deal(fileId: a.FileId);
             Deal other = new Deal();
             a.AddOffer(); b.AddOffer(); other.AddOffer();
-            OfferBrowser browser = OpenBrowser(a.FileId);
+            OfferBrowser browser = OpenBrowser(0);
             try
             {
+                int newFile = 0;
+                Answer("OfferDialog", f =>
+                {
+                    newFile = ((OfferDialog)f).FileId;
+                    Host.AnswerMessage(DialogResult.Yes);
+                    Click(f, "CancelBtn");
+                });
+                Host.Ui(() => Grid(browser).RecInsert());
+                CheckAnswers();
+                Assert.Equal(a.FileId, newFile);
                 Host.Ui(() =>
                 {
                     CBrowserGrid g = Grid(browser);
@@ -335,12 +346,15 @@ namespace Leasing.Tests
                     Host.Find<TextEdit>(f, "projectTextEdit").PerformLookup();
                     Application.DoEvents();
                     lines = Host.Field<DataGridView>(f, "itemGrid").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow);
+                    Host.AnswerMessage(DialogResult.OK, messages);
+                    Click(f, "OkBtn");
                     Host.AnswerMessage(DialogResult.Yes);
                     Click(f, "CancelBtn");
                 });
                 Host.Ui(() => Grid(browser).RecInsert());
                 CheckAnswers();
-                Assert.Equal(new[] { "A kiválasztott bérlet ügylethez már készült ajánlat!" }, messages);
+                // the refused deal is not kept: OK asks for the deal, no second offer is saved
+                Assert.Equal(new[] { "A kiválasztott bérlet ügylethez már készült ajánlat!", "Kötelező mező nincs kitöltve!" }, messages);
                 Assert.Equal(0, lines);
                 Assert.Equal(1, Convert.ToInt32(Host.Scalar("SELECT COUNT(*) FROM LeasingOffer WHERE LeasingProjectId = @P", "@P", d.ProjectId)));
             }
@@ -578,10 +592,20 @@ namespace Leasing.Tests
             Host.Start();
             Deal d = new Deal();
             int offer = d.AddOffer("Sátor nagy", 3m, 1000m, 10m, "Szállítás", 2m, 150.5m, 0m);
-            int file = Insert("InvoiceFile", "Name", "Számlatömb " + d.S, "Prefix", "SZ" + d.S + "-", "CurrentCounter", 41,
+            int file = Insert("InvoiceFile", "Name", "0 Számlatömb " + d.S, "Prefix", "SZ" + d.S + "-", "CurrentCounter", 41,
                 "RoundItem", false, "RoundVat", false, "RoundTotal", true);
             Insert("InvoiceFileNote", "InvoiceFileId", file, "LanguageId", 1, "HeadNote", "Fejléc " + d.S, "FootNote", "Lábléc " + d.S);
-            WriteSettings(d.DiscountFieldId, invoiceFileId: file, taxId: TaxId("27%"));
+            // settings saved with OK on a new database (none stored yet): the invoice file and VAT shown first are used
+            Exec("DELETE FROM PluginParam WHERE Id = @Id", "@Id", new Guid("D5682390-3D8F-4BD9-AA48-AC5BBA19AD56"));
+            string[] shown = null;
+            Answer("SettingDialog", f =>
+            {
+                shown = new[] { Host.Field<ComboBox>(f, "invoiceFileCombo").Text, Host.Field<ComboBox>(f, "taxCombo").Text };
+                Click(f, "OkBtn");
+            });
+            Host.Ui(() => Host.Field<ToolStripMenuItem>(Host.Frame, "ProgramParamBtn").PerformClick());
+            CheckAnswers();
+            Assert.Equal(new[] { "0 Számlatömb " + d.S, "27%" }, shown);
             string voucher = (string)Host.Scalar("SELECT VoucherNum FROM LeasingOffer WHERE Id = @O", "@O", offer);
             OfferBrowser browser = OpenBrowser(d.FileId);
             try
@@ -673,7 +697,7 @@ namespace Leasing.Tests
         }
 
         [Fact]
-        public void FailedInvoiceIsRolledBack()
+        public void EmptyListGivesMessageFailedInvoiceIsRolledBack()
         {
             Host.Start();
             Deal d = new Deal();
@@ -684,6 +708,18 @@ namespace Leasing.Tests
             try
             {
                 List<string> messages = new List<string>();
+                // an empty list (a partner with no offer) gives the message before any question
+                Host.AnswerMessage(DialogResult.OK, messages);
+                Host.Ui(() =>
+                {
+                    Host.Field<PartnerEdit>(browser, "PartnerEdit").Value = new Deal().PartnerId;
+                    Grid(browser).RecRefresh();
+                    Host.Field<ToolStripItem>(browser, "invoiceGenerationBtn").PerformClick();
+                    Host.Field<PartnerEdit>(browser, "PartnerEdit").Value = d.PartnerId;
+                    Grid(browser).RecRefresh();
+                });
+                Assert.Equal(new[] { "Nincs megjelenített ajánlat" }, messages);
+                messages.Clear();
                 Host.AnswerMessage(DialogResult.Yes);
                 Host.AnswerMessage(DialogResult.OK, messages);
                 Host.Ui(() =>
