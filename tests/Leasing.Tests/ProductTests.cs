@@ -118,6 +118,8 @@ namespace Leasing.Tests
             LeasingProductBrowser b = Products.Open<LeasingProductBrowser>("PruductDataBtn");
             try
             {
+                // the type and category filters open empty, as the list applies none
+                Assert.Equal(new[] { "", "" }, Host.Ui(() => new[] { Host.Field<CComboBox>(b, "productTypeCombo").Text, Host.Field<CComboBox>(b, "categoryCombo").Text }));
                 SettingsValue s = new SettingsValue();
                 s.Load();
                 Dictionary<string, Color> colours = Host.Ui(() =>

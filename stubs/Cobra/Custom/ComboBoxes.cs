@@ -9,7 +9,8 @@ namespace Cobra.Custom
     {
         /// <summary>
         /// -1 clears the choice of a bound combo too. (Mono moves the list's position to -1, which
-        /// clamps to the first row and selects it again; a second -1 then stays.)
+        /// clamps to the first row and selects it again; a second -1 then stays. Mono also keeps
+        /// showing the first row's text, so the text is cleared.)
         /// </summary>
         public override int SelectedIndex
         {
@@ -18,6 +19,7 @@ namespace Cobra.Custom
             {
                 base.SelectedIndex = value;
                 if (value == -1 && base.SelectedIndex != -1) base.SelectedIndex = -1;
+                if (value == -1) Text = string.Empty;
             }
         }
     }
