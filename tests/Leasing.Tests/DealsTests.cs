@@ -819,7 +819,7 @@ namespace Leasing.Tests
                 Ok(d);
                 // the technician's margin reaches the other deal's dates
                 productMargin.Value = 0;
-                AddChild(d, "workerGrid", "LeasingWorkerId", wid, "FromDate", from, "ToDate", to);
+                ProductDialogTests.AddRow(d, "dataGridToolStrip1", "workerGrid", "leasingWorkerIdColumn", worker, "fromDateColumn", from, "toDatexColumn", to);
                 workerMargin.Value = 3;
                 Host.AnswerMessage(DialogResult.OK, msgs);
                 Ok(d);
@@ -855,8 +855,8 @@ namespace Leasing.Tests
             {
                 FillHeader(d, deal, pid, from, to);
                 PickProducts(d, prod);
-                AddChild(d, "workerGrid", "LeasingWorkerId", wid, "FromDate", from, "ToDate", from.AddDays(1));
-                AddChild(d, "Grid", "LeasingServiceId", sid, "Quantity", 4m);
+                ProductDialogTests.AddRow(d, "dataGridToolStrip1", "workerGrid", "leasingWorkerIdColumn", worker, "fromDateColumn", from, "toDatexColumn", from.AddDays(1));
+                ProductDialogTests.AddRow(d, "dataGridToolStrip", "Grid", "leasingServiceIdColumn", service, "quantityColumn", 4m);
                 // occupancy check of the technicians for the rental period
                 Answer("WorkerInfoDialog", wi => { infoFrom = Host.Field<DateTime?>(wi, "mFromDate"); wi.Close(); });
                 Click(d, "checkWorkerBtn");
@@ -897,18 +897,6 @@ namespace Leasing.Tests
                 Assert.Contains(deal, log);
             }
             finally { Close(b); Drop(id); }
-        }
-
-        /// <summary>A row entered in one of the deal's inline grids (technicians, services), as the grid commits it.</summary>
-        static void AddChild(Form d, string grid, params object[] values)
-        {
-            CDataGrid g = Host.Field<CDataGrid>(d, grid);
-            for (Control p = g.Parent; p != null; p = p.Parent)
-                if (p is TabPage) ((TabControl)p.Parent).SelectedTab = (TabPage)p;
-            g.AddRow();
-            DataRowView v = (DataRowView)((BindingSource)g.DataSource).Current;
-            for (int i = 0; i + 1 < values.Length; i += 2) v[(string)values[i]] = values[i + 1];
-            v.EndEdit();
         }
 
         static CBrowserGrid Grid2(Form f, string name) { return Host.Field<CBrowserGrid>(f, name); }

@@ -365,6 +365,8 @@ namespace Leasing.Tests
                     DataGridView g = Host.Field<DataGridView>(f, "itemGrid");
                     shown = g.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells["itemColumn"].Value)).ToList();
                     Edit(g, g.Rows[1], "unitPriceColumn", "350");
+                    SelectRow(g, "itemColumn", "Színpad");
+                    Host.Field<ToolStrip>(f, "dataGridToolStrip3").Items["DeleteRowButton"].PerformClick();
                     Type(Host.Field<TextBox>(f, "installationTextBox"), "Telepítés reggel");
                     Click(f, "OkBtn");
                 });
@@ -376,7 +378,8 @@ namespace Leasing.Tests
                 CheckAnswers();
                 Assert.Equal(d.ProjectName, project);
                 Assert.Equal(new[] { "Színpad", "Hangosítás" }, shown);
-                Assert.Equal(350m, Host.Scalar("SELECT UnitPrice FROM LeasingOfferItem WHERE LeasingOfferId = @O AND Item = 'Hangosítás'", "@O", offer));
+                Assert.Equal(350m, Host.Scalar("SELECT UnitPrice FROM LeasingOfferItem WHERE LeasingOfferId = @O", "@O", offer));
+                Assert.Equal(1, Convert.ToInt32(Host.Scalar("SELECT COUNT(*) FROM LeasingOfferItem WHERE LeasingOfferId = @O", "@O", offer)));
                 Assert.Equal("Telepítés reggel", Host.Scalar("SELECT Installation FROM LeasingOffer WHERE Id = @O", "@O", offer));
 
                 Host.AnswerMessage(DialogResult.Yes);

@@ -632,13 +632,22 @@ namespace Leasing.Tests
             if (error != null) throw new Exception("in the dialog: " + error.Message, error);
         }
 
-        /// <summary>Adds a row with the grid's toolbar and types the cells (column field, value pairs).</summary>
-        static void AddRow(Form f, string toolStrip, string grid, params object[] cells)
+        /// <summary>
+        /// Adds a row with the grid's toolbar (on its tab) and fills the cells (column field, value
+        /// pairs; a combo column's entry is chosen by its name).
+        /// </summary>
+        internal static void AddRow(Form f, string toolStrip, string grid, params object[] cells)
         {
-            Host.Field<ToolStrip>(f, toolStrip).Items["AddRowButton"].PerformClick();
             DataGridView g = Host.Field<DataGridView>(f, grid);
+            for (Control p = g.Parent; p != null; p = p.Parent)
+                if (p is TabPage) ((TabControl)p.Parent).SelectedTab = (TabPage)p;
+            Host.Field<ToolStrip>(f, toolStrip).Items["AddRowButton"].PerformClick();
             for (int i = 0; i + 1 < cells.Length; i += 2)
-                g.CurrentRow.Cells[Host.Field<DataGridViewColumn>(f, (string)cells[i]).Index].Value = cells[i + 1];
+            {
+                DataGridViewColumn c = Host.Field<DataGridViewColumn>(f, (string)cells[i]);
+                if (c is DataGridViewComboBoxColumn) Host.Pick(g, c, (string)cells[i + 1]);
+                else g.CurrentRow.Cells[c.Index].Value = cells[i + 1];
+            }
             g.EndEdit();
         }
 
@@ -670,7 +679,7 @@ namespace Leasing.Tests
             Open(p, f =>
             {
                 shown = GridRows(f, "passiveGrid", "startDateDataGridViewTextBoxColumn", "enddateDataGridViewTextBoxColumn");
-                AddRow(f, "dataGridToolStrip3", "passiveGrid", "leasingOutOrderTypeIdColumn", broken,
+                AddRow(f, "dataGridToolStrip3", "passiveGrid", "leasingOutOrderTypeIdColumn", p + "-hiba",
                     "startDateDataGridViewTextBoxColumn", d.AddDays(-1), "enddateDataGridViewTextBoxColumn", d.AddDays(5));
                 Products.Ok(f);
             });
@@ -806,14 +815,34 @@ namespace Leasing.Tests
             string p = New("Tartozék", out id);
             Open(p, f =>
             {
-                Host.Field<TabControl>(f, "tabControl").SelectedTab = Host.Field<TabPage>(f, "accessoriesPage");
                 AddRow(f, "dataGridToolStrip2", "accessoriesGrid", "nameDataGridViewTextBoxColumn", "Távirányító",
                     "quantityDataGridViewTextBoxColumn", 2m, "buyingDateDataGridViewTextBoxColumn", 5000m,
                     "buyingPriceDataGridViewTextBoxColumn", DateTime.Today, "isActiveDataGridViewCheckBoxColumn", true);
+                // entering and leaving the grid's last line adds no row
+                DataGridView g = Host.Field<DataGridView>(f, "accessoriesGrid");
+                g.CurrentCell = g.Rows[g.RowCount - 1].Cells[g.CurrentCell.ColumnIndex];
+                g.CurrentCell = g.Rows[0].Cells[g.CurrentCell.ColumnIndex];
                 Products.Ok(f);
             });
-            DataRow r = Host.Query("SELECT Name, Quantity, BuyingPrice, BuyingDate, IsActive FROM LeasingAccessories WHERE LeasingProductId = @P", "@P", id).Rows[0];
+            DataRow r = Host.Query("SELECT Name, Quantity, BuyingPrice, BuyingDate, IsActive FROM LeasingAccessories WHERE LeasingProductId = @P", "@P", id).Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { "Távirányító", 2m, 5000m, DateTime.Today, true }, r.ItemArray);
+        }
+
+        [Fact]
+        public void CancelOnAnUneditedProductAsksNothing()
+        {
+            Host.Start();
+            int id;
+            string p = New("Változatlan", out id);
+            Host.Query("UPDATE LeasingProduct SET Quantity = 1, SizeX = 60 WHERE Id = @P", "@P", id);
+            List<string> asked = new List<string>();
+            Open(p, f =>
+            {
+                Host.AnswerMessage(DialogResult.Yes, asked);
+                Host.Field<Button>(f, "CancelBtn").PerformClick();
+            });
+            Host.DropAnswers();
+            Assert.Empty(asked);
         }
 
         [Fact]

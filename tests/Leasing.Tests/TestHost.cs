@@ -181,6 +181,16 @@ namespace Leasing.Tests
             return (T)root.Controls.Find(name, true).First();
         }
 
+        /// <summary>Chooses the entry in the current row's combo cell as a user does: edit, pick in the list, leave the cell.</summary>
+        public static void Pick(DataGridView g, DataGridViewColumn column, string name)
+        {
+            g.CurrentCell = g.CurrentRow.Cells[column.Index];
+            g.BeginEdit(false);
+            ComboBox c = (ComboBox)g.EditingControl;
+            c.SelectedIndex = c.FindStringExact(name);
+            g.CurrentCell = g.CurrentRow.Cells.Cast<DataGridViewCell>().First(o => o.Visible && o != g.CurrentCell);
+        }
+
         /// <summary>A query on the program's database (for checks only).</summary>
         public static DataTable Query(string sql, params object[] parameters)
         {

@@ -26,6 +26,12 @@ namespace Cobra.Custom
             RowHeadersWidth = 24;
         }
 
+        protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
+        {
+            if (e.Column is DataGridViewComboBoxColumn) e.Column.CellTemplate = new LookupComboCell();
+            base.OnColumnAdded(e);
+        }
+
         /// <summary>Raised when the flags or the handlers change (the toolbar follows them).</summary>
         public event EventHandler CommandsChanged;
 

@@ -1,4 +1,6 @@
-// Stand-in for the maker's framework (Cobra): editable data grid (keeps the new-row placeholder).
+// Stand-in for the maker's framework (Cobra): editable data grid (the new-row line stays unless a
+// DataGridToolStrip adds its rows); combo columns get the lookup cell.
+using System.Data;
 using System.Windows.Forms;
 
 namespace Cobra.Custom
@@ -10,6 +12,12 @@ namespace Cobra.Custom
             RowHeadersWidth = 24;
         }
 
+        protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
+        {
+            if (e.Column is DataGridViewComboBoxColumn) e.Column.CellTemplate = new LookupComboCell();
+            base.OnColumnAdded(e);
+        }
+
         /// <summary>Adds a new row to the bound list (or the grid) and makes it current.</summary>
         public void AddRow()
         {
@@ -18,16 +26,12 @@ namespace Cobra.Custom
             BindingSource bs = DataSource as BindingSource;
             if (bs != null)
             {
-                // Mono's grid throws when a bound empty list gets its first row while the new-row
-                // line is shown (it enters that line and cancels it): the line is hidden meanwhile,
-                // and the grid reads the list again.
-                bool first = bs.Count == 0 && AllowUserToAddRows;
-                if (first) AllowUserToAddRows = false;
+                // Mono's grid does not show the first row of an empty bound list: it reads the list again
+                bool first = bs.Count == 0;
                 bs.AddNew();
                 bs.EndEdit();
                 if (first)
                 {
-                    AllowUserToAddRows = true;
                     DataSource = null;
                     DataSource = bs;
                 }
@@ -51,7 +55,9 @@ namespace Cobra.Custom
             DataGridViewRow row = CurrentRow;
             if (row == null || row.IsNewRow) return;
             if (IsCurrentCellInEditMode) CancelEdit();
-            Rows.Remove(row);
+            // Mono's Rows.Remove leaves the bound row in its table
+            if (row.DataBoundItem is DataRowView) ((DataRowView)row.DataBoundItem).Delete();
+            else Rows.Remove(row);
         }
     }
 }

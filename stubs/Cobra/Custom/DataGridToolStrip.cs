@@ -27,11 +27,14 @@ namespace Cobra.Custom
             Items.AddRange(new ToolStripItem[] { addButton, deleteButton });
         }
 
-        /// <summary>The grid the buttons edit.</summary>
+        /// <summary>
+        /// The grid the buttons edit; its new-row line goes off (Mono commits an empty row each time
+        /// that line is entered and left), rows come from "Új sor".
+        /// </summary>
         public CDataGrid DataGrid
         {
             get { return grid; }
-            set { grid = value; }
+            set { grid = value; if (value != null) value.AllowUserToAddRows = false; }
         }
 
         /// <summary>Show the built-in buttons with images only.</summary>

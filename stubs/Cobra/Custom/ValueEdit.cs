@@ -204,9 +204,12 @@ namespace Cobra.Custom
         }
     }
 
-    /// <summary>Integer edit box; Value is a boxed int or DBNull.</summary>
+    /// <summary>Integer edit box; Value is a boxed int or DBNull (the value set, while its text is unchanged).</summary>
     public class IntegerEdit : ValueEdit
     {
+        private object lastValue;
+        private string lastText;
+
         public IntegerEdit()
         {
             TextAlign = HorizontalAlignment.Right;
@@ -214,6 +217,8 @@ namespace Cobra.Custom
 
         protected override object ParseText(string text)
         {
+            // an unchanged text gives back the value it shows (a decimal column's 1.00 stays unchanged)
+            if (text == lastText) return lastValue;
             decimal d;
             if (!TryParseDecimal(text, out d) || d != decimal.Truncate(d) || d > int.MaxValue || d < int.MinValue) return null;
             return (int)d;
@@ -221,7 +226,9 @@ namespace Cobra.Custom
 
         protected override string FormatValue(object value)
         {
-            return Convert.ToInt64(value, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
+            lastValue = value;
+            lastText = Convert.ToInt64(value, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
+            return lastText;
         }
     }
 }

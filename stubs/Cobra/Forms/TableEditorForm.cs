@@ -234,7 +234,7 @@ namespace Cobra.Conto.Frame
         internal static void ComboColumn(DataGridView g, string column, string header, int width, object lookup)
         {
             DataGridViewComboBoxColumn c = new DataGridViewComboBoxColumn();
-            c.CellTemplate = new LookupComboCell();
+            c.CellTemplate = new Cobra.Custom.LookupComboCell();
             c.Name = column + "Column";
             c.DataPropertyName = column;
             c.HeaderText = header;
@@ -341,48 +341,6 @@ namespace Cobra.Conto.Frame
         {
             try { return ShowDialog(); }
             catch (Exception ex) { ShowError(ex); return DialogResult.Abort; }
-        }
-    }
-
-    /// <summary>
-    /// Combo cell on an (Id, Name) DataTable that shows the Name of its Id value and parses the
-    /// chosen Name back to the Id (Mono's combo cell shows and parses the raw value).
-    /// </summary>
-    internal sealed class LookupComboCell : DataGridViewComboBoxCell
-    {
-        private DataTable Source
-        {
-            get
-            {
-                DataGridViewComboBoxColumn c = OwningColumn as DataGridViewComboBoxColumn;
-                return c == null ? null : c.DataSource as DataTable;
-            }
-        }
-
-        protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle,
-            System.ComponentModel.TypeConverter valueTypeConverter, System.ComponentModel.TypeConverter formattedValueTypeConverter,
-            DataGridViewDataErrorContexts context)
-        {
-            if (value == null || value is DBNull) return string.Empty;
-            DataTable t = Source;
-            if (t != null)
-                foreach (DataRow r in t.Rows)
-                    if (Equals(r["Id"], value)) return FormsDb.Text(r["Name"]);
-            return base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
-        }
-
-        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle,
-            System.ComponentModel.TypeConverter formattedValueTypeConverter, System.ComponentModel.TypeConverter valueTypeConverter)
-        {
-            DataTable t = Source;
-            string s = formattedValue as string;
-            if (t != null && s != null)
-            {
-                if (s.Length == 0) return DBNull.Value;
-                foreach (DataRow r in t.Rows)
-                    if (FormsDb.Text(r["Name"]) == s) return r["Id"];
-            }
-            return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
         }
     }
 }
