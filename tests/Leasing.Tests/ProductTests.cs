@@ -834,7 +834,7 @@ namespace Leasing.Tests
             Host.Start();
             int id;
             string p = New("Változatlan", out id);
-            Host.Query("UPDATE LeasingProduct SET Quantity = 1, SizeX = 60 WHERE Id = @P", "@P", id);
+            Host.Query("UPDATE LeasingProduct SET Quantity = 1, SizeX = 60, Vtsz = '' WHERE Id = @P", "@P", id);
             List<string> asked = new List<string>();
             Open(p, f =>
             {

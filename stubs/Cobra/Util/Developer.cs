@@ -36,7 +36,7 @@ namespace Cobra.Util
             PropertyDescriptor target = TypeDescriptor.GetProperties(b.Control).Find(b.PropertyName, true);
             if (source == null || target == null) return false;
             object s = source.GetValue(m.Current), t = target.GetValue(b.Control);
-            if (s is DBNull) s = null;
+            if (s is DBNull || (s is string && ((string)s).Length == 0)) s = null;
             if (t is DBNull || (t is string && ((string)t).Length == 0)) t = null;
             if (Equals(s, t)) return false;
             return s == null || t == null || Convert.ToString(s) != Convert.ToString(t);
