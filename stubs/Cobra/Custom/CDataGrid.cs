@@ -26,15 +26,13 @@ namespace Cobra.Custom
             BindingSource bs = DataSource as BindingSource;
             if (bs != null)
             {
-                // Mono's grid does not show the first row of an empty bound list: it reads the list again
-                bool first = bs.Count == 0;
-                bs.AddNew();
-                bs.EndEdit();
-                if (first)
-                {
-                    DataSource = null;
-                    DataSource = bs;
-                }
+                // the row view ends the adding (after BindingSource.EndEdit, Mono's view reports the
+                // row as added again when it is next edited: the grid showed an empty line more);
+                // Mono's view reports it twice now and its grid misses the first row of an empty
+                // list, so the grid reads the list again
+                ((DataRowView)bs.AddNew()).EndEdit();
+                DataSource = null;
+                DataSource = bs;
             }
             else if (DataSource == null)
             {
