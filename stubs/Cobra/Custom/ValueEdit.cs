@@ -28,6 +28,8 @@ namespace Cobra.Custom
     {
         private readonly DataField dataField;
         private bool formatting;
+        private object shownValue;
+        private string shownText;
 
         protected ValueEdit()
         {
@@ -40,7 +42,10 @@ namespace Cobra.Custom
             get { return dataField; }
         }
 
-        /// <summary>The typed value (boxed), or DBNull.Value when empty or not valid.</summary>
+        /// <summary>
+        /// The typed value (boxed), or DBNull.Value when empty or not valid; while the text is the one
+        /// shown for the value set, that value (a decimal column's 1.00 stays unchanged).
+        /// </summary>
         [Bindable(true), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public object Value
         {
@@ -48,6 +53,7 @@ namespace Cobra.Custom
             {
                 string t = Text.Trim();
                 if (t.Length == 0) return DBNull.Value;
+                if (t == shownText) return shownValue;
                 object v = ParseText(t);
                 return v ?? DBNull.Value;
             }
@@ -57,6 +63,8 @@ namespace Cobra.Custom
                 try
                 {
                     Text = value == null || value == DBNull.Value ? string.Empty : FormatValue(value);
+                    shownText = Text;
+                    shownValue = value;
                 }
                 finally
                 {
@@ -127,8 +135,6 @@ namespace Cobra.Custom
     public class DateEdit : ValueEdit
     {
         private static readonly string[] Formats = { "yyyy.MM.dd.", "yyyy.MM.dd", "yyyy.M.d.", "yyyy.M.d", "yyyy-MM-dd", "yyyy/MM/dd", "yyyyMMdd", "yyyy. MM. dd.", "yyyy-MM-dd HH:mm:ss", "yyyy.MM.dd. H:mm:ss", "yyyy.MM.dd. H:mm" };
-        private DateTime lastValue;
-        private string lastText;
 
         public DateEdit()
         {
@@ -137,7 +143,6 @@ namespace Cobra.Custom
 
         protected override object ParseText(string text)
         {
-            if (text == lastText) return lastValue;
             System.DateTime d;
             if (System.DateTime.TryParseExact(text, Formats, CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces, out d)
                 || System.DateTime.TryParse(text, CultureInfo.GetCultureInfo("hu-HU"), DateTimeStyles.AllowWhiteSpaces, out d)
@@ -149,10 +154,7 @@ namespace Cobra.Custom
 
         protected override string FormatValue(object value)
         {
-            System.DateTime d = Convert.ToDateTime(value, CultureInfo.InvariantCulture);
-            lastValue = d;
-            lastText = d.ToString("yyyy.MM.dd.", CultureInfo.InvariantCulture);
-            return lastText;
+            return Convert.ToDateTime(value, CultureInfo.InvariantCulture).ToString("yyyy.MM.dd.", CultureInfo.InvariantCulture);
         }
 
         /// <summary>Up/Down (+/-) step the date by a day; an empty box starts from today.</summary>
@@ -191,12 +193,9 @@ namespace Cobra.Custom
         }
     }
 
-    /// <summary>Integer edit box; Value is a boxed int or DBNull (the value set, while its text is unchanged).</summary>
+    /// <summary>Integer edit box; Value is a boxed int or DBNull.</summary>
     public class IntegerEdit : ValueEdit
     {
-        private object lastValue;
-        private string lastText;
-
         public IntegerEdit()
         {
             TextAlign = HorizontalAlignment.Right;
@@ -204,8 +203,6 @@ namespace Cobra.Custom
 
         protected override object ParseText(string text)
         {
-            // an unchanged text gives back the value it shows (a decimal column's 1.00 stays unchanged)
-            if (text == lastText) return lastValue;
             decimal d;
             if (!TryParseDecimal(text, out d) || d != decimal.Truncate(d) || d > int.MaxValue || d < int.MinValue) return null;
             return (int)d;
@@ -213,9 +210,7 @@ namespace Cobra.Custom
 
         protected override string FormatValue(object value)
         {
-            lastValue = value;
-            lastText = Convert.ToInt64(value, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
-            return lastText;
+            return Convert.ToInt64(value, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
         }
     }
 }
