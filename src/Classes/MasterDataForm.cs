@@ -62,7 +62,7 @@ namespace Leasing.Classes
 
         private void InitializeComponent()
         {
-            this.Browser = new DataGridView();
+            this.Browser = new Cobra.Custom.CDataGrid();
             this.DataPanel = new Panel();
             this.ButtonsPanel = new Panel();
             this.newBtn = new Button();

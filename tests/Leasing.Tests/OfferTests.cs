@@ -379,7 +379,8 @@ namespace Leasing.Tests
                     DataGridView g = Host.Field<DataGridView>(f, "itemGrid");
                     shown = g.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells["itemColumn"].Value)).ToList();
                     Edit(g, g.Rows[1], "unitPriceColumn", "350");
-                    SelectRow(g, "itemColumn", "Színpad");
+                    // picked by its row header while the edited line is current
+                    Host.ClickRowHeader(g, shown.IndexOf("Színpad"));
                     Host.Field<ToolStrip>(f, "dataGridToolStrip3").Items["DeleteRowButton"].PerformClick();
                     Type(Host.Field<TextBox>(f, "installationTextBox"), "Telepítés reggel");
                     Click(f, "OkBtn");

@@ -191,6 +191,15 @@ namespace Leasing.Tests
             g.CurrentCell = g.CurrentRow.Cells.Cast<DataGridViewCell>().First(o => o.Visible && o != g.CurrentCell);
         }
 
+        /// <summary>Clicks the row header (the narrow first column) of a row as a user does.</summary>
+        public static void ClickRowHeader(DataGridView g, int row)
+        {
+            System.Drawing.Rectangle r = g.GetRowDisplayRectangle(row, false);
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, r.Left + 5, r.Top + r.Height / 2, 0);
+            foreach (string m in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                typeof(Control).GetMethod(m, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(g, new object[] { e });
+        }
+
         /// <summary>A query on the program's database (for checks only).</summary>
         public static DataTable Query(string sql, params object[] parameters)
         {

@@ -1,5 +1,6 @@
 // Stand-in for the maker's framework (Cobra): the browser grid; raises the record commands
-// (from its toolbar, double-click, Enter, Insert, Delete, F5) honouring the Show* flags.
+// (from its toolbar, double-click, Enter, Insert, Delete, F5) honouring the Show* flags, on the
+// current row, which a row header click also sets.
 using System;
 using System.Windows.Forms;
 
@@ -30,6 +31,12 @@ namespace Cobra.Custom
         {
             if (e.Column is DataGridViewComboBoxColumn) e.Column.CellTemplate = new LookupComboCell();
             base.OnColumnAdded(e);
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            CDataGrid.HeaderRowCurrent(this, e);
+            base.OnMouseDown(e);
         }
 
         /// <summary>Raised when the flags or the handlers change (the toolbar follows them).</summary>

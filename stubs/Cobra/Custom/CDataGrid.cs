@@ -1,5 +1,6 @@
 // Stand-in for the maker's framework (Cobra): editable data grid (the new-row line stays unless a
-// DataGridToolStrip adds its rows); combo columns get the lookup cell.
+// DataGridToolStrip adds its rows); combo columns get the lookup cell; a row header click makes
+// its row current.
 using System.Data;
 using System.Windows.Forms;
 
@@ -16,6 +17,29 @@ namespace Cobra.Custom
         {
             if (e.Column is DataGridViewComboBoxColumn) e.Column.CellTemplate = new LookupComboCell();
             base.OnColumnAdded(e);
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            HeaderRowCurrent(this, e);
+            base.OnMouseDown(e);
+        }
+
+        /// <summary>
+        /// A click on a row header makes that row current, so the commands act on the row the user
+        /// picked (Mono's grid only selects the row and leaves the current cell where it was).
+        /// </summary>
+        internal static void HeaderRowCurrent(DataGridView grid, MouseEventArgs e)
+        {
+            HitTestInfo hit = grid.HitTest(e.X, e.Y);
+            if (hit.Type == DataGridViewHitTestType.RowHeader && hit.RowIndex >= 0) MakeRowCurrent(grid, hit.RowIndex);
+        }
+
+        /// <summary>Makes the first visible cell of the row the current cell.</summary>
+        internal static void MakeRowCurrent(DataGridView grid, int row)
+        {
+            foreach (DataGridViewColumn c in grid.Columns)
+                if (c.Visible) { grid.CurrentCell = grid.Rows[row].Cells[c.Index]; break; }
         }
 
         /// <summary>Adds a new row to the bound list (or the grid) and makes it current.</summary>
@@ -40,9 +64,7 @@ namespace Cobra.Custom
             }
             if (RowCount > 0)
             {
-                int last = AllowUserToAddRows && RowCount > 1 ? RowCount - 2 : RowCount - 1;
-                foreach (DataGridViewColumn c in Columns)
-                    if (c.Visible) { CurrentCell = Rows[last].Cells[c.Index]; break; }
+                MakeRowCurrent(this, AllowUserToAddRows && RowCount > 1 ? RowCount - 2 : RowCount - 1);
             }
         }
 

@@ -154,6 +154,7 @@ namespace Cobra.Conto.Frame
             // it shows its own new-row placeholder
             g.AllowUserToAddRows = false;
             g.DataError += delegate (object s, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };
+            g.MouseDown += delegate (object s, MouseEventArgs e) { Cobra.Custom.CDataGrid.HeaderRowCurrent(g, e); };
             return g;
         }
 
@@ -186,8 +187,7 @@ namespace Cobra.Conto.Frame
                 if (v == null || v.Row != r) continue;
                 binding.Position = i;
                 // Mono's grid keeps no current cell when the list was empty before
-                foreach (DataGridViewColumn c in grid.Columns)
-                    if (c.Visible && i < grid.Rows.Count) { grid.CurrentCell = grid.Rows[i].Cells[c.Index]; break; }
+                if (i < grid.Rows.Count) Cobra.Custom.CDataGrid.MakeRowCurrent(grid, i);
             }
             grid.Focus();
             return r;
