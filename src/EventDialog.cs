@@ -10,8 +10,8 @@ namespace Leasing
 {
     /// <summary>
     /// Esemény rögzítése/módosítása egy termékhez vagy ügylethez (SrcAvatarId).
-    /// A státusz váltások egy másik kapcsolat nyitott tranzakciójában nyitják meg, ezért csak az
-    /// esemény és az esemény kategória táblákat használja (saját kapcsolaton).
+    /// A státusz váltások a tranzakciójuk Commit-ja után nyitják meg; csak az esemény és az esemény
+    /// kategória táblákat használja (saját kapcsolaton).
     /// </summary>
     public partial class EventDialog : Form
     {

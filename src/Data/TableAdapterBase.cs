@@ -19,6 +19,16 @@ namespace Leasing.Data
         protected TableAdapterBase()
         {
             ClearBeforeFill = true;
+            // A refresh select accepts an inserted row before it takes the returned values; in the
+            // caller's transaction the row stays Added, so a retry after Rollback inserts it again.
+            adapter.RowUpdated += delegate(object sender, SqlRowUpdatedEventArgs e)
+            {
+                if (!adapter.AcceptChangesDuringUpdate && e.StatementType == StatementType.Insert && e.Status == UpdateStatus.Continue)
+                {
+                    e.Row.AcceptChanges();
+                    e.Row.SetAdded();
+                }
+            };
         }
 
         public bool ClearBeforeFill { get; set; }
@@ -122,9 +132,14 @@ namespace Leasing.Data
             return p;
         }
 
-        /// <summary>A NULL kép (byte[]) paraméter varbinary típusú legyen, különben az SQL Server nvarchar-nak veszi.</summary>
+        /// <summary>
+        /// A NULL kép (byte[]) paraméter varbinary típusú legyen, különben az SQL Server nvarchar-nak veszi.
+        /// A hívó tranzakciójában a sorok függőben maradnak: a hívó a Commit után fogadja el őket, így
+        /// Rollback után a mentés megismételhető.
+        /// </summary>
         private void PrepareUpdate(DataTable table)
         {
+            adapter.AcceptChangesDuringUpdate = transaction == null;
             foreach (SqlCommand cmd in Commands())
             {
                 cmd.Connection = Connection;

@@ -107,12 +107,12 @@ namespace Leasing.Forms
                     sqlComm.ExecuteNonQuery();
                 }
 
-                // Commit happens only after the event dialog closes. An exception anywhere before
-                // it rolls back both updates.
-                EventDialog task = new EventDialog((int)Browser.CurrentRow.Cells[avatarIdColumn.Index].Value, 0);
-                task.ShowDialog();
-
+                // The commit comes before the event dialog, so no row stays locked while it is
+                // open. An exception before the commit rolls back both updates.
                 Tran.Commit();
+
+                using (EventDialog task = new EventDialog((int)Browser.CurrentRow.Cells[avatarIdColumn.Index].Value, 0))
+                    task.ShowDialog();
 
                 CMessageBox.Success();
                 Refill();
@@ -120,8 +120,8 @@ namespace Leasing.Forms
             catch (Exception ex)
             {
                 // Undoes both status updates together, so calendar entries and project never
-                // disagree.
-                Tran.Rollback();
+                // disagree. A committed transaction has no connection left and is not rolled back.
+                if (Tran.Connection != null) Tran.Rollback();
                 CMessageBox.Warning(this, ex.Message);
             }
             finally
@@ -166,18 +166,18 @@ namespace Leasing.Forms
                     sqlComm.ExecuteNonQuery();
                 }
 
-                // As with completion, the commit waits until this dialog closes.
-                EventDialog task = new EventDialog((int)Browser.CurrentRow.Cells[avatarIdColumn.Index].Value, 0);
-                task.ShowDialog();
-
+                // As with completion, the commit comes before the event dialog.
                 Tran.Commit();
+
+                using (EventDialog task = new EventDialog((int)Browser.CurrentRow.Cells[avatarIdColumn.Index].Value, 0))
+                    task.ShowDialog();
 
                 CMessageBox.Success();
                 Refill();
             }
             catch (Exception ex)
             {
-                Tran.Rollback();
+                if (Tran.Connection != null) Tran.Rollback();
                 CMessageBox.Warning(this, ex.Message);
             }
             finally

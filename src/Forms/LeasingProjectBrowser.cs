@@ -431,7 +431,8 @@ namespace Leasing.Forms
             }
             catch (Exception ex)
             {
-                transaction.Rollback();
+                // A transaction already committed has no connection left and is not rolled back.
+                if (transaction.Connection != null) transaction.Rollback();
                 CMessageBox.Warning(this, ex.Message);
             }
             finally
@@ -479,19 +480,20 @@ namespace Leasing.Forms
                     command.ExecuteNonQuery();
                     #endregion ($End Status change)
                 }
-                #region Log
-                // The event log dialog opens inside the open transaction and before Commit. The
-                // project and calendar status changes are committed only after the user closes it.
-                EventDialog frmLog = new EventDialog((int)Browser.CurrentRow.Cells[avatarIdColumn.Index].Value, 0);
-                frmLog.ShowDialog();
-                #endregion
                 transaction.Commit();
+                #region Log
+                // The event log dialog opens after Commit, so the project and calendar rows are
+                // not locked while the user fills it in.
+                using (EventDialog frmLog = new EventDialog((int)Browser.CurrentRow.Cells[avatarIdColumn.Index].Value, 0))
+                    frmLog.ShowDialog();
+                #endregion
                 CMessageBox.Success();
                 Refill();
             }
             catch (Exception ex)
             {
-                transaction.Rollback();
+                // A transaction already committed has no connection left and is not rolled back.
+                if (transaction.Connection != null) transaction.Rollback();
                 CMessageBox.Warning(this, ex.Message);
             }
             finally
@@ -539,19 +541,19 @@ namespace Leasing.Forms
                     command.ExecuteNonQuery();
                     #endregion ($End Status change)
                 }
-                #region Log
-                // This matches the close flow: the event dialog runs before Commit, so an
-                // exception from it rolls back both status updates.
-                EventDialog frmLog = new EventDialog((int)Browser.CurrentRow.Cells[avatarIdColumn.Index].Value, 0);
-                frmLog.ShowDialog();
-                #endregion
                 transaction.Commit();
+                #region Log
+                // This matches the close flow: the event dialog runs after Commit.
+                using (EventDialog frmLog = new EventDialog((int)Browser.CurrentRow.Cells[avatarIdColumn.Index].Value, 0))
+                    frmLog.ShowDialog();
+                #endregion
                 CMessageBox.Success();
                 Refill();
             }
             catch (Exception ex)
             {
-                transaction.Rollback();
+                // A transaction already committed has no connection left and is not rolled back.
+                if (transaction.Connection != null) transaction.Rollback();
                 CMessageBox.Warning(this, ex.Message);
             }
             finally
@@ -610,20 +612,20 @@ namespace Leasing.Forms
                     command.ExecuteNonQuery();
                     #endregion ($End Status change)
                 }
-                #region Log
-                // The transaction is still uncommitted while this event dialog is open, so both
-                // status updates become permanent only after the user closes it. If the dialog
-                // throws, both updates are rolled back together.
-                EventDialog frmLog = new EventDialog((int)Browser.CurrentRow.Cells[avatarIdColumn.Index].Value, 0);
-                frmLog.ShowDialog();
-                #endregion
                 transaction.Commit();
+                #region Log
+                // Both status updates are committed before this event dialog opens, so no row
+                // stays locked while it is open.
+                using (EventDialog frmLog = new EventDialog((int)Browser.CurrentRow.Cells[avatarIdColumn.Index].Value, 0))
+                    frmLog.ShowDialog();
+                #endregion
                 CMessageBox.Success(this, "Státusz váltás sikeresen végrehajtva");
                 Refill();
             }
             catch (Exception ex)
             {
-                transaction.Rollback();
+                // A transaction already committed has no connection left and is not rolled back.
+                if (transaction.Connection != null) transaction.Rollback();
                 CMessageBox.Warning(this, ex.Message);
             }
             finally
@@ -657,11 +659,11 @@ namespace Leasing.Forms
                 CMessageBox.Warning(this, "Nincs kiválasztott bérlet ügylet");
                 return;
             }
-            DeliveryNotePrint printRep = new DeliveryNotePrint((int)Browser.CurrentRow.Cells[idColumn.Index].Value, withPriceCheckBox.Checked);
             // When the print dialog returns OK, the deal moves to delivered without a second
             // question.
-            if (printRep.ShowDialog() == DialogResult.OK)
-                Status2Inused();
+            using (DeliveryNotePrint printRep = new DeliveryNotePrint((int)Browser.CurrentRow.Cells[idColumn.Index].Value, withPriceCheckBox.Checked))
+                if (printRep.ShowDialog() == DialogResult.OK)
+                    Status2Inused();
         }
 
         private void internationalDeliveryBtn_Click(object sender, EventArgs e)
@@ -676,10 +678,10 @@ namespace Leasing.Forms
                 CMessageBox.Warning(this, "Nincs kiválasztott bérlet ügylet");
                 return;
             }
-            PrintIternationalDelivery printRep = new PrintIternationalDelivery((int)Browser.CurrentRow.Cells[idColumn.Index].Value, withPriceCheckBox.Checked);
             // An OK from the international print dialog also switches the deal to delivered.
-            if (printRep.ShowDialog() == DialogResult.OK)
-                Status2Inused();
+            using (PrintIternationalDelivery printRep = new PrintIternationalDelivery((int)Browser.CurrentRow.Cells[idColumn.Index].Value, withPriceCheckBox.Checked))
+                if (printRep.ShowDialog() == DialogResult.OK)
+                    Status2Inused();
         }
 
         private void showEventBtn_Click(object sender, EventArgs e)
@@ -694,9 +696,11 @@ namespace Leasing.Forms
             }
             else
             {
-                EventHistory eventHistory = new EventHistory();
-                eventHistory.ShowEvents =leasingProjectBrowserDataSet.ShowEvent;
-                eventHistory.ShowDialog();
+                using (EventHistory eventHistory = new EventHistory())
+                {
+                    eventHistory.ShowEvents =leasingProjectBrowserDataSet.ShowEvent;
+                    eventHistory.ShowDialog();
+                }
             }
         }
 
@@ -712,9 +716,11 @@ namespace Leasing.Forms
             }
             else
             {
-                EventHistory eventHistory = new EventHistory();
-                eventHistory.ShowEvents = leasingProjectBrowserDataSet.ShowLog;
-                eventHistory.ShowDialog();
+                using (EventHistory eventHistory = new EventHistory())
+                {
+                    eventHistory.ShowEvents = leasingProjectBrowserDataSet.ShowLog;
+                    eventHistory.ShowDialog();
+                }
             }
         }
 

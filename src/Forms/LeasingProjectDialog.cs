@@ -439,8 +439,12 @@ namespace Leasing.Forms
             catch (Exception e)
             {
                 // The transaction is rolled back before the exception is rethrown, and the
-                // connection is closed in every case.
+                // connection is closed in every case. The calendar, link and extra item rows
+                // built by this attempt are dropped, so a retry builds them once again.
                 trans.Rollback();
+                leasingProjectDataSet.LeasingProjectLeasingCalendar.RejectChanges();
+                leasingProjectDataSet.LeasingCalendar.RejectChanges();
+                leasingProjectDataSet.LeasingProjecItem.RejectChanges();
                 throw e;
             }
             finally

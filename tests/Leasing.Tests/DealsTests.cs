@@ -638,6 +638,8 @@ namespace Leasing.Tests
                     if (step.Item2 != 1)
                         Answer("EventDialog", e =>
                         {
+                            // the status change is committed before the dialog opens: no transaction holds its rows (mended find 4; find 1 in the delivery check below)
+                            b.Connection.BeginTransaction().Rollback();
                             Host.Find<TextBox>(e, "descriptionTextBox").Text = text;
                             Host.Find<Button>(e, "okBtn").PerformClick();
                         });
@@ -843,7 +845,7 @@ namespace Leasing.Tests
             int file = NewFile("TS");
             int pid = NewPartner(U("Partner"));
             string prod = U("Prod"), deal = U("Deal"), worker = U("Worker"), service = U("Service");
-            NewProduct(prod);
+            int pr = NewProduct(prod);
             Host.Query("INSERT INTO LeasingWorker (Name) VALUES (@N)", "@N", worker);
             int wid = I(Host.Scalar("SELECT Id FROM LeasingWorker WHERE Name = @N", "@N", worker));
             Host.Query("INSERT INTO LeasingServices (Name, MeasureSign, UnitPrice) VALUES (@N, 'óra', 1000)", "@N", service);
@@ -851,12 +853,17 @@ namespace Leasing.Tests
             DateTime from = DateTime.Today.AddDays(360), to = from.AddDays(2);
             LeasingProjectBrowser b = OpenDeals(file);
             DateTime? infoFrom = null;
+            List<string> failed = new List<string>();
             Answer("LeasingProjectDialog", d =>
             {
                 FillHeader(d, deal, pid, from, to);
                 PickProducts(d, prod);
                 ProductDialogTests.AddRow(d, "dataGridToolStrip1", "workerGrid", "leasingWorkerIdColumn", worker, "fromDateColumn", from, "toDatexColumn", from.AddDays(1));
-                ProductDialogTests.AddRow(d, "dataGridToolStrip", "Grid", "leasingServiceIdColumn", service, "quantityColumn", 4m);
+                // a service line with no service yet: the save fails and is rolled back, the dialog stays open
+                ProductDialogTests.AddRow(d, "dataGridToolStrip", "Grid", "quantityColumn", 4m);
+                Host.AnswerMessage(DialogResult.OK, failed);
+                Ok(d);
+                Host.Pick(Host.Field<DataGridView>(d, "Grid"), Host.Field<DataGridViewColumn>(d, "leasingServiceIdColumn"), service);
                 // occupancy check of the technicians for the rental period
                 Answer("WorkerInfoDialog", wi => { infoFrom = Host.Field<DateTime?>(wi, "mFromDate"); wi.Close(); });
                 Click(d, "checkWorkerBtn");
@@ -867,6 +874,10 @@ namespace Leasing.Tests
             try
             {
                 Assert.Equal(from, infoFrom);
+                // the second OK stores the deal and its booking once (mended finds 12, 17)
+                Assert.Single(failed);
+                Assert.Equal(1, I(Host.Scalar("SELECT COUNT(*) FROM LeasingProjectLeasingCalendar WHERE LeasingProjectId = @Id", "@Id", id)));
+                Assert.Equal(1, I(Host.Scalar("SELECT COUNT(*) FROM LeasingCalendar WHERE LeasingProductId = @P", "@P", pr)));
                 DataRow wr = Host.Query("SELECT * FROM LeasingProjectWorker WHERE LeasingProjectId = @Id", "@Id", id).Rows[0];
                 Assert.Equal(wid, I(wr["LeasingWorkerId"]));
                 Assert.Equal(from.AddDays(1), (DateTime)wr["ToDate"]);
@@ -951,7 +962,7 @@ namespace Leasing.Tests
                 // completed: status 2 with its event; the list no longer shows it
                 Select(c, "nameColumn", overdue);
                 Host.AnswerMessage(DialogResult.Yes);
-                Answer("EventDialog", e => { Host.Find<TextBox>(e, "descriptionTextBox").Text = "visszahozva"; Host.Find<Button>(e, "okBtn").PerformClick(); });
+                Answer("EventDialog", e => { c.Connection.BeginTransaction().Rollback(); Host.Find<TextBox>(e, "descriptionTextBox").Text = "visszahozva"; Host.Find<Button>(e, "okBtn").PerformClick(); });
                 Host.AnswerMessage(DialogResult.OK);
                 Host.Ui(() => Click(c, "closeProjectStatusBtn"));
                 Assert.Equal(2, I(Host.Scalar("SELECT Status FROM LeasingProject WHERE Id = @Id", "@Id", ids[3])));
@@ -961,7 +972,7 @@ namespace Leasing.Tests
                 Host.Ui(() => { Host.Field<CheckBox>(c, "undeliveredCheckBox").Checked = false; Host.Field<RadioButton>(c, "outDeliveryRadioBtn").Checked = true; Host.Field<NumericUpDown>(c, "numericUpDown").Value = 7; Grid(c).RecRefresh(); });
                 Select(c, "nameColumn", outSoon);
                 Host.AnswerMessage(DialogResult.Yes);
-                Answer("EventDialog", e => { Host.Find<TextBox>(e, "descriptionTextBox").Text = "elmaradt"; Host.Find<Button>(e, "okBtn").PerformClick(); });
+                Answer("EventDialog", e => { c.Connection.BeginTransaction().Rollback(); Host.Find<TextBox>(e, "descriptionTextBox").Text = "elmaradt"; Host.Find<Button>(e, "okBtn").PerformClick(); });
                 Host.AnswerMessage(DialogResult.OK);
                 Host.Ui(() => Click(c, "ignoredProjectStatusBtn"));
                 Assert.Equal(3, I(Host.Scalar("SELECT Status FROM LeasingProject WHERE Id = @Id", "@Id", ids[0])));
