@@ -34,7 +34,7 @@ namespace Leasing.Reports
         {
             get
             {
-                return "Berles.Ajanlat.rpt";
+                return "BerlesAjanlat.rpt";
             }
             set
             {
@@ -45,7 +45,7 @@ namespace Leasing.Reports
         {
             get
             {
-                return "Leasing.Reports.Berles.Ajanlat.rpt";
+                return "Leasing.Reports.BerlesAjanlat.rpt";
             }
             set
             {

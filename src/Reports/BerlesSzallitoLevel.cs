@@ -47,7 +47,7 @@ namespace Leasing.Reports
         {
             get
             {
-                return "Berles.SzallitoLevel.rpt";
+                return "BerlesSzallitoLevel.rpt";
             }
             set
             {
@@ -58,7 +58,7 @@ namespace Leasing.Reports
         {
             get
             {
-                return "Leasing.Reports.Berles.SzallitoLevel.rpt";
+                return "Leasing.Reports.BerlesSzallitoLevel.rpt";
             }
             set
             {

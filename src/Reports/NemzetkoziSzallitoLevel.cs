@@ -33,7 +33,7 @@ namespace Leasing.Reports
         {
             get
             {
-                return "Nemzetkozi.SzallitoLevel.rpt";
+                return "NemzetkoziSzallitoLevel.rpt";
             }
             set
             {
@@ -44,7 +44,7 @@ namespace Leasing.Reports
         {
             get
             {
-                return "Leasing.Reports.Nemzetkozi.SzallitoLevel.rpt";
+                return "Leasing.Reports.NemzetkoziSzallitoLevel.rpt";
             }
             set
             {
