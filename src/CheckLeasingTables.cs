@@ -52,6 +52,11 @@ namespace Leasing
                     // Commit ends the transaction on the probe path. The catch below only runs if
                     // something in this block threw before this point.
                     tmpTransaction.Commit();
+                    // The probe path ends here, so a connection opened by this method is closed here.
+                    if (mustClose)
+                    {
+                        workConnection.Close();
+                    }
                 }
             }
             catch
@@ -67,6 +72,7 @@ namespace Leasing
                     string tmpsqlpath = Path.GetDirectoryName(Application.ExecutablePath) + "\\" + @"SqlScripts\" + @"CreateLeasingTables.sql";
                     StreamReader tmpsr = new StreamReader(tmpsqlpath);
                     tmpstr = tmpsr.ReadToEnd();
+                    tmpsr.Dispose();
 
                     using (SqlCommand tmpCommand = new SqlCommand())
                     {
@@ -94,12 +100,14 @@ namespace Leasing
                         tmpsqlpath = Path.GetDirectoryName(Application.ExecutablePath) + "\\" + @"SqlScripts\" + @"AddAvatarToLeasingProduct.sql";
                         tmpsr = new StreamReader(@tmpsqlpath);
                         tmpstr = tmpsr.ReadToEnd();
+                        tmpsr.Dispose();
                         tmpCommand.CommandText = @tmpstr;
                         tmpCommand.ExecuteNonQuery();
 
                         tmpsqlpath = Path.GetDirectoryName(Application.ExecutablePath) + "\\" + @"SqlScripts\" + @"AddAvatarToLeasingProject.sql";
                         tmpsr = new StreamReader(@tmpsqlpath);
                         tmpstr = tmpsr.ReadToEnd();
+                        tmpsr.Dispose();
                         tmpCommand.CommandText = @tmpstr;
                         tmpCommand.ExecuteNonQuery();
 
@@ -108,12 +116,14 @@ namespace Leasing
                         tmpsqlpath = Path.GetDirectoryName(Application.ExecutablePath) + "\\" + @"SqlScripts\" + @"OnInsertLeasingFile.sql";
                         tmpsr = new StreamReader(@tmpsqlpath);
                         tmpstr = tmpsr.ReadToEnd();
+                        tmpsr.Dispose();
                         tmpCommand.CommandText = @tmpstr;
                         tmpCommand.ExecuteNonQuery();
 
                         tmpsqlpath = Path.GetDirectoryName(Application.ExecutablePath) + "\\" + @"SqlScripts\" + @"OnUpdateLeasingFile.sql";
                         tmpsr = new StreamReader(@tmpsqlpath);
                         tmpstr = tmpsr.ReadToEnd();
+                        tmpsr.Dispose();
                         tmpCommand.CommandText = @tmpstr;
                         tmpCommand.ExecuteNonQuery();
 
@@ -175,6 +185,11 @@ namespace Leasing
                     tmpCommand.CommandText = "SELECT Note FROM [dbo].[LeasingProject]";
                     tmpCommand.ExecuteNonQuery();
                     tmpTransaction.Commit();
+                    // The probe path ends here, so a connection opened by this method is closed here.
+                    if (mustClose)
+                    {
+                        workConnection.Close();
+                    }
                 }
             }
             catch
@@ -242,6 +257,11 @@ namespace Leasing
                     tmpCommand.CommandText = "SELECT Id FROM [dbo].[LeasingRelatedProduct]";
                     tmpCommand.ExecuteNonQuery();
                     tmpTransaction.Commit();
+                    // The probe path ends here, so a connection opened by this method is closed here.
+                    if (mustClose)
+                    {
+                        workConnection.Close();
+                    }
                 }
             }
             catch
@@ -346,6 +366,11 @@ namespace Leasing
                     tmpCommand.CommandText = "SELECT Vtsz FROM [dbo].[LeasingProduct]";
                     tmpCommand.ExecuteNonQuery();
                     tmpTransaction.Commit();
+                    // The probe path ends here, so a connection opened by this method is closed here.
+                    if (mustClose)
+                    {
+                        workConnection.Close();
+                    }
                 }
             }
             catch
@@ -411,6 +436,11 @@ namespace Leasing
                     tmpCommand.CommandText = "SELECT StoreName FROM [dbo].[LeasingProduct]";
                     tmpCommand.ExecuteNonQuery();
                     tmpTransaction.Commit();
+                    // The probe path ends here, so a connection opened by this method is closed here.
+                    if (mustClose)
+                    {
+                        workConnection.Close();
+                    }
                 }
             }
             catch
@@ -479,6 +509,11 @@ namespace Leasing
                     tmpCommand.CommandText = "SELECT Id FROM [dbo].[LeasingProjecItem]";
                     tmpCommand.ExecuteNonQuery();
                     tmpTransaction.Commit();
+                    // The probe path ends here, so a connection opened by this method is closed here.
+                    if (mustClose)
+                    {
+                        workConnection.Close();
+                    }
                 }
             }
             catch
@@ -567,6 +602,11 @@ namespace Leasing
                     tmpCommand.CommandText = "SELECT Id FROM [dbo].[LeasingWorker]";
                     tmpCommand.ExecuteNonQuery();
                     tmpTransaction.Commit();
+                    // The probe path ends here, so a connection opened by this method is closed here.
+                    if (mustClose)
+                    {
+                        workConnection.Close();
+                    }
                 }
             }
             catch

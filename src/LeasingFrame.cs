@@ -671,6 +671,8 @@ namespace Leasing
                     catch (Exception ex)
                     {
                         CMessageBox.Warning(this, ex);
+                        // No password was set: it is asked again, and a cancel then reports failure.
+                        rv = (ContoUser.PasswordValidity)(-1);
                     }
                 }
             } while (!cancel && rv != 0);

@@ -94,6 +94,24 @@ namespace Leasing
                 catch (System.Exception ex) 
                 {
                     CMessageBox.Warning(this, ex.Message);
+                    // An unreadable stored value leaves no rows: the dialog starts from new rows with
+                    // the defaults of an empty store, which OK then stores in place of that value.
+                    if (mRow == null)
+                    {
+                        settingParamDataSet.Clear();
+                        cRow = settingParamDataSet.ParamTable.NewParamTableRow();
+                        cRow.EngagedColor = Color.Yellow.ToArgb();
+                        cRow.OrderedColor = Color.Gray.ToArgb();
+                        cRow.Deviza = "EUR";
+                        cRow.IsLog = false;
+                        cRow.InUseColor = Color.Red.ToArgb();
+                        settingParamDataSet.ParamTable.AddParamTableRow(cRow);
+
+                        mRow = settingParamDataSet.PriceMultiplier.NewPriceMultiplierRow();
+                        for (int day = 2; day <= 10; day++)
+                            mRow["Day" + day] = day;
+                        settingParamDataSet.PriceMultiplier.AddPriceMultiplierRow(mRow);
+                    }
                 }
             }
 
@@ -198,7 +216,10 @@ namespace Leasing
                     // Scales to a fixed height of 60 px keeping the aspect ratio, e.g. 300x150
                     // becomes 120x60; integer division truncates the width.
                     Size size = new Size(60 * trueWidth / trueHeight, 60);
-                    img = new Bitmap(img, size);
+                    Image original = img;
+                    img = new Bitmap(original, size);
+                    // The image read from the file is released, so the file is not kept locked.
+                    original.Dispose();
 
                     ImageConverter converter = new ImageConverter();
                     // The logo is kept as encoded bytes inside the XML, so its size directly grows

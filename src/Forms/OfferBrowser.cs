@@ -283,10 +283,12 @@ namespace Leasing.Forms
                 String note = String.Empty;
 
                 // Cancelling the note dialog still prints, only with an empty note.
-                OfferNoteForm form = new OfferNoteForm();
-                if (form.ShowDialog() == DialogResult.OK)
+                using (OfferNoteForm form = new OfferNoteForm())
                 {
-                    note = form.NoteText;
+                    if (form.ShowDialog() == DialogResult.OK)
+                    {
+                        note = form.NoteText;
+                    }
                 }
 
                 this.offerPrint = new OfferPrint();

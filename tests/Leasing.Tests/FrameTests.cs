@@ -550,6 +550,39 @@ namespace Leasing.Tests
             });
         }
 
+        /// <summary>An unreadable stored value: after the warning the dialog shows the defaults, and OK stores them readable.</summary>
+        [Fact]
+        public void UnreadableSettingsOpenWithTheDefaults()
+        {
+            Host.Start();
+            Guid key = new Guid("D5682390-3D8F-4BD9-AA48-AC5BBA19AD56");
+            object saved = Host.Scalar("SELECT Value FROM PluginParam WHERE Id = @Id", "@Id", key);
+            Host.Query("DELETE FROM PluginParam WHERE Id = @Id", "@Id", key);
+            Host.Query("INSERT INTO PluginParam (Id, Value) VALUES (@Id, '')", "@Id", key);
+            try
+            {
+                List<string> texts = new List<string>();
+                Color shown = Color.Empty;
+                Host.AnswerMessage(DialogResult.OK, texts);
+                Host.Answer("SettingDialog", f =>
+                {
+                    shown = Host.Find<Panel>(f, "inUsedPanel").BackColor;
+                    Host.Field<Button>(f, "OkBtn").PerformClick();
+                });
+                FrameLoginTests.Click(Host.Frame, "ProgramParamBtn");
+                Assert.Equal(0, Host.PendingAnswers);
+                Assert.Single(texts);
+                Assert.Equal(Color.Red.ToArgb(), shown.ToArgb());
+                Assert.Contains("<Day3>3</Day3>", (string)Host.Scalar("SELECT Value FROM PluginParam WHERE Id = @Id", "@Id", key));
+            }
+            finally
+            {
+                Host.DropAnswers();
+                Host.Query("DELETE FROM PluginParam WHERE Id = @Id", "@Id", key);
+                if (saved != null) Host.Query("INSERT INTO PluginParam (Id, Value) VALUES (@Id, @V)", "@Id", key, "@V", saved);
+            }
+        }
+
         [Fact]
         public void SettingsAreSavedAndReadBackAsOnTheNextStart()
         {
