@@ -342,11 +342,11 @@ namespace Leasing.Forms
 
         private void monthCalendar_DateChanged(object sender, DateRangeEventArgs e)
         {
-            if (Browser.CurrentRow == null)
-                return;
-            // The current Id is saved before Refill so the same product can be selected again
-            // after the reload.
-            int currentId = (int)Browser.CurrentRow.Cells[idColumn.Index].Value;
+            // The current Id (0 on an empty list) is saved before Refill so the same product can
+            // be selected again after the reload.
+            int currentId = 0;
+            if (Browser.CurrentRow != null)
+                currentId = (int)Browser.CurrentRow.Cells[idColumn.Index].Value;
             this.Refill();
             this.SetPrimaryKey(currentId);
             this.SetTimeLine();
@@ -406,9 +406,11 @@ namespace Leasing.Forms
             }
             else
             {
-                Lorlalia.Util.EventHistory frm = new Lorlalia.Util.EventHistory();
-                frm.ShowEvents = leasingProductBrowserDataSet.ShowEvent;
-                frm.ShowDialog();
+                using (Lorlalia.Util.EventHistory frm = new Lorlalia.Util.EventHistory())
+                {
+                    frm.ShowEvents = leasingProductBrowserDataSet.ShowEvent;
+                    frm.ShowDialog();
+                }
             }
         }
 
@@ -422,9 +424,11 @@ namespace Leasing.Forms
             }
             else
             {
-                Lorlalia.Util.EventHistory frm = new Lorlalia.Util.EventHistory();
-                frm.ShowEvents = leasingProductBrowserDataSet.ShowLog;
-                frm.ShowDialog();
+                using (Lorlalia.Util.EventHistory frm = new Lorlalia.Util.EventHistory())
+                {
+                    frm.ShowEvents = leasingProductBrowserDataSet.ShowLog;
+                    frm.ShowDialog();
+                }
             }
         }
 

@@ -36,9 +36,8 @@ namespace Leasing.Forms
             get
             {
                 // When a row is loaded, the getter always returns the loaded row's Id and writes
-                // it over mId. Before Load, or when loading failed, it returns 0, not the value
-                // passed to the constructor.
-                mId = 0;
+                // it over mId. Before Load, or when loading failed, it returns the value passed to
+                // the constructor.
                 if (lpRow != null)
                 {
                     mId = lpRow.Id;
@@ -84,9 +83,8 @@ namespace Leasing.Forms
             leasingStatusColumn.ValueMember = LeasingEnum.CalendarStatus.ValueMember;
             leasingStatusColumn.DisplayMember = LeasingEnum.CalendarStatus.DisplayMember;
 
-            // This default Guid is taken once, when the dialog loads. Every calendar row added in
-            // this session starts with the same Identifier value.
-            leasingProductDataSet.LeasingCalendar.IdentifierColumn.DefaultValue = System.Guid.NewGuid();
+            // Every calendar row added in this session gets its own Identifier Guid when it is made.
+            leasingProductDataSet.LeasingCalendar.TableNewRow += delegate(object s, DataTableNewRowEventArgs a) { a.Row["Identifier"] = System.Guid.NewGuid(); };
             if (mId < 1)
             {
                 // Tehát új terméket veszünk fel
@@ -354,7 +352,9 @@ namespace Leasing.Forms
                 // example, an 800×600 picture becomes 160×120. The width uses integer division.
                 Size newImgSize = new System.Drawing.Size((120 * w) / h, 120);
 
-                image = new Bitmap(image, newImgSize);
+                Image original = image;
+                image = new Bitmap(original, newImgSize);
+                original.Dispose();
                 ImageConverter converter = new ImageConverter();
                 // The resized bitmap is stored in the row as bytes, so the saved picture is the
                 // scaled one, not the original file.

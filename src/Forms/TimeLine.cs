@@ -108,9 +108,12 @@ namespace Leasing.Forms
         public void Loading()
         {
             settingsValue.Load();
-            // Clearing and re-running InitializeComponent drops the bar and separator panels added
-            // by any earlier call, so repeated loads never stack old bars. It must run before any
-            // marker is positioned, because it resets every designer control.
+            // Disposing, clearing and re-running InitializeComponent drops the bar and separator
+            // panels added by any earlier call with their handles, so repeated loads never stack
+            // old bars. It must run before any marker is positioned, because it resets every
+            // designer control.
+            for (int i = Controls.Count - 1; i >= 0; i--)
+                Controls[i].Dispose();
             Controls.Clear();
             InitializeComponent();
 
@@ -136,9 +139,9 @@ namespace Leasing.Forms
             }
             //Labels
             int monthNumberDays = DateTime.DaysInMonth(StartDate.Year,StartDate.Month);
-            // This gives the x of the first month boundary. For a StartDate of 10 October it is
-            // (31 - 10) × 5 = 105.
-            int fullFirst = (monthNumberDays - StartDate.Day) * 5;
+            // This gives the x of the first month boundary, the first day of the next month. For a
+            // StartDate of 10 October it is (31 - 10 + 1) × 5 = 110.
+            int fullFirst = (monthNumberDays - StartDate.Day + 1) * 5;
 
             System.Drawing.Font font;
 	        for (int i = 0; i < 7; i++)
@@ -152,7 +155,7 @@ namespace Leasing.Forms
                         monthLabel0.Text = monthList[(StartDate.AddMonths(i).Month - 1)];
                         System.Drawing.Size monthfullWidth0 = TextRenderer.MeasureText(monthLabel0.Text, font);
                         // The label is centred halfway between separator i-1 and separator i. For
-                        // i = 0 with fullFirst = 105, the centre is 105 + 76 - 152 = 29, inside
+                        // i = 0 with fullFirst = 110, the centre is 110 + 76 - 152 = 34, inside
                         // the partial first month.
                         monthLabel0.Location = new System.Drawing.Point(fullFirst+76+((i-1)*152) - (monthfullWidth0.Width/2),10);
                         break;
@@ -229,6 +232,8 @@ namespace Leasing.Forms
             newContainer.Add(newPanel);
             newPanel.Container.Add(newToolTip);
             newToolTip.SetToolTip(newPanel, pToolTipText);
+            // The tooltip goes with its bar.
+            newPanel.Disposed += delegate { newToolTip.Dispose(); };
         }
         
         private System.Drawing.Font CreateMonthSeparate(int pX, string pName)

@@ -18,6 +18,11 @@ namespace Leasing.Forms
             {
                 components.Dispose();
             }
+            // The connection opened in the constructor is closed with the control.
+            if (disposing)
+            {
+                workConnection.Close();
+            }
             base.Dispose(disposing);
         }
 

@@ -190,8 +190,11 @@ namespace Leasing.Forms
         {
             settingsValue.Load();
 
-            // Clearing the controls and rerunning InitializeComponent rebuilds the designer panels
-            // and labels, so every call starts from a bare strip before the dynamic panels go on.
+            // Disposing and clearing the controls and rerunning InitializeComponent rebuilds the
+            // designer panels and labels, so every call starts from a bare strip before the
+            // dynamic panels go on, and the old ones do not keep their handles.
+            for (int i = this.Controls.Count - 1; i >= 0; i--)
+                this.Controls[i].Dispose();
             this.Controls.Clear();
 
             InitializeComponent();
@@ -286,15 +289,15 @@ namespace Leasing.Forms
                 
                 int firstYear = (StartDate).Year;
                 int firstMonthDays = DateTime.DaysInMonth(firstYear, (StartDate).Month);
-                // Pixels from StartDate to the end of its month, at 5 px per day. A 31-day month
-                // starting on day 3 gives (31-3)*5 = 140.
-                int corrWeight = ((firstMonthDays - (StartDate).Day) * 5);
+                // Pixels from StartDate to the first day of the next month, at 5 px per day. A
+                // 31-day month starting on day 3 gives (31-3+1)*5 = 145.
+                int corrWeight = ((firstMonthDays - (StartDate).Day + 1) * 5);
 
                 for (int j = 0; j < 7; j++)
                 {
                     // Separator j sits at corrWeight + j × 152 px. 152 is 365*5/12 in integer
                     // maths: an average month at 5 px per day, not the real month length. For a
-                    // start on 3 October, corrWeight is 140 and the lines fall at 140, 292, 444
+                    // start on 3 October, corrWeight is 145 and the lines fall at 145, 297, 449
                     // and so on.
                     Font msFont = CreateMonthSeparate(corrWeight + j * (365 * 5 / 12), "MonthPanel_" + j.ToString(), divPanelNr - 1);
                     
@@ -306,7 +309,7 @@ namespace Leasing.Forms
                             Size monthText1 = TextRenderer.MeasureText(monthLabel0.Text, msFont);
                             // Each label is centred 76 px (365*5/24) after separator j-1, halfway
                             // to separator j. So label 0 falls left of the first line, inside
-                            // StartDate's own month. With corrWeight 140 its centre is at x 64.
+                            // StartDate's own month. With corrWeight 145 its centre is at x 69.
                             monthLabel0.Location = new Point(corrWeight + (365 * 5 / 24) + (j - 1) * (365 * 5 / 12) - monthText1.Width / 2, 10);
                             break;
                         case 1:
@@ -402,6 +405,8 @@ namespace Leasing.Forms
             components.Add(entryPanel);
             entryPanel.Container.Add(tt);
             tt.SetToolTip(entryPanel, pToolTipText);
+            // The tooltip goes with its bar.
+            entryPanel.Disposed += delegate { tt.Dispose(); };
         }
 
         /// <summary>

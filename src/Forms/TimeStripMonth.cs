@@ -34,7 +34,7 @@ namespace Leasing.Forms {
         public TimeStripMonth() {
             InitializeComponent();
             // One connection is opened here and shared by both table adapters for the life of the
-            // control.
+            // control; Dispose closes it.
             this.workConnection = Cobra.Db.ConnectionManager.GetSqlConnection();
             workConnection.Open();
             this.leasingCalendarTableAdapter.Connection = workConnection;
@@ -194,10 +194,12 @@ namespace Leasing.Forms {
         #region User event (Public)
         
         public void Loading() {
-            // Controls.Clear followed by InitializeComponent rebuilds the designer controls from
-            // scratch, so Loading can be called again. Height is not reset, though, so it grows by
-            // 25 per id on every call.
+            // Disposing the controls, Controls.Clear and InitializeComponent rebuild the designer
+            // controls from scratch, so Loading can be called again. Height is not reset, though,
+            // so it grows by 25 per id on every call.
             settingsValue.Load();
+            for (int i = this.Controls.Count - 1; i >= 0; i--)
+                this.Controls[i].Dispose();
             this.Controls.Clear();
             this.InitializeComponent();
 
@@ -372,7 +374,8 @@ namespace Leasing.Forms {
             lContainer.Add(lPanel);
             lPanel.Container.Add(lToolTip);
             lToolTip.SetToolTip(lPanel, pToolTipText);
-                
+            // The tooltip goes with its bar.
+            lPanel.Disposed += delegate { lToolTip.Dispose(); };
         }
 
         /// <summary>
@@ -471,6 +474,9 @@ namespace Leasing.Forms {
             if ((disposing && components != null)) {
                 components.Dispose();
             }
+            // The connection opened in the constructor is closed with the control.
+            if (disposing)
+                workConnection.Close();
             base.Dispose(disposing);
         }
         

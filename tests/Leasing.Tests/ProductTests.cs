@@ -147,6 +147,15 @@ namespace Leasing.Tests
                 });
                 Assert.Equal(7, colours.Values.Count(c => c.ToArgb() == Color.LimeGreen.ToArgb()));
                 Assert.Equal(Color.Red.ToArgb(), colours[p + "-h-szunetel"].ToArgb());
+                // mended fault 16: a date picked on an empty list did not read the list again
+                Assert.Equal(8, Host.Ui(() =>
+                {
+                    Host.Field<TextBox>(b, "nameTextEdit").Text = p + "-nincs";
+                    Host.Field<CBrowserGrid>(b, "Browser").RecRefresh();
+                    Host.Field<TextBox>(b, "nameTextEdit").Text = p;
+                    Host.Field<MonthCalendar>(b, "monthCalendar").SetDate(d.AddDays(20));
+                    return Colours(b).Count;
+                }));
 
                 // by type, by category, by status, by an exact name
                 Assert.Equal(new[] { "-a-szabad", "-b-foglalt", "-c-megrendelt", "-d-lezart" },
@@ -695,6 +704,54 @@ namespace Leasing.Tests
                 f.Close();
             });
             Assert.Equal(2, shown.Count);
+        }
+
+        [Fact]
+        public void IdReadBeforeTheDialogLoadsKeepsTheProduct()
+        {
+            // mended fault 11: reading Id before Load wiped it, and the dialog opened a new product
+            Host.Start();
+            int id;
+            string p = New("Előre", out id);
+            string shown = null;
+            Host.Answer("LeasingProductDialog", f =>
+            {
+                shown = Host.Field<TextBox>(f, "nameTextBox").Text;
+                Host.AnswerMessage(DialogResult.Yes);
+                Host.Field<Button>(f, "CancelBtn").PerformClick();
+            });
+            int read = Host.Ui(() =>
+            {
+                using (LeasingProductDialog d = new LeasingProductDialog(id))
+                {
+                    int before = d.Id;
+                    d.ShowDialog();
+                    return before;
+                }
+            });
+            Host.DropAnswers();
+            Assert.Equal(new object[] { id, p }, new object[] { read, shown });
+        }
+
+        [Fact]
+        public void NewCalendarRowsGetTheirOwnIdentifier()
+        {
+            // mended fault 2: the calendar rows added in one dialog shared one Guid
+            Host.Start();
+            int id;
+            string p = New("Guid", out id);
+            Open(p, f =>
+            {
+                BindingSource cal = Host.Field<BindingSource>(f, "leasingCalendarBindingSource");
+                for (int i = 0; i < 2; i++)
+                {
+                    DataRowView r = (DataRowView)cal.AddNew();
+                    r["StartDate"] = r["Enddate"] = DateTime.Today.AddDays(i);
+                    r.EndEdit();
+                }
+                Products.Ok(f);
+            });
+            Assert.Equal(2, Host.Query("SELECT DISTINCT Identifier FROM LeasingCalendar WHERE LeasingProductId = @P", "@P", id).Rows.Count);
         }
 
         [Fact]
