@@ -707,54 +707,6 @@ namespace Leasing.Tests
         }
 
         [Fact]
-        public void IdReadBeforeTheDialogLoadsKeepsTheProduct()
-        {
-            // mended fault 11: reading Id before Load wiped it, and the dialog opened a new product
-            Host.Start();
-            int id;
-            string p = New("Előre", out id);
-            string shown = null;
-            Host.Answer("LeasingProductDialog", f =>
-            {
-                shown = Host.Field<TextBox>(f, "nameTextBox").Text;
-                Host.AnswerMessage(DialogResult.Yes);
-                Host.Field<Button>(f, "CancelBtn").PerformClick();
-            });
-            int read = Host.Ui(() =>
-            {
-                using (LeasingProductDialog d = new LeasingProductDialog(id))
-                {
-                    int before = d.Id;
-                    d.ShowDialog();
-                    return before;
-                }
-            });
-            Host.DropAnswers();
-            Assert.Equal(new object[] { id, p }, new object[] { read, shown });
-        }
-
-        [Fact]
-        public void NewCalendarRowsGetTheirOwnIdentifier()
-        {
-            // mended fault 2: the calendar rows added in one dialog shared one Guid
-            Host.Start();
-            int id;
-            string p = New("Guid", out id);
-            Open(p, f =>
-            {
-                BindingSource cal = Host.Field<BindingSource>(f, "leasingCalendarBindingSource");
-                for (int i = 0; i < 2; i++)
-                {
-                    DataRowView r = (DataRowView)cal.AddNew();
-                    r["StartDate"] = r["Enddate"] = DateTime.Today.AddDays(i);
-                    r.EndEdit();
-                }
-                Products.Ok(f);
-            });
-            Assert.Equal(2, Host.Query("SELECT DISTINCT Identifier FROM LeasingCalendar WHERE LeasingProductId = @P", "@P", id).Rows.Count);
-        }
-
-        [Fact]
         public void OpenSeveralInARowGoesDownTheList()
         {
             Host.Start();

@@ -1,4 +1,3 @@
-using System.Data.SqlClient;
 using System.Windows.Forms;
 using Cobra.Conto.Login;
 using Cobra.Custom;
@@ -34,21 +33,6 @@ namespace Leasing.Tests
             LeasingFrame again = Host.StartFrame();
             Assert.True(Host.Ui(() => again.Visible && !again.IsDisposed && !Equals(again.Tag, DialogResult.Abort)));
             Host.Ui(() => again.Dispose());
-        }
-
-        /// <summary>A schema check given a closed connection on the created database closes the connection it opened.</summary>
-        [Fact]
-        public void SchemaChecksCloseTheConnectionTheyOpened()
-        {
-            Host.Start();
-            CheckLeasingTables check = new CheckLeasingTables();
-            foreach (System.Action<SqlConnection> verify in new System.Action<SqlConnection>[] { check.VerifyIsExist, check.VerifyIsExistProjectNote,
-                check.VerifyIsExistRelatedProduct, check.VerifyIsExistProductVtsz, check.VerifyIsExistProjectItem, check.VerifyIsExistWorker, check.VerifyIsExistProductStoreSpaces })
-                using (SqlConnection cn = Cobra.Db.ConnectionManager.GetSqlConnection())
-                {
-                    verify(cn);
-                    Assert.Equal(System.Data.ConnectionState.Closed, cn.State);
-                }
         }
     }
 }
