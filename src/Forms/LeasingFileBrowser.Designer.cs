@@ -221,7 +221,7 @@ namespace Leasing.Forms
             this.MinimumSize = new System.Drawing.Size(263, 134);
             this.Name = "LeasingFileBrowser";
             this.Text = "Bérlet ügylet állományok";
-            this.Load += new System.EventHandler(this.LeasingProductBrowser_Load);
+            this.Load += new System.EventHandler(this.LeasingFileBrowser_Load);
             this.FunctionPanel.ResumeLayout(false);
             this.DataPanel.ResumeLayout(false);
             this.DataPanel.PerformLayout();

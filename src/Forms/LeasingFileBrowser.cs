@@ -15,7 +15,7 @@ namespace Leasing.Forms
             SetConnection();
         }
 
-        private void LeasingProductBrowser_Load(object sender, EventArgs e)
+        private void LeasingFileBrowser_Load(object sender, EventArgs e)
         {
             Refill();
         }
