@@ -33,11 +33,11 @@ namespace Leasing.Forms
         /// Id 0 opens the dialog for a new record. The grid is reloaded only when the dialog
         /// returns OK; any other close reports Fault.
         /// </summary>
-        private RecResults InvokeDetailDialog(int pProductId)
+        private RecResults InvokeDetailDialog(int pFileId)
         {
             RecResults results = RecResults.Fault;
 
-            using (LeasingFileDialog dialog = new LeasingFileDialog(pProductId))
+            using (LeasingFileDialog dialog = new LeasingFileDialog(pFileId))
             {
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
