@@ -112,7 +112,7 @@ namespace Leasing.Forms
                 results = RecResults.Fault;
                 CMessageBox.Warning(this, ex.Message);
             }
-            // 1.1.5 - Időleges kapcsolat esetén
+            // Időleges kapcsolat esetén
             finally
             {
                 if (openConnection)
