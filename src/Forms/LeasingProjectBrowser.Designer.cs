@@ -578,7 +578,7 @@ namespace Leasing.Forms
             this.MinimumSize = new System.Drawing.Size(263, 182);
             this.Name = "LeasingProjectBrowser";
             this.Text = "Kölcsön ügyletek";
-            this.Load += new System.EventHandler(this.LeasingProductBrowser_Load);
+            this.Load += new System.EventHandler(this.LeasingProjectBrowser_Load);
             this.FunctionPanel.ResumeLayout(false);
             this.DataPanel.ResumeLayout(false);
             this.DataPanel.PerformLayout();

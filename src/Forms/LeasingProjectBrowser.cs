@@ -75,7 +75,7 @@ namespace Leasing.Forms
             FileId = 0;
         }
 
-        private void LeasingProductBrowser_Load(object sender, EventArgs e)
+        private void LeasingProjectBrowser_Load(object sender, EventArgs e)
         {
 
         }
