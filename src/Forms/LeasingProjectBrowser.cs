@@ -195,21 +195,21 @@ namespace Leasing.Forms
                 // Statuses not listed here keep the default colour.
                 switch ((int)(dRow.Cells[statusColumn.Index].Value))
                 {
-                    case (int)LeasingEnum.ProjectStatus.Engaged:
+                    case LeasingEnum.ProjectStatus.Engaged:
                         // The Engaged, Ordered and InUse colours come from the settings loaded in
                         // SafeLoad as ARGB integers. Closed and Ignored use fixed colours.
                         dRow.Cells[colorStatusColumn.Index].Style.BackColor = Color.FromArgb(settingsValue.EngagedColor);
                         break;
-                    case (int)LeasingEnum.ProjectStatus.Ordered:
+                    case LeasingEnum.ProjectStatus.Ordered:
                         dRow.Cells[colorStatusColumn.Index].Style.BackColor = Color.FromArgb(settingsValue.OrderedColor);
                         break;
-                    case (int)LeasingEnum.ProjectStatus.Closed:
+                    case LeasingEnum.ProjectStatus.Closed:
                         dRow.Cells[colorStatusColumn.Index].Style.BackColor = Color.Blue;
                         break;
-                    case (int)LeasingEnum.ProjectStatus.Ignored:
+                    case LeasingEnum.ProjectStatus.Ignored:
                         dRow.Cells[colorStatusColumn.Index].Style.BackColor = Color.Gray;
                         break;
-                    case (int)LeasingEnum.ProjectStatus.InUsed:
+                    case LeasingEnum.ProjectStatus.InUsed:
                         dRow.Cells[colorStatusColumn.Index].Style.BackColor =Color.FromArgb(settingsValue.InUseColor);
                         break;
                 }
@@ -412,14 +412,14 @@ namespace Leasing.Forms
                     // continues to the project update.
                     command.CommandText = @"UPDATE LeasingCalendar SET LeasingStatus = @Status
                         WHERE Id IN (SELECT LeasingCalendarId FROM LeasingProjectLeasingCalendar WHERE LeasingProjectId = @ProjectId)";
-                    command.Parameters.Add(new SqlParameter("@Status", (int)LeasingEnum.ProjectStatus.Ordered));
+                    command.Parameters.Add(new SqlParameter("@Status", LeasingEnum.ProjectStatus.Ordered));
                     command.Parameters.Add(new SqlParameter("@ProjectId", (int)Browser.CurrentRow.Cells[idColumn.Index].Value));
                     command.ExecuteNonQuery();
                     #endregion ($End Calendar)
                     #region Status change
                     command.Parameters.Clear();
                     command.CommandText = "UPDATE LeasingProject SET Status = @Status WHERE Id = @Id";
-                    command.Parameters.Add(new SqlParameter("@Status", (int)LeasingEnum.ProjectStatus.Ordered));
+                    command.Parameters.Add(new SqlParameter("@Status", LeasingEnum.ProjectStatus.Ordered));
                     command.Parameters.Add(new SqlParameter("@Id", (int)Browser.CurrentRow.Cells[idColumn.Index].Value));
                     command.ExecuteNonQuery();
                     #endregion ($End Status change)
@@ -468,14 +468,14 @@ namespace Leasing.Forms
                     // as the project, so the two stay in step.
                     command.CommandText = @"UPDATE LeasingCalendar SET LeasingStatus = @Status
                         WHERE Id IN (SELECT LeasingCalendarId FROM LeasingProjectLeasingCalendar WHERE LeasingProjectId = @ProjectId)";
-                    command.Parameters.Add(new SqlParameter("@Status", (int)LeasingEnum.ProjectStatus.Closed));
+                    command.Parameters.Add(new SqlParameter("@Status", LeasingEnum.ProjectStatus.Closed));
                     command.Parameters.Add(new SqlParameter("@ProjectId", (int)Browser.CurrentRow.Cells[idColumn.Index].Value));
                     command.ExecuteNonQuery();
                     #endregion ($End Calendar)
                     #region Status change
                     command.Parameters.Clear();
                     command.CommandText = "UPDATE LeasingProject SET Status = @Status WHERE Id = @Id";
-                    command.Parameters.Add(new SqlParameter("@Status", (int)LeasingEnum.ProjectStatus.Closed));
+                    command.Parameters.Add(new SqlParameter("@Status", LeasingEnum.ProjectStatus.Closed));
                     command.Parameters.Add(new SqlParameter("@Id", (int)Browser.CurrentRow.Cells[idColumn.Index].Value));
                     command.ExecuteNonQuery();
                     #endregion ($End Status change)
@@ -529,14 +529,14 @@ namespace Leasing.Forms
                     // transaction as the project row.
                     command.CommandText = @"UPDATE LeasingCalendar SET LeasingStatus = @Status
                         WHERE Id IN (SELECT LeasingCalendarId FROM LeasingProjectLeasingCalendar WHERE LeasingProjectId = @ProjectId)";
-                    command.Parameters.Add(new SqlParameter("@Status", (int)LeasingEnum.ProjectStatus.Ignored));
+                    command.Parameters.Add(new SqlParameter("@Status", LeasingEnum.ProjectStatus.Ignored));
                     command.Parameters.Add(new SqlParameter("@ProjectId", (int)Browser.CurrentRow.Cells[idColumn.Index].Value));
                     command.ExecuteNonQuery();
                     #endregion ($End Calendar)
                     #region Status change
                     command.Parameters.Clear();
                     command.CommandText = "UPDATE LeasingProject SET Status = @Status WHERE Id = @Id";
-                    command.Parameters.Add(new SqlParameter("@Status", (int)LeasingEnum.ProjectStatus.Ignored));
+                    command.Parameters.Add(new SqlParameter("@Status", LeasingEnum.ProjectStatus.Ignored));
                     command.Parameters.Add(new SqlParameter("@Id", (int)Browser.CurrentRow.Cells[idColumn.Index].Value));
                     command.ExecuteNonQuery();
                     #endregion ($End Status change)
@@ -600,14 +600,14 @@ namespace Leasing.Forms
                     // print dialog returns OK.
                     command.CommandText = @"UPDATE LeasingCalendar SET LeasingStatus = @Status
                         WHERE Id IN (SELECT LeasingCalendarId FROM LeasingProjectLeasingCalendar WHERE LeasingProjectId = @ProjectId)";
-                    command.Parameters.Add(new SqlParameter("@Status", (int)LeasingEnum.ProjectStatus.InUsed));
+                    command.Parameters.Add(new SqlParameter("@Status", LeasingEnum.ProjectStatus.InUsed));
                     command.Parameters.Add(new SqlParameter("@ProjectId", (int)Browser.CurrentRow.Cells[idColumn.Index].Value));
                     command.ExecuteNonQuery();
                     #endregion ($End Calendar)
                     #region Status change
                     command.Parameters.Clear();
                     command.CommandText = "UPDATE LeasingProject SET Status = @Status WHERE Id = @Id";
-                    command.Parameters.Add(new SqlParameter("@Status", (int)LeasingEnum.ProjectStatus.InUsed));
+                    command.Parameters.Add(new SqlParameter("@Status", LeasingEnum.ProjectStatus.InUsed));
                     command.Parameters.Add(new SqlParameter("@Id", (int)Browser.CurrentRow.Cells[idColumn.Index].Value));
                     command.ExecuteNonQuery();
                     #endregion ($End Status change)
