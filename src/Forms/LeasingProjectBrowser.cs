@@ -91,7 +91,7 @@ namespace Leasing.Forms
             // colours from them.
             settingsValue.Load();
 
-            reportTableAdapter.Fill(leasingProjectBrowserDataSet.Report, 650);
+            reportTableAdapter.Fill(leasingProjectBrowserDataSet.Report, (int)ReportTypes.Value.BerlesSzallitoLevel);
 
             //Státusz lista feltöltése
             statusCombo.DataSource = LeasingEnum.ProjectStatus.Names;
@@ -104,7 +104,7 @@ namespace Leasing.Forms
             statusColumn.ValueMember = LeasingEnum.ProjectStatus.ValueMember;
             statusColumn.DisplayMember = LeasingEnum.ProjectStatus.DisplayMember;
 
-            statusCombo.SelectedValue = 0;
+            statusCombo.SelectedValue = LeasingEnum.ProjectStatus.Engaged;
 
             //Állomány lista feltöltése
             leasingFileTableAdapter.Fill(leasingProjectBrowserDataSet.LeasingFile);
