@@ -557,7 +557,7 @@ namespace Leasing.Forms
             this.MinimumSize = new System.Drawing.Size(263, 172);
             this.Name = "CheckDelivery";
             this.Text = "Határidő ellenőrzés";
-            this.Load += new System.EventHandler(this.CheckDeadline_Load);
+            this.Load += new System.EventHandler(this.CheckDelivery_Load);
             this.FunctionPanel.ResumeLayout(false);
             this.DataPanel.ResumeLayout(false);
             this.ButtonsPanel.ResumeLayout(false);

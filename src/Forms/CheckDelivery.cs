@@ -15,7 +15,7 @@ namespace Leasing.Forms
             SetConnection();
         }
 
-        private void CheckDeadline_Load(object sender, EventArgs e)
+        private void CheckDelivery_Load(object sender, EventArgs e)
         {
             // The reference date defaults to today on each load.
             fromDateEdit.Value = DateTime.Today;
