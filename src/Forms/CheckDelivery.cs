@@ -27,9 +27,9 @@ namespace Leasing.Forms
             if (Browser.CurrentRow == null)
                 return;
 
-            LeasingProjectDialog roomMaintDialog = new LeasingProjectDialog((int)Browser.CurrentRow.Cells[idColumn.Index].Value, (int)Browser.CurrentRow.Cells[leasingFileIdColumn.Index].Value);
-            roomMaintDialog.ReadOnly = true;
-            roomMaintDialog.ShowDialog();
+            LeasingProjectDialog projectDialog = new LeasingProjectDialog((int)Browser.CurrentRow.Cells[idColumn.Index].Value, (int)Browser.CurrentRow.Cells[leasingFileIdColumn.Index].Value);
+            projectDialog.ReadOnly = true;
+            projectDialog.ShowDialog();
         }
 
         private void Browser_RecRefreshCommand(object sender, EventArgs e)
@@ -111,8 +111,8 @@ namespace Leasing.Forms
                 // open. An exception before the commit rolls back both updates.
                 Tran.Commit();
 
-                using (EventDialog task = new EventDialog((int)Browser.CurrentRow.Cells[avatarIdColumn.Index].Value, 0))
-                    task.ShowDialog();
+                using (EventDialog eventDialog = new EventDialog((int)Browser.CurrentRow.Cells[avatarIdColumn.Index].Value, 0))
+                    eventDialog.ShowDialog();
 
                 CMessageBox.Success();
                 Refill();
@@ -169,8 +169,8 @@ namespace Leasing.Forms
                 // As with completion, the commit comes before the event dialog.
                 Tran.Commit();
 
-                using (EventDialog task = new EventDialog((int)Browser.CurrentRow.Cells[avatarIdColumn.Index].Value, 0))
-                    task.ShowDialog();
+                using (EventDialog eventDialog = new EventDialog((int)Browser.CurrentRow.Cells[avatarIdColumn.Index].Value, 0))
+                    eventDialog.ShowDialog();
 
                 CMessageBox.Success();
                 Refill();
