@@ -96,13 +96,13 @@ namespace Leasing.Forms
                         WHERE Id IN (SELECT LeasingCalendarId FROM LeasingProjectLeasingCalendar WHERE LeasingProjectId = @ProjectId)";
                     // Status 2 is written both to every calendar entry linked to the project and
                     // to the project itself, so the two stay in step.
-                    sqlComm.Parameters.Add(new SqlParameter("@Status", 2));
+                    sqlComm.Parameters.Add(new SqlParameter("@Status", LeasingEnum.ProjectStatus.Closed));
                     sqlComm.Parameters.Add(new SqlParameter("@ProjectId", (int)Browser.CurrentRow.Cells[idColumn.Index].Value));
                     sqlComm.ExecuteNonQuery();
 
                     sqlComm.Parameters.Clear();
                     sqlComm.CommandText = "UPDATE LeasingProject SET Status = @Status WHERE Id = @Id";
-                    sqlComm.Parameters.Add(new SqlParameter("@Status", 2));
+                    sqlComm.Parameters.Add(new SqlParameter("@Status", LeasingEnum.ProjectStatus.Closed));
                     sqlComm.Parameters.Add(new SqlParameter("@Id", (int)Browser.CurrentRow.Cells[idColumn.Index].Value));
                     sqlComm.ExecuteNonQuery();
                 }
@@ -155,13 +155,13 @@ namespace Leasing.Forms
                     sqlComm.CommandText = @"UPDATE LeasingCalendar SET LeasingStatus = @Status
                         WHERE Id IN (SELECT LeasingCalendarId FROM LeasingProjectLeasingCalendar WHERE LeasingProjectId = @ProjectId)";
                     // Same steps as completion, but with status 3 for a cancelled deal.
-                    sqlComm.Parameters.Add(new SqlParameter("@Status", 3));
+                    sqlComm.Parameters.Add(new SqlParameter("@Status", LeasingEnum.ProjectStatus.Ignored));
                     sqlComm.Parameters.Add(new SqlParameter("@ProjectId", (int)Browser.CurrentRow.Cells[idColumn.Index].Value));
                     sqlComm.ExecuteNonQuery();
 
                     sqlComm.Parameters.Clear();
                     sqlComm.CommandText = "UPDATE LeasingProject SET Status = @Status WHERE Id = @Id";
-                    sqlComm.Parameters.Add(new SqlParameter("@Status", 3));
+                    sqlComm.Parameters.Add(new SqlParameter("@Status", LeasingEnum.ProjectStatus.Ignored));
                     sqlComm.Parameters.Add(new SqlParameter("@Id", (int)Browser.CurrentRow.Cells[idColumn.Index].Value));
                     sqlComm.ExecuteNonQuery();
                 }
