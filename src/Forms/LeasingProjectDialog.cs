@@ -488,12 +488,12 @@ namespace Leasing.Forms
             if (selectDialog.SafeShowDialog() == DialogResult.OK)
             {
                 bool isExists = false;
-                monthList.Clear();
-                monthList = selectDialog.IdList;
-                for (int i = 0; i < monthList.Count; i++)
+                idList.Clear();
+                idList = selectDialog.IdList;
+                for (int i = 0; i < idList.Count; i++)
                 {
                     isExists = false;
-                    this.getProductDataTableAdapter.Fill(leasingProjectDataSet.GetProductData,monthList[i]);
+                    this.getProductDataTableAdapter.Fill(leasingProjectDataSet.GetProductData,idList[i]);
                     if (leasingProjectDataSet.GetProductData.Rows.Count == 0)
                     {
                         continue;
@@ -502,7 +502,7 @@ namespace Leasing.Forms
                     // not create a duplicate row. Extra items (Ordering 1) may share its Id.
                     foreach (LeasingProjectDataSet.LeasingProductRow row in leasingProjectDataSet.LeasingProduct.Rows)
                     {
-                        if (row.Id == monthList[i] && row.Ordering == 0)
+                        if (row.Id == idList[i] && row.Ordering == 0)
                         {
                             isExists = true;
                         }
@@ -512,7 +512,7 @@ namespace Leasing.Forms
                         getRow = (LeasingProjectDataSet.GetProductDataRow)leasingProjectDataSet.GetProductData.Rows[0];
                         prorow = leasingProjectDataSet.LeasingProduct.NewLeasingProductRow();
                         prorow.Name = getRow.Name;
-                        prorow.Id = monthList[i];
+                        prorow.Id = idList[i];
                         // Missing Identifier and type values are replaced with the placeholders
                         // "X" and "Y".
                         if (!getRow.IsIdentifierNull())
@@ -543,13 +543,13 @@ namespace Leasing.Forms
             SelectProductAux selectDialog = new SelectProductAux();
             if (selectDialog.SafeShowDialog() == DialogResult.OK)
             {
-                monthList.Clear();
-                monthList = selectDialog.IdList;
+                idList.Clear();
+                idList = selectDialog.IdList;
                 quantityList.Clear();
                 quantityList = selectDialog.QuantityList;
-                for (int i = 0; i < monthList.Count; i++)
+                for (int i = 0; i < idList.Count; i++)
                 {
-                    this.leasingProductAuxTableAdapter.Fill(leasingProjectDataSet.LeasingProductAux, monthList[i]);
+                    this.leasingProductAuxTableAdapter.Fill(leasingProjectDataSet.LeasingProductAux, idList[i]);
                     if (leasingProjectDataSet.LeasingProductAux.Rows.Count == 0)
                     {
                         continue;
@@ -558,7 +558,7 @@ namespace Leasing.Forms
                     aRow = (LeasingProjectDataSet.LeasingProductAuxRow)leasingProjectDataSet.LeasingProductAux.Rows[0];
                     prorow = leasingProjectDataSet.LeasingProduct.NewLeasingProductRow();
                         prorow.Name = aRow.Name;
-                        prorow.Id = monthList[i];
+                        prorow.Id = idList[i];
                         prorow.Identifier = string.Empty;
                         prorow.ProductType = string.Empty;
                         prorow.Quantity = quantityList[i];
@@ -593,7 +593,7 @@ namespace Leasing.Forms
         }
 
 
-        List<int> monthList = new List<int>();
+        List<int> idList = new List<int>();
         List<decimal> quantityList = new List<decimal>();
         private void deleteRowBtn_Click(object sender, EventArgs e)
         {
