@@ -85,7 +85,7 @@ namespace Leasing.Forms
                 this.leasingProjectDataSet.LeasingProject.OperatingStartDateColumn.AllowDBNull = true;
                 lpRow = leasingProjectDataSet.LeasingProject.NewLeasingProjectRow();
                 lpRow.LeasingFileId = mFileId;
-                lpRow.Status = 0;
+                lpRow.Status = LeasingEnum.ProjectStatus.Engaged;
                 lpRow.Name = string.Empty;
                 lpRow.VoucherNum = string.Empty;
                 lpRow.ProjectDate = DateTime.Today;
@@ -142,19 +142,19 @@ namespace Leasing.Forms
             // each status takes the item of its own value. Any other value leaves the designer's "-".
             switch (lpRow.Status)
 	        {
-                case 0:
+                case LeasingEnum.ProjectStatus.Engaged:
                     projectStatusLabel.Text = LeasingEnum.ProjectStatus.Names[0].ToString();
                     break;
-                case 1:
+                case LeasingEnum.ProjectStatus.Ordered:
                     projectStatusLabel.Text = LeasingEnum.ProjectStatus.Names[1].ToString();
                     break;
-                case 2:
+                case LeasingEnum.ProjectStatus.Closed:
                     projectStatusLabel.Text = LeasingEnum.ProjectStatus.Names[3].ToString();
                     break;
-                case 3:
+                case LeasingEnum.ProjectStatus.Ignored:
                     projectStatusLabel.Text = LeasingEnum.ProjectStatus.Names[4].ToString();
                     break;
-                case 4:
+                case LeasingEnum.ProjectStatus.InUsed:
                     projectStatusLabel.Text = LeasingEnum.ProjectStatus.Names[2].ToString();
                     break;
                 default:
