@@ -269,8 +269,7 @@ namespace Leasing.Forms
                 // down.
                 if (!IsNewRec)
                 {
-                    SqlCommand cmd = new SqlCommand();
-                    try
+                    using (SqlCommand cmd = new SqlCommand())
                     {
                         cmd.Connection = conn;
                         cmd.Transaction = trans;
@@ -304,10 +303,6 @@ namespace Leasing.Forms
                         cmd.CommandText = @"DELETE FROM LeasingProjecItem WHERE (LeasingProjectId = @LeasingProjectId)";
                         cmd.Parameters.Add(new SqlParameter("@LeasingProjectId", lpRow.Id));
                         cmd.ExecuteNonQuery();
-                    }
-                    finally
-                    {
-                        if (cmd != null) cmd.Dispose();
                     }
                 }
                 // Ordering splits the product list. Rows with 0 are rentable products and each
