@@ -15,7 +15,7 @@ namespace Leasing.Reports
         private System.Windows.Forms.GroupBox FilerGroupBox;
         private System.Windows.Forms.Label CMRLabel;
         private Cobra.Custom.TextLabel vanNrTextLabel;
-        private System.Windows.Forms.TextBox crmNrTextBox;
+        private System.Windows.Forms.TextBox cmrNrTextBox;
         private System.Windows.Forms.TextBox vanNrTextBox;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.TextBox destCountryTextBox;
@@ -97,7 +97,7 @@ namespace Leasing.Reports
 
             Cobra.Conto.Report.Reports.ReplaceReportFormula.Text(mReportLoader.ReportDoc, "param_dest_country", destCountryTextBox.Text);
             Cobra.Conto.Report.Reports.ReplaceReportFormula.Text(mReportLoader.ReportDoc, "param_van_license", vanNrTextBox.Text);
-            Cobra.Conto.Report.Reports.ReplaceReportFormula.Text(mReportLoader.ReportDoc, "param_cmr", crmNrTextBox.Text);
+            Cobra.Conto.Report.Reports.ReplaceReportFormula.Text(mReportLoader.ReportDoc, "param_cmr", cmrNrTextBox.Text);
             // The cast expects the date editor to hold a value; Load sets it to today.
             Cobra.Conto.Report.Reports.ReplaceReportFormula.Text(mReportLoader.ReportDoc, "param_issuedate", ((DateTime)issuedDateEdit.Value).ToShortDateString());
             
@@ -138,7 +138,7 @@ namespace Leasing.Reports
             this.label2 = new System.Windows.Forms.Label();
             this.destCountryTextBox = new System.Windows.Forms.TextBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.crmNrTextBox = new System.Windows.Forms.TextBox();
+            this.cmrNrTextBox = new System.Windows.Forms.TextBox();
             this.vanNrTextBox = new System.Windows.Forms.TextBox();
             this.CMRLabel = new System.Windows.Forms.Label();
             this.vanNrTextLabel = new Cobra.Custom.TextLabel();
@@ -205,7 +205,7 @@ namespace Leasing.Reports
             this.FilerGroupBox.Controls.Add(this.label2);
             this.FilerGroupBox.Controls.Add(this.destCountryTextBox);
             this.FilerGroupBox.Controls.Add(this.label1);
-            this.FilerGroupBox.Controls.Add(this.crmNrTextBox);
+            this.FilerGroupBox.Controls.Add(this.cmrNrTextBox);
             this.FilerGroupBox.Controls.Add(this.vanNrTextBox);
             this.FilerGroupBox.Controls.Add(this.CMRLabel);
             this.FilerGroupBox.Controls.Add(this.vanNrTextLabel);
@@ -290,12 +290,12 @@ namespace Leasing.Reports
             this.label1.TabIndex = 117;
             this.label1.Text = "Célország:";
             // 
-            // crmNrTextBox
+            // cmrNrTextBox
             // 
-            this.crmNrTextBox.Location = new System.Drawing.Point(70, 124);
-            this.crmNrTextBox.Name = "crmNrTextBox";
-            this.crmNrTextBox.Size = new System.Drawing.Size(172, 20);
-            this.crmNrTextBox.TabIndex = 116;
+            this.cmrNrTextBox.Location = new System.Drawing.Point(70, 124);
+            this.cmrNrTextBox.Name = "cmrNrTextBox";
+            this.cmrNrTextBox.Size = new System.Drawing.Size(172, 20);
+            this.cmrNrTextBox.TabIndex = 116;
             // 
             // vanNrTextBox
             // 

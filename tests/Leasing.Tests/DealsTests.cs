@@ -1053,7 +1053,7 @@ namespace Leasing.Tests
                     Host.Field<ComboBox>(p, "devizaCombo").Text = "EUR";
                     Host.Field<TextBox>(p, "destCountryTextBox").Text = "Ausztria";
                     Host.Field<TextBox>(p, "vanNrTextBox").Text = "ABC-123";
-                    Host.Field<TextBox>(p, "crmNrTextBox").Text = "CMR-77";
+                    Host.Field<TextBox>(p, "cmrNrTextBox").Text = "CMR-77";
                     Host.Find<Button>(p, "PreviewBtn").PerformClick();
                     text = Host.Field<RichTextBox>(p, "reportViewer").Text;
                     printer = Host.Field<ComboBox>(p, "printerCombo").Text;
