@@ -467,7 +467,7 @@ namespace Leasing.Forms {
             this.MinimumSize = new System.Drawing.Size(263, 134);
             this.Name = "FreeProductBrowser";
             this.Text = "Szabad termékek";
-            this.Load += new System.EventHandler(this.LeasingProductBrowser_Load);
+            this.Load += new System.EventHandler(this.FreeProductBrowser_Load);
             this.Shown += new System.EventHandler(this.FreeProductBrowser_Shown);
             this.FunctionPanel.ResumeLayout(false);
             this.DataPanel.ResumeLayout(false);

@@ -16,7 +16,7 @@ namespace Leasing.Forms
         }
 
         #region Events
-        private void LeasingProductBrowser_Load(object sender, EventArgs e)
+        private void FreeProductBrowser_Load(object sender, EventArgs e)
         {
 
         }

@@ -197,7 +197,7 @@ namespace Leasing.Forms
             this.MinimumSize = new System.Drawing.Size(263, 134);
             this.Name = "SelectProductAux";
             this.Text = "Egyéb termék választás";
-            this.Load += new System.EventHandler(this.LeasingProductBrowser_Load);
+            this.Load += new System.EventHandler(this.SelectProductAux_Load);
             this.FunctionPanel.ResumeLayout(false);
             this.DataPanel.ResumeLayout(false);
             this.DataPanel.PerformLayout();

@@ -19,7 +19,7 @@ namespace Leasing.Forms
             SetConnection();
         }
         
-        private void LeasingProductBrowser_Load(object sender, EventArgs e)
+        private void SelectProductAux_Load(object sender, EventArgs e)
         {
         }
 

@@ -293,7 +293,7 @@ namespace Leasing.Forms
 			this.MinimumSize = new System.Drawing.Size(263, 167);
 			this.Name = "SelectProductBrowser";
 			this.Text = "Termék választás";
-			this.Load += new System.EventHandler(this.LeasingProductBrowser_Load);
+			this.Load += new System.EventHandler(this.SelectProductBrowser_Load);
 			this.FunctionPanel.ResumeLayout(false);
 			this.DataPanel.ResumeLayout(false);
 			this.DataPanel.PerformLayout();

@@ -25,7 +25,7 @@ namespace Leasing.Forms
 			mToDate = pToDate;
 		}
 
-		private void LeasingProductBrowser_Load(object sender, EventArgs e)
+		private void SelectProductBrowser_Load(object sender, EventArgs e)
 		{
 
 		}

@@ -63,7 +63,7 @@ namespace Leasing.Forms
         /// <summary>
         /// Form input paramterek beállítása ami még hátra van.
         /// </summary>
-        private void LeasingProductBrowser_Load(object sender, System.EventArgs e)
+        private void SelectRelatedProduct_Load(object sender, System.EventArgs e)
         {
             Browser.EditMode = DataGridViewEditMode.EditOnEnter;
         }
@@ -320,7 +320,7 @@ namespace Leasing.Forms
             this.MinimumSize = new System.Drawing.Size(263, 167);
             this.Name = "SelectRelatedProduct";
             this.Text = "Termék választás";
-            this.Load += new System.EventHandler(this.LeasingProductBrowser_Load);
+            this.Load += new System.EventHandler(this.SelectRelatedProduct_Load);
             this.FunctionPanel.ResumeLayout(false);
             this.DataPanel.ResumeLayout(false);
             this.DataPanel.PerformLayout();
