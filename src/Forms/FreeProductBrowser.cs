@@ -76,15 +76,15 @@ namespace Leasing.Forms
                     case (int)LeasingEnum.EngagedStatus.FreeProduct:
                         dataGridViewRow.Cells[colorStatusColumn.Index].Style.BackColor = Color.LimeGreen;
                         break;
-                    case (int)LeasingEnum.EngagedStatus.AvatarRent:
+                    case (int)LeasingEnum.EngagedStatus.Signed:
                         dataGridViewRow.Cells[colorStatusColumn.Index].Style.BackColor = Color.DodgerBlue;
                         break;
-                    case (int)LeasingEnum.EngagedStatus.OrderRent:
+                    case (int)LeasingEnum.EngagedStatus.Engaged:
                         // The two order colours come from stored settings as ARGB integers, which
                         // is why settingsValue must be loaded before any refill.
                         dataGridViewRow.Cells[colorStatusColumn.Index].Style.BackColor = Color.FromArgb(settingsValue.EngagedColor);
                         break;
-                    case (int)LeasingEnum.EngagedStatus.OrderIng:
+                    case (int)LeasingEnum.EngagedStatus.Ordered:
                         dataGridViewRow.Cells[colorStatusColumn.Index].Style.BackColor = Color.FromArgb(settingsValue.OrderedColor);
                         break;
                     case (int)LeasingEnum.EngagedStatus.Occupied:

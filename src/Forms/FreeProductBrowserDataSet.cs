@@ -81,8 +81,8 @@ namespace Leasing.Forms.FreeProductBrowserDataSetTableAdapters
     /// <summary>
     /// A termékek foglaltsága a [fromDate, toDate] időszakban (LeasingEnum.EngagedStatus):
     /// nem aktív termék vagy üzemen kívüli időszak Occupied (2); az időszakba eső (nem lemondott)
-    /// naptársor szerint kiszállított/lezárt AvatarRent (3), megrendelt OrderIng (1), foglalt
-    /// OrderRent (0); egyébként FreeProduct (9). productTypeId 0 = minden típus.
+    /// naptársor szerint kiszállított/lezárt Signed (3), megrendelt Ordered (1), foglalt
+    /// Engaged (0); egyébként FreeProduct (9). productTypeId 0 = minden típus.
     /// </summary>
     [DesignerCategory("code")]
     public partial class LeasingProductTableAdapter : TableAdapterBase

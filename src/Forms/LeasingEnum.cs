@@ -243,10 +243,10 @@ namespace Leasing.Forms
         /// </summary>
         public class EngagedStatus
         {
-            public const int OrderRent = 0;
-            public const int OrderIng = 1;
+            public const int Engaged = 0;
+            public const int Ordered = 1;
             public const int Occupied = 2;
-            public const int AvatarRent = 3;
+            public const int Signed = 3;
             public const int FreeProduct = 9;
         }
         #endregion
