@@ -73,21 +73,21 @@ namespace Leasing.Forms
                 // previous style.
                 switch ((int)dataGridViewRow.Cells[statusColumn.Index].Value)
                 {
-                    case (int)LeasingEnum.EngagedStatus.FreeProduct:
+                    case LeasingEnum.EngagedStatus.FreeProduct:
                         dataGridViewRow.Cells[colorStatusColumn.Index].Style.BackColor = Color.LimeGreen;
                         break;
-                    case (int)LeasingEnum.EngagedStatus.Signed:
+                    case LeasingEnum.EngagedStatus.Signed:
                         dataGridViewRow.Cells[colorStatusColumn.Index].Style.BackColor = Color.DodgerBlue;
                         break;
-                    case (int)LeasingEnum.EngagedStatus.Engaged:
+                    case LeasingEnum.EngagedStatus.Engaged:
                         // The two order colours come from stored settings as ARGB integers, which
                         // is why settingsValue must be loaded before any refill.
                         dataGridViewRow.Cells[colorStatusColumn.Index].Style.BackColor = Color.FromArgb(settingsValue.EngagedColor);
                         break;
-                    case (int)LeasingEnum.EngagedStatus.Ordered:
+                    case LeasingEnum.EngagedStatus.Ordered:
                         dataGridViewRow.Cells[colorStatusColumn.Index].Style.BackColor = Color.FromArgb(settingsValue.OrderedColor);
                         break;
-                    case (int)LeasingEnum.EngagedStatus.Occupied:
+                    case LeasingEnum.EngagedStatus.Occupied:
                         dataGridViewRow.Cells[colorStatusColumn.Index].Style.BackColor = Color.Red;
                         break;
                 }

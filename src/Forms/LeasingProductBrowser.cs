@@ -152,29 +152,29 @@ namespace Leasing.Forms
                 // cell colour.
                 switch ((int)row.Cells[statusColumn.Index].Value)
                 {                    
-                    case (int)LeasingEnum.LeasingStatus.Free :
+                    case LeasingEnum.LeasingStatus.Free :
                         {
                             row.Cells[colorStatusColumn.Index].Style.BackColor = Color.LimeGreen;                            
                             break;
                         }
-                    case (int)LeasingEnum.LeasingStatus.Signed :
+                    case LeasingEnum.LeasingStatus.Signed :
                         {
                             row.Cells[colorStatusColumn.Index].Style.BackColor = Color.DodgerBlue;
                             break;
                         }
-                    case (int)LeasingEnum.LeasingStatus.Engaged :
+                    case LeasingEnum.LeasingStatus.Engaged :
                         {
                             // Engaged and Ordered colours come from settings as ARGB ints, so
                             // settingsValue.Load in SafeLoad must run before the first paint.
                             row.Cells[colorStatusColumn.Index].Style.BackColor = Color.FromArgb(settingsValue.EngagedColor);
                             break;
                         }
-                    case (int)LeasingEnum.LeasingStatus.Ordered :
+                    case LeasingEnum.LeasingStatus.Ordered :
                         {
                             row.Cells[colorStatusColumn.Index].Style.BackColor = Color.FromArgb(settingsValue.OrderedColor);
                             break;
                         }
-                    case (int)LeasingEnum.LeasingStatus.UnFree :
+                    case LeasingEnum.LeasingStatus.UnFree :
                         {
                             row.Cells[colorStatusColumn.Index].Style.BackColor = Color.Red;
                             break;
