@@ -9,7 +9,7 @@ namespace Leasing.Forms
 {
     public partial class SelectProductAux : BrowserBase
     {
-        private List<int> monthList = new List<int>();
+        private List<int> idList = new List<int>();
         private List<decimal> quantityList = new List<decimal>();
 
         // Konstruktor
@@ -41,13 +41,13 @@ namespace Leasing.Forms
         {
             get
             {
-                monthList.Clear();
+                idList.Clear();
                 foreach (DataGridViewRow row in Browser.Rows)
                 {
                     if ((bool)row.Cells[checkedColumn.Index].Value)
-                        monthList.Add((int)row.Cells[idColumn.Index].Value);
+                        idList.Add((int)row.Cells[idColumn.Index].Value);
                 }
-                return monthList;
+                return idList;
             }
         }
 

@@ -46,24 +46,24 @@ namespace Leasing.Forms
 			}
 		}
 
-		List<int> monthList = new List<int>();
+		List<int> idList = new List<int>();
 		public List<int> IdList
 		{
 			get
 			{
 				// The same list instance is cleared and refilled on each read, so a list kept from
 				// an earlier read changes too.
-				monthList.Clear();
+				idList.Clear();
 				foreach (DataGridViewRow row in Browser.Rows)
 				{
 					// The cast assumes every row's Checked value is a bool; the column default of
 					// false set in SafeLoad keeps new rows from holding DBNull here.
 					if ((bool)(row.Cells[checkedColumn.Index].Value))
 					{
-						monthList.Add((int)(row.Cells[idColumn.Index].Value));
+						idList.Add((int)(row.Cells[idColumn.Index].Value));
 					}
 				}
-				return monthList;
+				return idList;
 			}
 		}
 
