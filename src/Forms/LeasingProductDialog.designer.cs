@@ -198,8 +198,8 @@ namespace Leasing.Forms
             this.accessoriesGrid = new Cobra.Custom.CDataGrid();
             this.nameDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.quantityDataGridViewTextBoxColumn = new Cobra.Custom.DecimalColumn();
-            this.buyingDateDataGridViewTextBoxColumn = new Cobra.Custom.DecimalColumn();
-            this.buyingPriceDataGridViewTextBoxColumn = new Cobra.Custom.DateColumn();
+            this.buyingPriceDataGridViewTextBoxColumn = new Cobra.Custom.DecimalColumn();
+            this.buyingDateDataGridViewTextBoxColumn = new Cobra.Custom.DateColumn();
             this.isActiveDataGridViewCheckBoxColumn = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.invalidatedDateDataGridViewTextBoxColumn = new Cobra.Custom.DateColumn();
             this.idColumn1 = new Cobra.Custom.IdentityColumn();
@@ -1771,8 +1771,8 @@ namespace Leasing.Forms
             this.accessoriesGrid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.nameDataGridViewTextBoxColumn,
             this.quantityDataGridViewTextBoxColumn,
-            this.buyingDateDataGridViewTextBoxColumn,
             this.buyingPriceDataGridViewTextBoxColumn,
+            this.buyingDateDataGridViewTextBoxColumn,
             this.isActiveDataGridViewCheckBoxColumn,
             this.invalidatedDateDataGridViewTextBoxColumn,
             this.idColumn1,
@@ -1802,23 +1802,23 @@ namespace Leasing.Forms
             this.quantityDataGridViewTextBoxColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.quantityDataGridViewTextBoxColumn.Width = 60;
             // 
-            // buyingDateDataGridViewTextBoxColumn
-            // 
-            this.buyingDateDataGridViewTextBoxColumn.DataPropertyName = "BuyingPrice";
-            dataGridViewCellStyle48.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
-            this.buyingDateDataGridViewTextBoxColumn.DefaultCellStyle = dataGridViewCellStyle48;
-            this.buyingDateDataGridViewTextBoxColumn.HeaderText = "Érték";
-            this.buyingDateDataGridViewTextBoxColumn.Name = "buyingDateDataGridViewTextBoxColumn";
-            this.buyingDateDataGridViewTextBoxColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.buyingDateDataGridViewTextBoxColumn.Width = 85;
-            // 
             // buyingPriceDataGridViewTextBoxColumn
             // 
-            this.buyingPriceDataGridViewTextBoxColumn.DataPropertyName = "BuyingDate";
-            this.buyingPriceDataGridViewTextBoxColumn.HeaderText = "Beszerezve";
+            this.buyingPriceDataGridViewTextBoxColumn.DataPropertyName = "BuyingPrice";
+            dataGridViewCellStyle48.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            this.buyingPriceDataGridViewTextBoxColumn.DefaultCellStyle = dataGridViewCellStyle48;
+            this.buyingPriceDataGridViewTextBoxColumn.HeaderText = "Érték";
             this.buyingPriceDataGridViewTextBoxColumn.Name = "buyingPriceDataGridViewTextBoxColumn";
             this.buyingPriceDataGridViewTextBoxColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.buyingPriceDataGridViewTextBoxColumn.Width = 75;
+            this.buyingPriceDataGridViewTextBoxColumn.Width = 85;
+            // 
+            // buyingDateDataGridViewTextBoxColumn
+            // 
+            this.buyingDateDataGridViewTextBoxColumn.DataPropertyName = "BuyingDate";
+            this.buyingDateDataGridViewTextBoxColumn.HeaderText = "Beszerezve";
+            this.buyingDateDataGridViewTextBoxColumn.Name = "buyingDateDataGridViewTextBoxColumn";
+            this.buyingDateDataGridViewTextBoxColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.buyingDateDataGridViewTextBoxColumn.Width = 75;
             // 
             // isActiveDataGridViewCheckBoxColumn
             // 
@@ -2181,8 +2181,8 @@ namespace Leasing.Forms
         private System.Windows.Forms.TabPage accessoriesPage;
         private DataGridViewTextBoxColumn nameDataGridViewTextBoxColumn;
         private Cobra.Custom.DecimalColumn quantityDataGridViewTextBoxColumn;
-        private Cobra.Custom.DecimalColumn buyingDateDataGridViewTextBoxColumn;
-        private Cobra.Custom.DateColumn buyingPriceDataGridViewTextBoxColumn;
+        private Cobra.Custom.DecimalColumn buyingPriceDataGridViewTextBoxColumn;
+        private Cobra.Custom.DateColumn buyingDateDataGridViewTextBoxColumn;
         private DataGridViewCheckBoxColumn isActiveDataGridViewCheckBoxColumn;
         private Cobra.Custom.DateColumn invalidatedDateDataGridViewTextBoxColumn;
         private Cobra.Custom.IdentityColumn idColumn1;

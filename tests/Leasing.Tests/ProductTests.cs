@@ -827,8 +827,8 @@ namespace Leasing.Tests
             Open(p, f =>
             {
                 AddRow(f, "dataGridToolStrip2", "accessoriesGrid", "nameDataGridViewTextBoxColumn", "Távirányító",
-                    "quantityDataGridViewTextBoxColumn", 2m, "buyingDateDataGridViewTextBoxColumn", 5000m,
-                    "buyingPriceDataGridViewTextBoxColumn", DateTime.Today, "isActiveDataGridViewCheckBoxColumn", true);
+                    "quantityDataGridViewTextBoxColumn", 2m, "buyingPriceDataGridViewTextBoxColumn", 5000m,
+                    "buyingDateDataGridViewTextBoxColumn", DateTime.Today, "isActiveDataGridViewCheckBoxColumn", true);
                 // entering and leaving the grid's last line adds no row
                 DataGridView g = Host.Field<DataGridView>(f, "accessoriesGrid");
                 g.CurrentCell = g.Rows[g.RowCount - 1].Cells[g.CurrentCell.ColumnIndex];
