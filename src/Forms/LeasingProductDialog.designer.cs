@@ -226,7 +226,7 @@ namespace Leasing.Forms
             this.raktarTextBox = new System.Windows.Forms.TextBox();
             this.label14 = new System.Windows.Forms.Label();
             this.pillarTextBox = new System.Windows.Forms.TextBox();
-            this.selfTextBox = new System.Windows.Forms.TextBox();
+            this.shelfTextBox = new System.Windows.Forms.TextBox();
             this.label15 = new System.Windows.Forms.Label();
             this.trayTextBox = new System.Windows.Forms.TextBox();
             this.label16 = new System.Windows.Forms.Label();
@@ -651,7 +651,7 @@ namespace Leasing.Forms
             // 
             this.mainDataGroupBox.Controls.Add(this.trayTextBox);
             this.mainDataGroupBox.Controls.Add(this.label16);
-            this.mainDataGroupBox.Controls.Add(this.selfTextBox);
+            this.mainDataGroupBox.Controls.Add(this.shelfTextBox);
             this.mainDataGroupBox.Controls.Add(this.label15);
             this.mainDataGroupBox.Controls.Add(this.pillarTextBox);
             this.mainDataGroupBox.Controls.Add(this.label14);
@@ -2010,13 +2010,13 @@ namespace Leasing.Forms
             this.pillarTextBox.Size = new System.Drawing.Size(60, 21);
             this.pillarTextBox.TabIndex = 19;
             // 
-            // selfTextBox
+            // shelfTextBox
             // 
-            this.selfTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.leasingProductBindingSource, "Shelf", true));
-            this.selfTextBox.Location = new System.Drawing.Point(395, 148);
-            this.selfTextBox.Name = "selfTextBox";
-            this.selfTextBox.Size = new System.Drawing.Size(60, 21);
-            this.selfTextBox.TabIndex = 20;
+            this.shelfTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.leasingProductBindingSource, "Shelf", true));
+            this.shelfTextBox.Location = new System.Drawing.Point(395, 148);
+            this.shelfTextBox.Name = "shelfTextBox";
+            this.shelfTextBox.Size = new System.Drawing.Size(60, 21);
+            this.shelfTextBox.TabIndex = 20;
             // 
             // label15
             // 
@@ -2291,7 +2291,7 @@ namespace Leasing.Forms
         private System.Windows.Forms.Label vtszLabel;
         private System.Windows.Forms.TextBox trayTextBox;
         private System.Windows.Forms.Label label16;
-        private System.Windows.Forms.TextBox selfTextBox;
+        private System.Windows.Forms.TextBox shelfTextBox;
         private System.Windows.Forms.Label label15;
         private System.Windows.Forms.TextBox pillarTextBox;
         private System.Windows.Forms.Label label14;

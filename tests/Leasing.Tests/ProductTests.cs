@@ -194,7 +194,7 @@ namespace Leasing.Tests
                         { "devizaFeeDecimalEdit", "4" }, { "devizaNonOpDecimalEdit", "2" }, { "vtszTextBox", "8471" },
                         { "sizeXIntegerEdit", "10" }, { "sizeYIntegerEdit", "20" }, { "sizeZIntegerEdit", "30" },
                         { "weightDecimalEdit", "12,5" }, { "quantityIntegerEdit", "3" }, { "raktarTextBox", "Fő raktár" },
-                        { "pillarTextBox", "P2" }, { "selfTextBox", "S3" }, { "trayTextBox", "T4" }, { "noteTextBox", "megjegyzés" } };
+                        { "pillarTextBox", "P2" }, { "shelfTextBox", "S3" }, { "trayTextBox", "T4" }, { "noteTextBox", "megjegyzés" } };
                     for (int i = 0; i < fields.GetLength(0); i++) Products.Type(f, fields[i, 0], fields[i, 1]);
                     Products.Type(f, "feePeriodCombo", 2);
                     Products.Type(f, "statusCombo", 1);
