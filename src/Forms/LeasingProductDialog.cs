@@ -92,7 +92,7 @@ namespace Leasing.Forms
                 lpRow = leasingProductDataSet.LeasingProduct.NewLeasingProductRow();
                 lpRow.Name = string.Empty;
                 lpRow.Quantity = 1;
-                lpRow.LeasingStatus = 0;
+                lpRow.LeasingStatus = (int)LeasingEnum.LeasingStatus.Value.Active;
                 leasingProductDataSet.LeasingProduct.AddLeasingProductRow(lpRow);
                 eventGroupBox.Enabled = todoGroupBox.Enabled = false;
             }
@@ -191,16 +191,16 @@ namespace Leasing.Forms
             {
                 switch ((int)dr.Cells[leasingStatusColumn.Index].Value)
                 {
-                    case 0:
+                    case (int)LeasingEnum.CalendarStatus.Value.Engaged:
                         dr.Cells[colorStatusColumn.Index].Style.BackColor = Color.FromArgb(settingsValue.EngagedColor);
                         break;
-                    case 1:
+                    case (int)LeasingEnum.CalendarStatus.Value.Ordered:
                         dr.Cells[colorStatusColumn.Index].Style.BackColor = Color.FromArgb(settingsValue.OrderedColor);
                         break;
-                    case 2:
+                    case (int)LeasingEnum.CalendarStatus.Value.Closed:
                         dr.Cells[colorStatusColumn.Index].Style.BackColor = Color.Red;
                         break;
-                    case 3:
+                    case (int)LeasingEnum.CalendarStatus.Value.Ignored:
                         dr.Cells[colorStatusColumn.Index].Style.BackColor = Color.DodgerBlue;
                         break;
 

@@ -210,7 +210,7 @@ namespace Leasing.Forms
             TimeLinePanel.Controls.Add(newPanel);
             
             // A status of 0 uses EngagedColor, and every other value uses OrderedColor.
-            if (pColor == 0)
+            if (pColor == (int)LeasingEnum.CalendarStatus.Value.Engaged)
             {
                 newPanel.BackColor = System.Drawing.Color.FromArgb(settingsValue.EngagedColor);
             }

@@ -382,7 +382,7 @@ namespace Leasing.Forms
             //Bejegyzés létrehozása
             Panel entryPanel = new Panel();
             TimeLinePanel.Controls.Add(entryPanel);
-            if (pColor == 0)
+            if (pColor == (int)LeasingEnum.CalendarStatus.Value.Engaged)
             {
                 entryPanel.BackColor = Color.FromArgb(settingsValue.EngagedColor);
             }

@@ -355,7 +355,7 @@ namespace Leasing.Forms {
             TimeLinePanel.Controls.Add(lPanel);
             
             // Status 0 means engaged. Any other value uses the ordered colour from the settings.
-            if( pColor == 0 )
+            if( pColor == (int)LeasingEnum.CalendarStatus.Value.Engaged )
                 lPanel.BackColor = Color.FromArgb( settingsValue.EngagedColor );
             else
                 lPanel.BackColor = Color.FromArgb( settingsValue.OrderedColor );
