@@ -204,13 +204,13 @@ namespace Leasing.Forms
 
         }
 
-        private void CreatePanel(int pColor, int pX, int pY, int pWidth, string pName,string pToolTipText)
+        private void CreatePanel(int pStatus, int pX, int pY, int pWidth, string pName,string pToolTipText)
         {
             Panel newPanel = new Panel();
             TimeLinePanel.Controls.Add(newPanel);
             
             // A status of 0 uses EngagedColor, and every other value uses OrderedColor.
-            if (pColor == (int)LeasingEnum.CalendarStatus.Value.Engaged)
+            if (pStatus == (int)LeasingEnum.CalendarStatus.Value.Engaged)
             {
                 newPanel.BackColor = System.Drawing.Color.FromArgb(settingsValue.EngagedColor);
             }

@@ -377,12 +377,12 @@ namespace Leasing.Forms
         /// LeasingStatus 0 uses the engaged colour and every other value the ordered colour. The 1
         /// px Y offset and 23 px height keep the bar inside the 24 px row fill below its separator.
         /// </summary>
-        private void CreatePanel(int pColor, int pX, int pY, int pWidth, string pName, string pToolTipText)
+        private void CreatePanel(int pStatus, int pX, int pY, int pWidth, string pName, string pToolTipText)
         {
             //Bejegyzés létrehozása
             Panel entryPanel = new Panel();
             TimeLinePanel.Controls.Add(entryPanel);
-            if (pColor == (int)LeasingEnum.CalendarStatus.Value.Engaged)
+            if (pStatus == (int)LeasingEnum.CalendarStatus.Value.Engaged)
             {
                 entryPanel.BackColor = Color.FromArgb(settingsValue.EngagedColor);
             }

@@ -350,12 +350,12 @@ namespace Leasing.Forms {
         // -------------------------------------------------------------
         #region User event (Private)
 
-        private void CreatePanel(int pColor, int pX, int pY, int pWidth, string pName, string pToolTipText) {
+        private void CreatePanel(int pStatus, int pX, int pY, int pWidth, string pName, string pToolTipText) {
             Panel lPanel = new Panel();
             TimeLinePanel.Controls.Add(lPanel);
             
             // Status 0 means engaged. Any other value uses the ordered colour from the settings.
-            if( pColor == (int)LeasingEnum.CalendarStatus.Value.Engaged )
+            if( pStatus == (int)LeasingEnum.CalendarStatus.Value.Engaged )
                 lPanel.BackColor = Color.FromArgb( settingsValue.EngagedColor );
             else
                 lPanel.BackColor = Color.FromArgb( settingsValue.OrderedColor );
