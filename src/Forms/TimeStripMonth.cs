@@ -379,13 +379,13 @@ namespace Leasing.Forms {
         }
 
         /// <summary>
-        /// pChangeMonth true draws an ordinary light-grey day separator. False draws the darker
+        /// pSameMonth true draws an ordinary light-grey day separator. False draws the darker
         /// month-change colour. The height follows the same 33 + rows*25 rule as the date panels.
         /// </summary>
-        private Font CreateDaySeparate(int pX, string pName, int pPanelNr, bool pChangeMonth) {
+        private Font CreateDaySeparate(int pX, string pName, int pPanelNr, bool pSameMonth) {
             Panel lPanel = new Panel();
             TimeLinePanel.Controls.Add(lPanel);
-            if( pChangeMonth )
+            if( pSameMonth )
                 lPanel.BackColor = Color.LightGray;
             else
                 lPanel.BackColor = Color.FromArgb(168, 172, 150);
