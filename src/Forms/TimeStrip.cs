@@ -401,8 +401,8 @@ namespace Leasing.Forms
             ToolTip tt = new ToolTip();
             // Adding the panel to a Container gives it a Site, so entryPanel.Container below is
             // not null and can take the ToolTip.
-            Container components = new System.ComponentModel.Container();
-            components.Add(entryPanel);
+            Container container = new System.ComponentModel.Container();
+            container.Add(entryPanel);
             entryPanel.Container.Add(tt);
             tt.SetToolTip(entryPanel, pToolTipText);
             // The tooltip goes with its bar.
