@@ -481,23 +481,23 @@ namespace Leasing.Forms
         /// <param name="pSerialNumber">Termék azonosítója</param>
         private void CreateProductLabel(int pX, int pY, string pProductName, string pSerialNumber)
         {
-            Label pProductLabel = new Label();
+            Label productLabel = new Label();
 
-            pProductLabel.AutoSize = true;
-            pProductLabel.Location = new System.Drawing.Point(pX+3, pY+5);
-            pProductLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            pProductLabel.Name = "labelProductName";
-            pProductLabel.Size = new System.Drawing.Size(150, 13);
-            pProductLabel.TabIndex = 53;
-            pProductLabel.BackColor = Color.FromArgb(249, 247, 242);
-            pProductLabel.ForeColor = Color.FromArgb(80, 80, 80);
+            productLabel.AutoSize = true;
+            productLabel.Location = new System.Drawing.Point(pX+3, pY+5);
+            productLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            productLabel.Name = "labelProductName";
+            productLabel.Size = new System.Drawing.Size(150, 13);
+            productLabel.TabIndex = 53;
+            productLabel.BackColor = Color.FromArgb(249, 247, 242);
+            productLabel.ForeColor = Color.FromArgb(80, 80, 80);
             if (pSerialNumber.Length > 0)
-                pProductLabel.Text = pProductName + " [" + pSerialNumber + "]";
+                productLabel.Text = pProductName + " [" + pSerialNumber + "]";
             else
-                pProductLabel.Text = pProductName;            
+                productLabel.Text = pProductName;            
 
-            this.TimeLinePanel.Controls.Add(pProductLabel);            
-            pProductLabel.BringToFront();
+            this.TimeLinePanel.Controls.Add(productLabel);            
+            productLabel.BringToFront();
         }
         #endregion
     }
