@@ -302,12 +302,8 @@ namespace Leasing.Forms {
                 else
                     this.leasingCalendarTableAdapter.FillByProject(this.timeLineDataSet.LeasingCalendar, this.mProductId[i]);
 
-                int lY = 0, lX0 = 0;
-                string lPartnerName = string.Empty;
                 foreach (TimeLineDataSet.LeasingCalendarRow lRow in timeLineDataSet.LeasingCalendar.Rows) {
                     if (!lRow.IsStartDateNull()) {
-                        lX0 = (lRow.StartDate - mStartDate).Days;
-                        lY = FullPanel1.Location.Y;
                         // Bars use the same (days-1)*30 x offset as the range panel. They are
                         // stacked 25 pixels per id below FullPanel1, and their width counts both
                         // end days.
