@@ -68,7 +68,6 @@ namespace Leasing.Forms
         }
          
         #region Saját metódusok
-        //3.1.2. IDŐVONAL
         public int SpaceHeight
         {
             set
