@@ -146,7 +146,6 @@ namespace Leasing.Forms
             
             foreach (DataGridViewRow row in Browser.Rows)
             {
-                DataGridViewCellStyle rowStyle = new DataGridViewCellStyle();
                 // The hidden status column must hold an int for every row, because the cast in the
                 // switch fails on a null or DBNull value. Statuses not listed keep the default
                 // cell colour.
