@@ -146,35 +146,34 @@ namespace Leasing.Forms
             
             foreach (DataGridViewRow row in Browser.Rows)
             {
-                DataGridViewCellStyle rowStyle = new DataGridViewCellStyle();
                 // The hidden status column must hold an int for every row, because the cast in the
                 // switch fails on a null or DBNull value. Statuses not listed keep the default
                 // cell colour.
                 switch ((int)row.Cells[statusColumn.Index].Value)
                 {                    
-                    case (int)LeasingEnum.LeasingStatus.Free :
+                    case LeasingEnum.LeasingStatus.Free :
                         {
                             row.Cells[colorStatusColumn.Index].Style.BackColor = Color.LimeGreen;                            
                             break;
                         }
-                    case (int)LeasingEnum.LeasingStatus.Signed :
+                    case LeasingEnum.LeasingStatus.Signed :
                         {
                             row.Cells[colorStatusColumn.Index].Style.BackColor = Color.DodgerBlue;
                             break;
                         }
-                    case (int)LeasingEnum.LeasingStatus.Engaged :
+                    case LeasingEnum.LeasingStatus.Engaged :
                         {
                             // Engaged and Ordered colours come from settings as ARGB ints, so
                             // settingsValue.Load in SafeLoad must run before the first paint.
                             row.Cells[colorStatusColumn.Index].Style.BackColor = Color.FromArgb(settingsValue.EngagedColor);
                             break;
                         }
-                    case (int)LeasingEnum.LeasingStatus.Ordered :
+                    case LeasingEnum.LeasingStatus.Ordered :
                         {
                             row.Cells[colorStatusColumn.Index].Style.BackColor = Color.FromArgb(settingsValue.OrderedColor);
                             break;
                         }
-                    case (int)LeasingEnum.LeasingStatus.UnFree :
+                    case LeasingEnum.LeasingStatus.UnFree :
                         {
                             row.Cells[colorStatusColumn.Index].Style.BackColor = Color.Red;
                             break;

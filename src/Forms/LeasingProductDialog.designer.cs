@@ -198,8 +198,8 @@ namespace Leasing.Forms
             this.accessoriesGrid = new Cobra.Custom.CDataGrid();
             this.nameDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.quantityDataGridViewTextBoxColumn = new Cobra.Custom.DecimalColumn();
-            this.buyingDateDataGridViewTextBoxColumn = new Cobra.Custom.DecimalColumn();
-            this.buyingPriceDataGridViewTextBoxColumn = new Cobra.Custom.DateColumn();
+            this.buyingPriceDataGridViewTextBoxColumn = new Cobra.Custom.DecimalColumn();
+            this.buyingDateDataGridViewTextBoxColumn = new Cobra.Custom.DateColumn();
             this.isActiveDataGridViewCheckBoxColumn = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.invalidatedDateDataGridViewTextBoxColumn = new Cobra.Custom.DateColumn();
             this.idColumn1 = new Cobra.Custom.IdentityColumn();
@@ -226,7 +226,7 @@ namespace Leasing.Forms
             this.raktarTextBox = new System.Windows.Forms.TextBox();
             this.label14 = new System.Windows.Forms.Label();
             this.pillarTextBox = new System.Windows.Forms.TextBox();
-            this.selfTextBox = new System.Windows.Forms.TextBox();
+            this.shelfTextBox = new System.Windows.Forms.TextBox();
             this.label15 = new System.Windows.Forms.Label();
             this.trayTextBox = new System.Windows.Forms.TextBox();
             this.label16 = new System.Windows.Forms.Label();
@@ -651,7 +651,7 @@ namespace Leasing.Forms
             // 
             this.mainDataGroupBox.Controls.Add(this.trayTextBox);
             this.mainDataGroupBox.Controls.Add(this.label16);
-            this.mainDataGroupBox.Controls.Add(this.selfTextBox);
+            this.mainDataGroupBox.Controls.Add(this.shelfTextBox);
             this.mainDataGroupBox.Controls.Add(this.label15);
             this.mainDataGroupBox.Controls.Add(this.pillarTextBox);
             this.mainDataGroupBox.Controls.Add(this.label14);
@@ -1771,8 +1771,8 @@ namespace Leasing.Forms
             this.accessoriesGrid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.nameDataGridViewTextBoxColumn,
             this.quantityDataGridViewTextBoxColumn,
-            this.buyingDateDataGridViewTextBoxColumn,
             this.buyingPriceDataGridViewTextBoxColumn,
+            this.buyingDateDataGridViewTextBoxColumn,
             this.isActiveDataGridViewCheckBoxColumn,
             this.invalidatedDateDataGridViewTextBoxColumn,
             this.idColumn1,
@@ -1802,23 +1802,23 @@ namespace Leasing.Forms
             this.quantityDataGridViewTextBoxColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.quantityDataGridViewTextBoxColumn.Width = 60;
             // 
-            // buyingDateDataGridViewTextBoxColumn
-            // 
-            this.buyingDateDataGridViewTextBoxColumn.DataPropertyName = "BuyingPrice";
-            dataGridViewCellStyle48.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
-            this.buyingDateDataGridViewTextBoxColumn.DefaultCellStyle = dataGridViewCellStyle48;
-            this.buyingDateDataGridViewTextBoxColumn.HeaderText = "Érték";
-            this.buyingDateDataGridViewTextBoxColumn.Name = "buyingDateDataGridViewTextBoxColumn";
-            this.buyingDateDataGridViewTextBoxColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.buyingDateDataGridViewTextBoxColumn.Width = 85;
-            // 
             // buyingPriceDataGridViewTextBoxColumn
             // 
-            this.buyingPriceDataGridViewTextBoxColumn.DataPropertyName = "BuyingDate";
-            this.buyingPriceDataGridViewTextBoxColumn.HeaderText = "Beszerezve";
+            this.buyingPriceDataGridViewTextBoxColumn.DataPropertyName = "BuyingPrice";
+            dataGridViewCellStyle48.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            this.buyingPriceDataGridViewTextBoxColumn.DefaultCellStyle = dataGridViewCellStyle48;
+            this.buyingPriceDataGridViewTextBoxColumn.HeaderText = "Érték";
             this.buyingPriceDataGridViewTextBoxColumn.Name = "buyingPriceDataGridViewTextBoxColumn";
             this.buyingPriceDataGridViewTextBoxColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.buyingPriceDataGridViewTextBoxColumn.Width = 75;
+            this.buyingPriceDataGridViewTextBoxColumn.Width = 85;
+            // 
+            // buyingDateDataGridViewTextBoxColumn
+            // 
+            this.buyingDateDataGridViewTextBoxColumn.DataPropertyName = "BuyingDate";
+            this.buyingDateDataGridViewTextBoxColumn.HeaderText = "Beszerezve";
+            this.buyingDateDataGridViewTextBoxColumn.Name = "buyingDateDataGridViewTextBoxColumn";
+            this.buyingDateDataGridViewTextBoxColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.buyingDateDataGridViewTextBoxColumn.Width = 75;
             // 
             // isActiveDataGridViewCheckBoxColumn
             // 
@@ -2010,13 +2010,13 @@ namespace Leasing.Forms
             this.pillarTextBox.Size = new System.Drawing.Size(60, 21);
             this.pillarTextBox.TabIndex = 19;
             // 
-            // selfTextBox
+            // shelfTextBox
             // 
-            this.selfTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.leasingProductBindingSource, "Shelf", true));
-            this.selfTextBox.Location = new System.Drawing.Point(395, 148);
-            this.selfTextBox.Name = "selfTextBox";
-            this.selfTextBox.Size = new System.Drawing.Size(60, 21);
-            this.selfTextBox.TabIndex = 20;
+            this.shelfTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.leasingProductBindingSource, "Shelf", true));
+            this.shelfTextBox.Location = new System.Drawing.Point(395, 148);
+            this.shelfTextBox.Name = "shelfTextBox";
+            this.shelfTextBox.Size = new System.Drawing.Size(60, 21);
+            this.shelfTextBox.TabIndex = 20;
             // 
             // label15
             // 
@@ -2181,8 +2181,8 @@ namespace Leasing.Forms
         private System.Windows.Forms.TabPage accessoriesPage;
         private DataGridViewTextBoxColumn nameDataGridViewTextBoxColumn;
         private Cobra.Custom.DecimalColumn quantityDataGridViewTextBoxColumn;
-        private Cobra.Custom.DecimalColumn buyingDateDataGridViewTextBoxColumn;
-        private Cobra.Custom.DateColumn buyingPriceDataGridViewTextBoxColumn;
+        private Cobra.Custom.DecimalColumn buyingPriceDataGridViewTextBoxColumn;
+        private Cobra.Custom.DateColumn buyingDateDataGridViewTextBoxColumn;
         private DataGridViewCheckBoxColumn isActiveDataGridViewCheckBoxColumn;
         private Cobra.Custom.DateColumn invalidatedDateDataGridViewTextBoxColumn;
         private Cobra.Custom.IdentityColumn idColumn1;
@@ -2291,7 +2291,7 @@ namespace Leasing.Forms
         private System.Windows.Forms.Label vtszLabel;
         private System.Windows.Forms.TextBox trayTextBox;
         private System.Windows.Forms.Label label16;
-        private System.Windows.Forms.TextBox selfTextBox;
+        private System.Windows.Forms.TextBox shelfTextBox;
         private System.Windows.Forms.Label label15;
         private System.Windows.Forms.TextBox pillarTextBox;
         private System.Windows.Forms.Label label14;

@@ -68,7 +68,6 @@ namespace Leasing.Forms
         }
          
         #region Saját metódusok
-        //3.1.2. IDŐVONAL
         public int SpaceHeight
         {
             set
@@ -377,12 +376,12 @@ namespace Leasing.Forms
         /// LeasingStatus 0 uses the engaged colour and every other value the ordered colour. The 1
         /// px Y offset and 23 px height keep the bar inside the 24 px row fill below its separator.
         /// </summary>
-        private void CreatePanel(int pColor, int pX, int pY, int pWidth, string pName, string pToolTipText)
+        private void CreatePanel(int pStatus, int pX, int pY, int pWidth, string pName, string pToolTipText)
         {
             //Bejegyzés létrehozása
             Panel entryPanel = new Panel();
             TimeLinePanel.Controls.Add(entryPanel);
-            if (pColor == 0)
+            if (pStatus == (int)LeasingEnum.CalendarStatus.Value.Engaged)
             {
                 entryPanel.BackColor = Color.FromArgb(settingsValue.EngagedColor);
             }
@@ -401,8 +400,8 @@ namespace Leasing.Forms
             ToolTip tt = new ToolTip();
             // Adding the panel to a Container gives it a Site, so entryPanel.Container below is
             // not null and can take the ToolTip.
-            Container components = new System.ComponentModel.Container();
-            components.Add(entryPanel);
+            Container container = new System.ComponentModel.Container();
+            container.Add(entryPanel);
             entryPanel.Container.Add(tt);
             tt.SetToolTip(entryPanel, pToolTipText);
             // The tooltip goes with its bar.
@@ -481,23 +480,23 @@ namespace Leasing.Forms
         /// <param name="pSerialNumber">Termék azonosítója</param>
         private void CreateProductLabel(int pX, int pY, string pProductName, string pSerialNumber)
         {
-            Label pProductLabel = new Label();
+            Label productLabel = new Label();
 
-            pProductLabel.AutoSize = true;
-            pProductLabel.Location = new System.Drawing.Point(pX+3, pY+5);
-            pProductLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            pProductLabel.Name = "labelProductName";
-            pProductLabel.Size = new System.Drawing.Size(150, 13);
-            pProductLabel.TabIndex = 53;
-            pProductLabel.BackColor = Color.FromArgb(249, 247, 242);
-            pProductLabel.ForeColor = Color.FromArgb(80, 80, 80);
+            productLabel.AutoSize = true;
+            productLabel.Location = new System.Drawing.Point(pX+3, pY+5);
+            productLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            productLabel.Name = "labelProductName";
+            productLabel.Size = new System.Drawing.Size(150, 13);
+            productLabel.TabIndex = 53;
+            productLabel.BackColor = Color.FromArgb(249, 247, 242);
+            productLabel.ForeColor = Color.FromArgb(80, 80, 80);
             if (pSerialNumber.Length > 0)
-                pProductLabel.Text = pProductName + " [" + pSerialNumber + "]";
+                productLabel.Text = pProductName + " [" + pSerialNumber + "]";
             else
-                pProductLabel.Text = pProductName;            
+                productLabel.Text = pProductName;            
 
-            this.TimeLinePanel.Controls.Add(pProductLabel);            
-            pProductLabel.BringToFront();
+            this.TimeLinePanel.Controls.Add(productLabel);            
+            productLabel.BringToFront();
         }
         #endregion
     }

@@ -302,12 +302,8 @@ namespace Leasing.Forms {
                 else
                     this.leasingCalendarTableAdapter.FillByProject(this.timeLineDataSet.LeasingCalendar, this.mProductId[i]);
 
-                int lY = 0, lX0 = 0;
-                string lPartnerName = string.Empty;
                 foreach (TimeLineDataSet.LeasingCalendarRow lRow in timeLineDataSet.LeasingCalendar.Rows) {
                     if (!lRow.IsStartDateNull()) {
-                        lX0 = (lRow.StartDate - mStartDate).Days;
-                        lY = FullPanel1.Location.Y;
                         // Bars use the same (days-1)*30 x offset as the range panel. They are
                         // stacked 25 pixels per id below FullPanel1, and their width counts both
                         // end days.
@@ -350,12 +346,12 @@ namespace Leasing.Forms {
         // -------------------------------------------------------------
         #region User event (Private)
 
-        private void CreatePanel(int pColor, int pX, int pY, int pWidth, string pName, string pToolTipText) {
+        private void CreatePanel(int pStatus, int pX, int pY, int pWidth, string pName, string pToolTipText) {
             Panel lPanel = new Panel();
             TimeLinePanel.Controls.Add(lPanel);
             
             // Status 0 means engaged. Any other value uses the ordered colour from the settings.
-            if( pColor == 0 )
+            if( pStatus == (int)LeasingEnum.CalendarStatus.Value.Engaged )
                 lPanel.BackColor = Color.FromArgb( settingsValue.EngagedColor );
             else
                 lPanel.BackColor = Color.FromArgb( settingsValue.OrderedColor );
@@ -379,13 +375,13 @@ namespace Leasing.Forms {
         }
 
         /// <summary>
-        /// pChangeMonth true draws an ordinary light-grey day separator. False draws the darker
+        /// pSameMonth true draws an ordinary light-grey day separator. False draws the darker
         /// month-change colour. The height follows the same 33 + rows*25 rule as the date panels.
         /// </summary>
-        private Font CreateDaySeparate(int pX, string pName, int pPanelNr, bool pChangeMonth) {
+        private Font CreateDaySeparate(int pX, string pName, int pPanelNr, bool pSameMonth) {
             Panel lPanel = new Panel();
             TimeLinePanel.Controls.Add(lPanel);
-            if( pChangeMonth )
+            if( pSameMonth )
                 lPanel.BackColor = Color.LightGray;
             else
                 lPanel.BackColor = Color.FromArgb(168, 172, 150);
