@@ -488,7 +488,7 @@ namespace Leasing.Forms
             this.MinimumSize = new System.Drawing.Size(263, 184);
             this.Name = "OfferBrowser";
             this.Text = "Ajánlatok";
-            this.Load += new System.EventHandler(this.LeasingProductBrowser_Load);
+            this.Load += new System.EventHandler(this.OfferBrowser_Load);
             this.FunctionPanel.ResumeLayout(false);
             this.DataPanel.ResumeLayout(false);
             this.DataPanel.PerformLayout();

@@ -32,7 +32,7 @@ namespace Leasing.Forms
         /// <summary>
         /// Amikor lefutott a formot töltő esemény.
         /// </summary>
-        private void LeasingProductBrowser_Load(object sender, EventArgs e)
+        private void OfferBrowser_Load(object sender, EventArgs e)
         {
             // Tax and Payment are loaded once here; the payment lookup during invoicing relies on
             // this table.
