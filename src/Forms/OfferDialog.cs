@@ -94,7 +94,7 @@ namespace Leasing.Forms
 
         /// <summary>
         /// A pId below 1 opens the dialog for a new offer. Any other value loads that offer in
-        /// OfferPrintDialog_Load.
+        /// OfferDialog_Load.
         /// </summary>
         public OfferDialog(int pId)
         {
@@ -105,7 +105,7 @@ namespace Leasing.Forms
             ProjectName = string.Empty;
         }
         
-        private void OfferPrintDialog_Load(object sender, EventArgs e)
+        private void OfferDialog_Load(object sender, EventArgs e)
         {
             settingsValue.Load();
 
@@ -841,7 +841,7 @@ namespace Leasing.Forms
             this.MinimumSize = new System.Drawing.Size(263, 133);
             this.Name = "OfferDialog";
             this.Text = "Ajánlat készítés";
-            this.Load += new System.EventHandler(this.OfferPrintDialog_Load);
+            this.Load += new System.EventHandler(this.OfferDialog_Load);
             this.Shown += new System.EventHandler(this.OfferDialog_Shown);
             this.FunctionPanel.ResumeLayout(false);
             this.DataPanel.ResumeLayout(false);
