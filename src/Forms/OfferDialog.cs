@@ -65,18 +65,18 @@ namespace Leasing.Forms
         private System.Windows.Forms.BindingSource checkLeasingProjectBindingSource;
         private Leasing.Forms.OfferDialogDataSetTableAdapters.CheckLeasingProjectTableAdapter checkLeasingProjectTableAdapter;
 
-        private int ps;
-        private string pt;
+        private int fileId;
+        private string projectName;
         public int FileId
         {
-            get { return ps; }
-            set { ps = value; }
+            get { return fileId; }
+            set { fileId = value; }
         }
 
         public string ProjectName
         {
-            get { return pt; }
-            set { pt = value; }
+            get { return projectName; }
+            set { projectName = value; }
         }
 
         public int Id
