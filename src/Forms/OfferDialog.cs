@@ -304,7 +304,7 @@ namespace Leasing.Forms
                 // row's id before saving.
                 diRow.LeasingOfferId = dRow.Id;
                 diRow.Item = pr.Name;
-                diRow.Quantity = (decimal)pr.Quantity;
+                diRow.Quantity = pr.Quantity;
                 diRow.MeasureSign = pr.MeasureSign;
                 diRow.Discount = pr.Discount;
                 diRow.UnitPrice = 0;
