@@ -21,7 +21,7 @@ namespace Leasing.Reports
         private LeasingOfferTableAdapter leasingOfferTableAdapter = new LeasingOfferTableAdapter();
         private LeasingOfferItemTableAdapter leasingOfferItemTableAdapter = new LeasingOfferItemTableAdapter();
         private Leasing.SettingsValue settingsValue = new SettingsValue();
-        private SqlConnection woekConnection = null;
+        private SqlConnection workConnection = null;
         private Cobra.Conto.Report.ReportLoader mReportLoader = null;
         CultureInfo ciCurr = CultureInfo.CurrentCulture;
 
@@ -30,16 +30,16 @@ namespace Leasing.Reports
 
             // Both adapters share one connection taken when the object is built; each PrintToPrint
             // call reuses it.
-            woekConnection = Cobra.Db.ConnectionManager.GetSqlConnection();
-            leasingOfferTableAdapter.Connection = woekConnection;
-            leasingOfferItemTableAdapter.Connection = woekConnection;
+            workConnection = Cobra.Db.ConnectionManager.GetSqlConnection();
+            leasingOfferTableAdapter.Connection = workConnection;
+            leasingOfferItemTableAdapter.Connection = workConnection;
         }
 
         /// <summary>
-        /// pPrintToPronter picks a direct print; otherwise a preview dialog is shown. With direct
+        /// pPrintToPrinter picks a direct print; otherwise a preview dialog is shown. With direct
         /// print and an empty printer name, nothing is printed and no error is raised.
         /// </summary>
-        public void PrintToPrint(int pProjectId, int pReportId, string pPrinterName, int pCopies, string pNote, bool pPrintToPronter)
+        public void PrintToPrint(int pProjectId, int pReportId, string pPrinterName, int pCopies, string pNote, bool pPrintToPrinter)
         {
             OfferPrintDataSet.LeasingOfferRow wLeasingOfferRow;
 
@@ -94,7 +94,7 @@ namespace Leasing.Reports
             
             mReportLoader.SetData(offerPrintDataSet);
 
-            if (pPrintToPronter)
+            if (pPrintToPrinter)
             {
                 if (!String.IsNullOrEmpty(pPrinterName))
                 {
