@@ -81,10 +81,10 @@ namespace Leasing.Reports
             // Totals are computed here before the data is handed to the loader. Example: unit
             // 1000, quantity 3 and discount 10 give SumNetto 3000 and SumDiscountNetto 2700,
             // provided the column types do not truncate (100 - 10) / 100.
-            foreach (OfferPrintDataSet.LeasingOfferItemRow aa in offerPrintDataSet.LeasingOfferItem)
+            foreach (OfferPrintDataSet.LeasingOfferItemRow itemRow in offerPrintDataSet.LeasingOfferItem)
             {
-                aa.SumNetto = aa.UnitPrice * aa.Quantity;
-                aa.SumDiscountNetto = aa.UnitPrice * aa.Quantity * ((100 - aa.Discount) / 100);
+                itemRow.SumNetto = itemRow.UnitPrice * itemRow.Quantity;
+                itemRow.SumDiscountNetto = itemRow.UnitPrice * itemRow.Quantity * ((100 - itemRow.Discount) / 100);
             }
 
             // Both languages are set to the same default, so no separate foreign-language text is
