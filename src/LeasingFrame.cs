@@ -526,8 +526,8 @@ namespace Leasing
             // A failure only warns, and the program continues without the ContoUserChannel table.
             try
             {
-                CheckUserChannelTable checkSmsTables = new CheckUserChannelTable();
-                checkSmsTables.VerifySmsData(base.Connection);
+                CheckUserChannelTable checkUserChannelTable = new CheckUserChannelTable();
+                checkUserChannelTable.VerifySmsData(base.Connection);
             }
             catch (Exception ex)
             {
@@ -545,8 +545,8 @@ namespace Leasing
             // A failure only warns. The extra data menus rely on these tables.
             try
             {
-                CheckExtraDataTables checkSmsTables = new CheckExtraDataTables();
-                checkSmsTables.VerifyExtraData(base.Connection);
+                CheckExtraDataTables checkExtraDataTables = new CheckExtraDataTables();
+                checkExtraDataTables.VerifyExtraData(base.Connection);
             }
             catch (Exception ex)
             {
