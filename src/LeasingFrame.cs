@@ -465,7 +465,7 @@ namespace Leasing
                 CurrVersion = curr.Substring(0, 1) + "." + curr.Substring(1,curr.Length-1);
             }
 
-            ToolStripStatusLabel dotnetLabel = AddStatusLineItem(String.Format("Adatbázis verzió: {0}", CurrVersion), null, "DatabaseVersion", "Választott (csatolt) adatbázis verziója");
+            AddStatusLineItem(String.Format("Adatbázis verzió: {0}", CurrVersion), null, "DatabaseVersion", "Választott (csatolt) adatbázis verziója");
         }
 
         /// <summary>
@@ -473,7 +473,7 @@ namespace Leasing
         /// </summary>
         private void AddDotnetVersionStatusLine()
         {
-            ToolStripStatusLabel dotnetLabel = AddStatusLineItem(".NET verzió: 4.5.1", null, "DotnetVersion", "Futtatáshoz szükséges minimális .NET verzió");
+            AddStatusLineItem(".NET verzió: 4.5.1", null, "DotnetVersion", "Futtatáshoz szükséges minimális .NET verzió");
             
         }
         /// <summary>
@@ -1292,7 +1292,6 @@ namespace Leasing
             {
               
                 AboutInfo ai = new AboutInfo();
-                string actualVersion = ai.ShortVersion;
 
                 CheckNewVersion verification = new CheckNewVersion();
                 // The installed short version is compared with the one available for this
