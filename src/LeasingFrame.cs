@@ -1040,7 +1040,7 @@ namespace Leasing
         /// </summary>
         private void ReportBrowserBtn_Click(object sender, EventArgs e)
         {
-            ReportBrowser reportBrowser = new ReportBrowser(15);//program azonosítóval, hogy esetleg csak a kapcsolódó riportok legyenek megjelenítve
+            ReportBrowser reportBrowser = new ReportBrowser(productId);//program azonosítóval, hogy esetleg csak a kapcsolódó riportok legyenek megjelenítve
             reportBrowser.Show();
         }
         
