@@ -465,7 +465,7 @@ namespace Leasing
                 CurrVersion = curr.Substring(0, 1) + "." + curr.Substring(1,curr.Length-1);
             }
 
-            ToolStripStatusLabel dotnetLabel = AddStatusLineItem(String.Format("Adatbázis verzió: {0}", CurrVersion), null, "DatabaseVersion", "Választott (csatolt) adatbázis verziója");
+            AddStatusLineItem(String.Format("Adatbázis verzió: {0}", CurrVersion), null, "DatabaseVersion", "Választott (csatolt) adatbázis verziója");
         }
 
         /// <summary>
@@ -473,7 +473,7 @@ namespace Leasing
         /// </summary>
         private void AddDotnetVersionStatusLine()
         {
-            ToolStripStatusLabel dotnetLabel = AddStatusLineItem(".NET verzió: 4.5.1", null, "DotnetVersion", "Futtatáshoz szükséges minimális .NET verzió");
+            AddStatusLineItem(".NET verzió: 4.5.1", null, "DotnetVersion", "Futtatáshoz szükséges minimális .NET verzió");
             
         }
         /// <summary>
@@ -526,8 +526,8 @@ namespace Leasing
             // A failure only warns, and the program continues without the ContoUserChannel table.
             try
             {
-                CheckUserChannelTable checkSmsTables = new CheckUserChannelTable();
-                checkSmsTables.VerifySmsData(base.Connection);
+                CheckUserChannelTable checkUserChannelTable = new CheckUserChannelTable();
+                checkUserChannelTable.VerifySmsData(base.Connection);
             }
             catch (Exception ex)
             {
@@ -545,8 +545,8 @@ namespace Leasing
             // A failure only warns. The extra data menus rely on these tables.
             try
             {
-                CheckExtraDataTables checkSmsTables = new CheckExtraDataTables();
-                checkSmsTables.VerifyExtraData(base.Connection);
+                CheckExtraDataTables checkExtraDataTables = new CheckExtraDataTables();
+                checkExtraDataTables.VerifyExtraData(base.Connection);
             }
             catch (Exception ex)
             {
@@ -1040,7 +1040,7 @@ namespace Leasing
         /// </summary>
         private void ReportBrowserBtn_Click(object sender, EventArgs e)
         {
-            ReportBrowser reportBrowser = new ReportBrowser(15);//program azonosítóval, hogy esetleg csak a kapcsolódó riportok legyenek megjelenítve
+            ReportBrowser reportBrowser = new ReportBrowser(productId);//program azonosítóval, hogy esetleg csak a kapcsolódó riportok legyenek megjelenítve
             reportBrowser.Show();
         }
         
@@ -1292,7 +1292,6 @@ namespace Leasing
             {
               
                 AboutInfo ai = new AboutInfo();
-                string actualVersion = ai.ShortVersion;
 
                 CheckNewVersion verification = new CheckNewVersion();
                 // The installed short version is compared with the one available for this

@@ -65,18 +65,18 @@ namespace Leasing.Forms
         private System.Windows.Forms.BindingSource checkLeasingProjectBindingSource;
         private Leasing.Forms.OfferDialogDataSetTableAdapters.CheckLeasingProjectTableAdapter checkLeasingProjectTableAdapter;
 
-        private int ps;
-        private string pt;
+        private int fileId;
+        private string projectName;
         public int FileId
         {
-            get { return ps; }
-            set { ps = value; }
+            get { return fileId; }
+            set { fileId = value; }
         }
 
         public string ProjectName
         {
-            get { return pt; }
-            set { pt = value; }
+            get { return projectName; }
+            set { projectName = value; }
         }
 
         public int Id
@@ -94,7 +94,7 @@ namespace Leasing.Forms
 
         /// <summary>
         /// A pId below 1 opens the dialog for a new offer. Any other value loads that offer in
-        /// OfferPrintDialog_Load.
+        /// OfferDialog_Load.
         /// </summary>
         public OfferDialog(int pId)
         {
@@ -105,7 +105,7 @@ namespace Leasing.Forms
             ProjectName = string.Empty;
         }
         
-        private void OfferPrintDialog_Load(object sender, EventArgs e)
+        private void OfferDialog_Load(object sender, EventArgs e)
         {
             settingsValue.Load();
 
@@ -304,7 +304,7 @@ namespace Leasing.Forms
                 // row's id before saving.
                 diRow.LeasingOfferId = dRow.Id;
                 diRow.Item = pr.Name;
-                diRow.Quantity = (decimal)pr.Quantity;
+                diRow.Quantity = pr.Quantity;
                 diRow.MeasureSign = pr.MeasureSign;
                 diRow.Discount = pr.Discount;
                 diRow.UnitPrice = 0;
@@ -841,7 +841,7 @@ namespace Leasing.Forms
             this.MinimumSize = new System.Drawing.Size(263, 133);
             this.Name = "OfferDialog";
             this.Text = "Ajánlat készítés";
-            this.Load += new System.EventHandler(this.OfferPrintDialog_Load);
+            this.Load += new System.EventHandler(this.OfferDialog_Load);
             this.Shown += new System.EventHandler(this.OfferDialog_Shown);
             this.FunctionPanel.ResumeLayout(false);
             this.DataPanel.ResumeLayout(false);
